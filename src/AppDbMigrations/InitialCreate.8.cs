@@ -1,0 +1,72 @@
+using Data;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Migrations.Operations.Builders;
+using ColumnBuilder = Microsoft.EntityFrameworkCore.Migrations.Operations.Builders.OperationBuilder<Microsoft.EntityFrameworkCore.Migrations.Operations.AddColumnOperation>;
+
+#nullable disable
+
+namespace AppDbMigrations
+{
+    /// <inheritdoc />
+    public partial class InitialCreate : Migration
+    {
+        /// <summary>
+        /// Declares the column set for one table and returns the builders in a fixed order; callers
+        /// read them by position, so reordering the tuple arguments silently binds a property to
+        /// the wrong column.
+        /// </summary>
+        private static ColumnBuilderTuple2<ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder> ConfigureIndexedDetailRecords(ColumnsBuilder table)
+        {
+            var email = table.Column<string>(
+                type: EncodedStringTable.GetCachedString197(),
+                nullable: false);
+
+            var name = table.Column<string>(
+                type: EncodedStringTable.GetCachedString197(),
+                maxLength: 200,
+                nullable: true);
+
+            // The length limit caps this text column at 1000 characters; the unlimited text
+            // columns below carry no limit.
+            var phone = table.Column<string>(
+                type: EncodedStringTable.GetCachedString197(),
+                maxLength: 1000,
+                nullable: true);
+
+            var logDetail = table.Column<string>(
+                type: EncodedStringTable.GetCachedString197(),
+                nullable: true);
+
+            var description = table.Column<string>(
+                type: EncodedStringTable.GetCachedString197(),
+                nullable: true);
+
+            var type = table.Column<string>(
+                type: EncodedStringTable.GetCachedString197(),
+                nullable: true);
+
+            var notes = table.Column<string>(
+                type: EncodedStringTable.GetCachedString197(),
+                nullable: true);
+
+            // The only column that uses a different store type from the rest; it is required, so
+            // rows need an explicit value.
+            var sortOrder = table.Column<int>(
+                type: EncodedStringTable.GetCachedString202(),
+                nullable: false);
+
+            // Both timestamps are required with no default value, so inserting a row into an
+            // existing table fails unless every insert supplies them.
+            var updatedAt = table.Column<System.DateTime>(
+                type: EncodedStringTable.GetCachedString197(),
+                nullable: false);
+
+            var createdAt = table.Column<System.DateTime>(
+                type: EncodedStringTable.GetCachedString197(),
+                nullable: false);
+
+            return new ColumnBuilderTuple2<ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder>(
+                email, name, phone, logDetail, description, type, notes, sortOrder, updatedAt, createdAt);
+        }
+    }
+}

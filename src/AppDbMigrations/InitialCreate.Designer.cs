@@ -1,0 +1,76 @@
+#nullable disable
+using System;
+using System.Linq.Expressions;
+using Data;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Migrations.Operations.Builders;
+using ColumnOp = Microsoft.EntityFrameworkCore.Migrations.Operations.Builders.OperationBuilder<Microsoft.EntityFrameworkCore.Migrations.Operations.AddColumnOperation>;
+
+namespace AppDbMigrations
+{
+    using TaxCategoryColumns = ColumnChain7<ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp>;
+    using TempDataColumns = ColumnChain8<ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp>;
+    using TransactionCategoryColumns = ColumnChain9<ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp>;
+
+    public partial class InitialCreate : Migration
+    {
+        private sealed partial class ColumnDefinitions
+        {
+            internal void BuildTable(CreateTableBuilder<TaxCategoryColumns> table)
+            {
+                string keyName = EncodedStringTable.GetCachedString810();
+
+                ParameterExpression columns = Expression.Parameter(typeof(TaxCategoryColumns), EncodedStringTable.GetCachedString281());
+
+                table.PrimaryKey(keyName, Expression.Lambda<Func<TaxCategoryColumns, object>>(Expression.Property(columns, typeof(TaxCategoryColumns).GetMethod("get_TaxCategoryId", Type.EmptyTypes)), columns));
+            }
+
+            internal TempDataColumns DefineTempDataColumns(ColumnsBuilder table)
+            {
+                return new TempDataColumns(
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false));
+            }
+
+            internal void BuildTable(CreateTableBuilder<TempDataColumns> table)
+            {
+                string keyName = EncodedStringTable.GetCachedString811();
+
+                ParameterExpression columns = Expression.Parameter(typeof(TempDataColumns), EncodedStringTable.GetCachedString281());
+
+                table.PrimaryKey(keyName, Expression.Lambda<Func<TempDataColumns, object>>(Expression.Property(columns, typeof(TempDataColumns).GetMethod("get_TempDataId", Type.EmptyTypes)), columns));
+            }
+
+            internal TransactionCategoryColumns DefineTransactionCategoryColumns(ColumnsBuilder table)
+            {
+                ColumnOp column1 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false);
+
+                ColumnOp column2 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 50, nullable: false);
+
+                ColumnOp column3 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 200, nullable: true);
+
+                ColumnOp column4 = table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: false);
+
+                ColumnOp column5 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true);
+
+                ColumnOp column6 = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false);
+
+                ColumnOp column7 = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false);
+
+                return new TransactionCategoryColumns(column1, column2, column3, column4, column5, column6, column7);
+            }
+
+            internal void BuildTable(CreateTableBuilder<TransactionCategoryColumns> table)
+            {
+                string keyName = EncodedStringTable.GetCachedString812();
+
+                ParameterExpression columns = Expression.Parameter(typeof(TransactionCategoryColumns), EncodedStringTable.GetCachedString281());
+
+                table.PrimaryKey(keyName, Expression.Lambda<Func<TransactionCategoryColumns, object>>(Expression.Property(columns, typeof(TransactionCategoryColumns).GetMethod("get_TransactionCategoryId", Type.EmptyTypes)), columns));
+            }
+        }
+    }
+}

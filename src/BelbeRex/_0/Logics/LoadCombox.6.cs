@@ -1,0 +1,94 @@
+using System.Collections.Generic;
+using System.Linq;
+using BelbeRex._0;
+using BelbeRex._0.DB.DbModel;
+using BelbeRex._0.Model;
+using Data;
+using Microsoft.EntityFrameworkCore;
+
+namespace BelbeRex._0.Logics
+{
+    public static partial class LoadCombox
+    {
+        /// <summary>
+        /// Each stock id appears once, even when it occurs in several documents or detail lines,
+        /// because of the GroupBy on StockId.
+        /// </summary>
+        public static List<SelectStockModel> GetSelectStockModels(string partyId, bool isActive)
+        {
+            // An empty or null party returns an empty list without opening the database.
+            if (string.IsNullOrEmpty(partyId))
+            {
+                return new List<SelectStockModel>();
+            }
+
+            using (var db = new AppDbContext())
+            {
+                // Only the first entity whose category is of type Firm is used as the firm's id.
+                // If there are several, the rest are ignored.
+                var transactionIds = db.TransactionEntity
+                    .Include(b => b.TransactionCategory)
+                    .Where(b => b.TransactionCategory != null &&
+                                b.TransactionCategory.TransactionType == TransactionEntityType.Firm)
+                    .Select(b => b.TransEntityId)
+                    .FirstOrDefault();
+
+                // With no firm entity there is no counterpart to match against, so the result is
+                // empty.
+                if (transactionIds == null)
+                {
+                    return new List<SelectStockModel>();
+                }
+
+                var docTypeName = isActive
+                    ? EncodedStringTable.GetCachedString297()
+                    : EncodedStringTable.GetCachedString302();
+
+                // These two document types are passed to HasShortfallForTypes along with each
+                // document.
+                var ProviderAndReceiverType = isActive
+                    ? new[] { EncodedStringTable.GetCachedString299(), EncodedStringTable.GetCachedString300() }
+                    : new[] { EncodedStringTable.GetCachedString304(), EncodedStringTable.GetCachedString305() };
+
+                // The database filter picks documents of the chosen type in one direction. When
+                // isActive is true, the party provides and the firm receives; otherwise the firm
+                // provides and the party receives. AsSplitQuery keeps the many includes from
+                // multiplying rows in one joined result.
+                var assets = db.Transactions
+                    .Include(t => t.DocType)
+                    .Include(t => t.TDetails)
+                        .ThenInclude(td => td.Work)
+                        .ThenInclude(s => s.Unit)
+                    .Include(t => t.TDetails)
+                        .ThenInclude(td => td.Work)
+                        .ThenInclude(s => s.TaxCategory)
+                    .Include(t => t.TDetails)
+                        .ThenInclude(td => td.Work)
+                        .ThenInclude(s => s.Category)
+                    .Include(t => t.ChildTransactions)
+                        .ThenInclude(c => c.DocType)
+                    .Include(t => t.ChildTransactions)
+                        .ThenInclude(c => c.TDetails)
+                    .Where(t => t.DocType != null &&
+                                t.DocType.TypeName == docTypeName &&
+                                (isActive
+                                    ? t.ProviderId == partyId && t.ReceiverId == transactionIds
+                                    : t.ProviderId == transactionIds && t.ReceiverId == partyId))
+                    .AsSplitQuery()
+                    .ToList()
+
+                    .Where(t => HasShortfallForTypes(t, ProviderAndReceiverType))
+                    .SelectMany(t => t.TDetails)
+                    .Where(td => td.Work != null)
+                    .GroupBy(td => td.Work.StockId)
+                    .Select(g => new SelectStockModel
+                    {
+                        StockId = g.Key
+                    })
+                    .ToList();
+
+                return assets;
+            }
+        }
+    }
+}

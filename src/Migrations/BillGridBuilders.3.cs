@@ -1,0 +1,550 @@
+#pragma warning disable 1591
+#pragma warning restore 1591
+using System.Linq;
+using System.Collections.Generic;
+namespace Migrations
+{
+	using oe = BelbeRex._0.DB.DbModel;
+	using og = System.Linq;
+	using oi = BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill;
+	using om = BelbeRex._0.Model;
+
+	public static partial class BillGridBuilders
+	{
+		private sealed partial class PreviousRowStepper
+		{
+			/// <summary>
+			/// The position never drops below 0. The clamped index is then passed on to goj.
+			/// </summary>
+			internal void StepBack()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex - 1;
+
+				if (CurrentIndex < 0)
+					CurrentIndex = 0;
+				Host.goj(CurrentIndex);
+			}
+		}
+
+		/// <summary>
+		/// This class renders one bill of the list into the head, body and footer at
+		/// Level.Secondary. Its rows come from gbz with false.
+		/// </summary>
+		private sealed class ChildBillPresenter
+		{
+			/// <summary>
+			/// RenderRow reads Transactions[a] and its Author, TDetails, ChildTransactions and
+			/// AdjustmentTaxAllocations. These must be loaded before any step, because a is used as
+			/// a list index with no bounds check here.
+			/// </summary>
+			public List<oe.Transactions> Transactions;
+			public BillDocument View;
+			public string DocId;
+			public ChildBillPresenter()
+			{
+			}
+
+			internal void RenderRow(int a)
+			{
+				// SNo is the bill's position in Transactions, counted from 0, not a number stored
+				// on the bill.
+				var hTo = new om.GridBIllRowModel
+				{
+					SNo = a,
+					ReceiverId = Transactions[a].ReceiverId,
+					ProviderId = Transactions[a].ProviderId,
+					TransactionId = Transactions[a].TransactionsId,
+					Date_ = Transactions[a].BillDate,
+					BillNo = Transactions[a].DocId,
+					Description = Transactions[a]?.Description,
+					Author = Transactions[a].Author.FirstName,
+					Given = Transactions[a].TDetails.Sum(a => a.Amount),
+					Received = Transactions[a].TDetails.Sum(a => a.Amount) - Transactions[a].ChildTransactions.Sum(a => a.BillAmount),
+					DeleteCommand = default,
+					Rows = BillGridBuilders.gbz(Transactions[a].TransactionsId, false).Select(a => a).ToList(),
+				};
+
+				// The Received value is the sum of the line amounts minus what the child bills
+				// already carry. For example, lines of 300 and 200 with child bills of 120 and 80
+				// give Given 500 and Received 300.
+				View.Head.OnUpdateBill(hTo, Level.Secondary);
+				// The rows are copied into a new collection before they are handed to the body, so
+				// the body does not get the list held by hTo.
+				View.Body.ViewBodyTUI([.. hTo.Rows]);
+
+				// Only the first detail row's Discount reaches the footer, and the discount is 0
+				// when the bill has no detail rows. Discounts on later rows are not shown.
+				View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
+				// A null allocation list becomes an empty list, so the footer always gets a list.
+				// This replaces the previous bill's allocations rather than leaving them in place.
+				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+			}
+
+			/// <summary>
+			/// This is a predicate for locating the bill whose DocId equals the one held here. The
+			/// string == compares ordinally and counts two nulls as equal.
+			/// </summary>
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			{
+				return a.item.DocId == DocId;
+			}
+		}
+
+		/// <summary>
+		/// CurrentIndex stays within 0..Count-1 only while Transactions is non-empty and
+		/// CurrentIndex starts inside that range. Both steps render after clamping.
+		/// </summary>
+		private sealed class ChildBillNavigator
+		{
+			public int CurrentIndex;
+			public ChildBillPresenter Presenter;
+			public ChildBillNavigator()
+			{
+			}
+
+			internal void StepForward()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex + 1;
+
+				// Clamping to the last position makes a step past the end re-render the same bill
+				// instead of indexing past the list. With 3 bills at index 2, the index goes to 3
+				// and back to 2, and bill 2 is drawn again.
+				if (CurrentIndex >= Presenter.Transactions.Count)
+					CurrentIndex = Presenter.Transactions.Count - 1;
+
+
+				Presenter.RenderRow(CurrentIndex);
+			}
+
+			internal void StepBack()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex - 1;
+
+				// A step before the first bill stays on index 0 and re-renders it. So StepBack
+				// always repaints, even when the position does not change.
+				if (CurrentIndex < 0)
+					CurrentIndex = 0;
+
+				;
+
+				Presenter.RenderRow(CurrentIndex);
+			}
+		}
+
+		/// <summary>
+		/// This is the same rendering as ChildBillPresenter, except that the head gets
+		/// Level.Primary and gbz is called with true.
+		/// </summary>
+		private sealed class FlaggedBillPresenter
+		{
+			public List<oe.Transactions> Transactions;
+			public BillDocument View;
+			public string DocId;
+			public FlaggedBillPresenter()
+			{
+			}
+
+			internal void RenderRow(int a)
+			{
+				var hTo = new om.GridBIllRowModel
+				{
+					SNo = a,
+					ReceiverId = Transactions[a].ReceiverId,
+					ProviderId = Transactions[a].ProviderId,
+					TransactionId = Transactions[a].TransactionsId,
+					Date_ = Transactions[a].BillDate,
+					BillNo = Transactions[a].DocId,
+					Description = Transactions[a]?.Description,
+					Author = Transactions[a].Author.FirstName,
+					Given = Transactions[a].TDetails.Sum(a => a.Amount),
+					Received = Transactions[a].TDetails.Sum(a => a.Amount) - Transactions[a].ChildTransactions.Sum(a => a.BillAmount),
+					DeleteCommand = default,
+					Rows = BillGridBuilders.gbz(Transactions[a].TransactionsId, true).Select(a => a).ToList(),
+				};
+
+				View.Head.OnUpdateBill(hTo, Level.Primary);
+				View.Body.ViewBodyTUI([.. hTo.Rows]);
+
+				View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
+				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+			}
+
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			{
+				return a.item.DocId == DocId;
+			}
+		}
+
+		private sealed class FlaggedBillNavigator
+		{
+			public int CurrentIndex;
+			public FlaggedBillPresenter Presenter;
+			public FlaggedBillNavigator()
+			{
+			}
+
+			internal void StepForward()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex + 1;
+
+				if (CurrentIndex >= Presenter.Transactions.Count)
+					CurrentIndex = Presenter.Transactions.Count - 1;
+
+				Presenter.RenderRow(CurrentIndex);
+			}
+
+			internal void StepBack()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex - 1;
+
+				if (CurrentIndex < 0)
+					CurrentIndex = 0;
+
+				;
+
+				Presenter.RenderRow(CurrentIndex);
+			}
+		}
+
+		/// <summary>
+		/// The rows come from gdm instead of gbz, and the head level is Primary.
+		/// </summary>
+		private sealed class PlainBillPresenter
+		{
+			public List<oe.Transactions> Transactions;
+			public BillDocument View;
+			public string DocId;
+			public PlainBillPresenter()
+			{
+			}
+
+			internal void RenderRow(int a)
+			{
+				var hTo = new om.GridBIllRowModel
+				{
+					SNo = a,
+					ReceiverId = Transactions[a].ReceiverId,
+					ProviderId = Transactions[a].ProviderId,
+					TransactionId = Transactions[a].TransactionsId,
+					Date_ = Transactions[a].BillDate,
+					BillNo = Transactions[a].DocId,
+					Description = Transactions[a]?.Description,
+					Author = Transactions[a].Author.FirstName,
+					Given = Transactions[a].TDetails.Sum(a => a.Amount),
+					Received = Transactions[a].TDetails.Sum(a => a.Amount) - Transactions[a].ChildTransactions.Sum(a => a.BillAmount),
+					DeleteCommand = default,
+					Rows = BillGridBuilders.gdm(Transactions[a].TransactionsId).Select(a => a).ToList(),
+				};
+
+				View.Head.OnUpdateBill(hTo, Level.Primary);
+				View.Body.ViewBodyTUI([.. hTo.Rows]);
+
+				View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
+				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+			}
+
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			{
+				return a.item.DocId == DocId;
+			}
+		}
+
+		private sealed class PlainBillNavigator
+		{
+			public int CurrentIndex;
+			public PlainBillPresenter Presenter;
+			public PlainBillNavigator()
+			{
+			}
+
+			internal void StepForward()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex + 1;
+
+				if (CurrentIndex >= Presenter.Transactions.Count)
+					CurrentIndex = Presenter.Transactions.Count - 1;
+
+				Presenter.RenderRow(CurrentIndex);
+			}
+
+			internal void StepBack()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex - 1;
+
+				if (CurrentIndex < 0)
+					CurrentIndex = 0;
+
+				;
+
+				Presenter.RenderRow(CurrentIndex);
+			}
+		}
+
+		/// <summary>
+		/// The whole header model comes from gdn instead of being built from the transaction. The
+		/// view is updated only when gdn returns a model, and the head level is Secondary.
+		/// </summary>
+		private sealed class NullableBillPresenter
+		{
+			public List<oe.Transactions> Transactions;
+			public BillDocument View;
+			public string DocId;
+			public NullableBillPresenter()
+			{
+			}
+
+			internal void RenderRow(int a)
+			{
+				// When gdn returns null, nothing in the view is touched, so the head, body and
+				// footer keep showing the bill rendered before. The navigator's CurrentIndex has
+				// still moved, so the index and the display can point at different bills.
+				var hTo = BillGridBuilders.gdn(Transactions[a].TransactionsId);
+				if (hTo != null)
+				{
+					View.Head.OnUpdateBill(hTo, Level.Secondary);
+					View.Body.ViewBodyTUI([.. hTo.Rows]);
+
+					View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
+					View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+				}
+
+				;
+			}
+
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			{
+				return a.item.DocId == DocId;
+			}
+		}
+
+		private sealed class NullableBillNavigator
+		{
+			public int CurrentIndex;
+			public NullableBillPresenter Presenter;
+			public NullableBillNavigator()
+			{
+			}
+
+			internal void StepForward()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex + 1;
+
+				if (CurrentIndex >= Presenter.Transactions.Count)
+					CurrentIndex = Presenter.Transactions.Count - 1;
+
+				;
+
+				Presenter.RenderRow(CurrentIndex);
+			}
+
+			internal void StepBack()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex - 1;
+
+				if (CurrentIndex < 0)
+					CurrentIndex = 0;
+
+				;
+
+				Presenter.RenderRow(CurrentIndex);
+			}
+		}
+
+		/// <summary>
+		/// This is the same as PlainBillPresenter except that the head level is Secondary.
+		/// </summary>
+		private sealed class ReversedBillPresenter
+		{
+			public List<oe.Transactions> Transactions;
+			public BillDocument View;
+			public string DocId;
+			public ReversedBillPresenter()
+			{
+			}
+
+			internal void RenderRow(int a)
+			{
+				var hTo = new om.GridBIllRowModel
+				{
+					SNo = a,
+					ReceiverId = Transactions[a].ReceiverId,
+					ProviderId = Transactions[a].ProviderId,
+					TransactionId = Transactions[a].TransactionsId,
+					Date_ = Transactions[a].BillDate,
+					BillNo = Transactions[a].DocId,
+					Description = Transactions[a]?.Description,
+					Author = Transactions[a].Author.FirstName,
+					Given = Transactions[a].TDetails.Sum(a => a.Amount),
+					Received = Transactions[a].TDetails.Sum(a => a.Amount) - Transactions[a].ChildTransactions.Sum(a => a.BillAmount),
+					DeleteCommand = default,
+					Rows = BillGridBuilders.gdm(Transactions[a].TransactionsId).Select(a => a).ToList(),
+				};
+
+				View.Head.OnUpdateBill(hTo, Level.Secondary);
+				View.Body.ViewBodyTUI([.. hTo.Rows]);
+
+				View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
+				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+			}
+
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			{
+				return a.item.DocId == DocId;
+			}
+		}
+
+		private sealed class ReversedBillNavigator
+		{
+			public int CurrentIndex;
+			public ReversedBillPresenter Presenter;
+			public ReversedBillNavigator()
+			{
+			}
+
+			internal void StepForward()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex + 1;
+
+				if (CurrentIndex >= Presenter.Transactions.Count)
+					CurrentIndex = Presenter.Transactions.Count - 1;
+
+				Presenter.RenderRow(CurrentIndex);
+			}
+
+			internal void StepBack()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex - 1;
+
+				if (CurrentIndex < 0)
+					CurrentIndex = 0;
+
+				;
+
+				Presenter.RenderRow(CurrentIndex);
+			}
+		}
+
+		/// <summary>
+		/// This is the same as NullableBillPresenter with the head level Primary.
+		/// </summary>
+		private sealed class FlaggedNullableBillPresenter
+		{
+			public List<oe.Transactions> Transactions;
+			public BillDocument View;
+			public string DocId;
+			public FlaggedNullableBillPresenter()
+			{
+			}
+
+			internal void RenderRow(int a)
+			{
+				var hTo = BillGridBuilders.gdn(Transactions[a].TransactionsId);
+				if (hTo != null)
+				{
+					View.Head.OnUpdateBill(hTo, Level.Primary);
+					View.Body.ViewBodyTUI([.. hTo.Rows]);
+
+					View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
+					View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+				}
+				;
+			}
+
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			{
+				return a.item.DocId == DocId;
+			}
+		}
+
+		private sealed class FlaggedNullableBillNavigator
+		{
+			public int CurrentIndex;
+			public FlaggedNullableBillPresenter Presenter;
+			public FlaggedNullableBillNavigator()
+			{
+			}
+
+			internal void StepForward()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex + 1;
+
+				if (CurrentIndex >= Presenter.Transactions.Count)
+					CurrentIndex = Presenter.Transactions.Count - 1;
+
+				Presenter.RenderRow(CurrentIndex);
+			}
+
+			internal void StepBack()
+			{
+				var txIndex = CurrentIndex;
+				CurrentIndex = txIndex - 1;
+
+				if (CurrentIndex < 0)
+					CurrentIndex = 0;
+
+				;
+
+				Presenter.RenderRow(CurrentIndex);
+			}
+		}
+
+		/// <summary>
+		/// This holds the same rendering as FlaggedNullableBillPresenter. It keeps no position of
+		/// its own, and BillSelectionState holds the index.
+		/// </summary>
+		private sealed class BillRowNavigator
+		{
+			public List<oe.Transactions> Transactions;
+			public BillDocument View;
+			public string DocId;
+			public BillRowNavigator()
+			{
+			}
+
+			internal void RenderRow(int a)
+			{
+				var hTo = BillGridBuilders.gdn(Transactions[a].TransactionsId);
+				if (hTo != null)
+				{
+					View.Head.OnUpdateBill(hTo, Level.Primary);
+					View.Body.ViewBodyTUI([.. hTo.Rows]);
+
+					View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
+					View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+				}
+
+				;
+			}
+
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			{
+				return a.item.DocId == DocId;
+			}
+		}
+
+		private sealed partial class BillSelectionState
+		{
+			/// <summary>
+			/// This is the position inside the Navigator's Transactions list that is paired with
+			/// this state.
+			/// </summary>
+			public int CurrentIndex;
+			public BillRowNavigator Navigator;
+			public BillSelectionState()
+			{
+			}
+		}
+	}
+}

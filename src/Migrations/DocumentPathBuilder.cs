@@ -1,0 +1,42 @@
+using BelbeRex._0.DB.DbModel;
+using System;
+using System.IO;
+using System.Linq;
+using Data;
+
+namespace Migrations
+{
+    public partial class DocumentPathBuilder
+    {
+        private string BuildDocumentPath(Transactions transaction)
+
+        {
+            string desktopPath;
+
+
+            // The root is under MyDocuments, not the desktop, despite the variable name.
+            desktopPath = Path.Combine(
+                Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments),
+                EncodedStringTable.GetDocumentsRootFolder());
+
+            // When no DocTypes row matches the transaction's DocTypeId, the ?. yields null and the
+            // default folder name is used, so the path is always built.
+            string typeName = DbOperations.SharedContext.DocTypes
+                .FirstOrDefault(d => d.DocTypeId == transaction.DocTypeId)?.TypeName
+                ?? EncodedStringTable.GetDefaultDocTypeFolder();
+
+            // Ensure the directory exists
+            string transactionFolderPath = Path.Combine(desktopPath, typeName);
+            // CreateDirectory does nothing if the folder already exists, so every call can run it.
+            Directory.CreateDirectory(transactionFolderPath);
+
+            // Create the file name based on the DocId
+            string fileName = $"{transaction.DocId}{EncodedStringTable.GetPdfExtension()}";
+            string fileFullName = Path.Combine(transactionFolderPath, fileName);
+            return fileFullName;
+
+        }
+        public string GetDocumentPath(Transactions transaction) => DrawPageFooter(transaction, false);
+        public void CreateDocumentPath(Transactions transaction) => DrawPageFooter(transaction, true);
+    }
+}

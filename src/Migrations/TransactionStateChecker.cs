@@ -1,0 +1,52 @@
+using BelbeRex._0.DB.DbModel;
+using Microsoft.EntityFrameworkCore;
+using System;
+using System.Linq;
+using static BelbeRex._0.Core.Common;
+
+namespace Migrations
+{
+    public static class TransactionStateChecker
+    {
+       public static bool MatchesDefaultAddressState(string id)
+        {
+            try
+            {
+                var customerState = Db.Context.TransactionEntity
+                    .Include(a => a.TransactionCategory)
+                    .Include(a => a.TransEntityByFirm)
+                        .ThenInclude(a => a.Addresses)
+                    .Where(a => a.TransactionCategory != null &&
+                                a.TransactionCategory.TransactionType == TRANSACTIONCATEGORY.SALES)
+                    .SelectMany(a => a.TransEntityByFirm.Addresses
+                        .Where(tt => tt.DefaultAddress))
+                    .Select(a => a.State)
+                    .FirstOrDefault();
+
+                var transaction = Db.Context.TransactionEntity
+                    .Include(a => a.TransEntityByFirm)
+                        .ThenInclude(a => a.Addresses)
+                    .Include(a => a.TransEntityByPerson)
+                        .ThenInclude(a => a.Addresses)
+                    .FirstOrDefault(a => a.TransEntityId == id);
+
+                var companyState = (transaction?.TransEntityByFirm?.Addresses ?? transaction?.TransEntityByPerson?.Addresses)
+                    ?.FirstOrDefault(a => a.DefaultAddress)?.State;
+
+                if (string.IsNullOrWhiteSpace(customerState) ||
+                    string.IsNullOrWhiteSpace(companyState))
+                {
+                    return false;
+                }
+
+                return string.Equals(customerState.Trim(), companyState.Trim(),
+                    StringComparison.OrdinalIgnoreCase);
+            }
+            catch (Exception ex)
+            {
+                MessageDialogs.ShowError(ex.Message, MSG.DB);
+                return false;
+            }
+        }
+    }
+}
