@@ -1,3 +1,4 @@
+using System.IO;
 namespace Migrations
 {
     public static class BackupPaths

@@ -4,8 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using AppDbMigrations;
 using BelbeRex._0.DB.DbModel;
-using BelbeRex._0.DB.Serivce;
-using BelbeRex._0.JsonService;
 using BelbeRex._0.Model;
 using BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill;
 using AdjustmentTaxAllocation = BelbeRex._0.DB.DbModel.AdjustmentTaxAllocation;

@@ -11,7 +11,7 @@ namespace BelbeRex._0.Logics
     /// Builds the selection list entries for earlier documents that already have follow-up
     /// documents.
     /// </summary>
-    public static class LoadCombox
+    public static partial class LoadCombox
     {
         #region Load Recommendation ComboBox Data.
         /// <summary>

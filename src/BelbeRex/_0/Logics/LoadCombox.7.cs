@@ -11,7 +11,7 @@ namespace BelbeRex._0.Logics
     /// <summary>
     /// Builds the pending job document list for a party's selection combo box.
     /// </summary>
-    public static class LoadCombox
+    public static partial class LoadCombox
     {
         /// <summary>
         /// partyIsReceiver picks both the expected preceding type, GATEIN or JOBBILL, and which
