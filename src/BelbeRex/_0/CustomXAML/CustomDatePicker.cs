@@ -1,0 +1,8 @@
+using System.Windows.Controls;
+
+namespace BelbeRex._0.CustomXAML
+{
+    public class CustomDatePicker : DatePicker
+    {
+    }
+}
