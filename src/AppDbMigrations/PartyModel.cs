@@ -8,6 +8,7 @@ namespace AppDbMigrations;
 public class PartyModel
 {
     public string? PartyId { get; set; }
+    public string? TransEntityId { get; set; }
     public string? NameTextBox { get; set; }
     public string? AliasTextBox { get; set; }
     public BelbeRex._0.DB.DbModel.TransactionEntityType PartyType { get; set; }
@@ -15,11 +16,12 @@ public class PartyModel
     public bool FirmType { get; set; }
     public bool AccountType { get; set; }
     public string? GSTINTextBox { get; set; }
-    public BelbeRex._0.DB.DbModel.TaxType GSTType { get; set; }
+    public BelbeRex._0.DB.DbModel.TaxType? GSTType { get; set; }
 
     /// <summary>
-    /// Both lists may be null, so callers must check before enumerating.
+    /// The lists may be null, so callers must check before enumerating.
     /// </summary>
     public ICollection<BelbeRex._0.DB.DbModel.Address>? AddressList { get; set; }
     public ICollection<BelbeRex._0.DB.DbModel.Contacts>? ContactList { get; set; }
+    public ICollection<BelbeRex._0.DB.DbModel.BankAccounts>? BankList { get; set; }
 }

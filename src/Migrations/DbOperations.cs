@@ -123,7 +123,7 @@ namespace Migrations
 
 
 
-        public static string UpdateFirmOrAccount(object model)
+        public static string UpdateFirmOrAccount(object model, TransactionEntity? transEntity = null)
         {
             Firm? firm = model is Firm Efirm ? Efirm : null;
             Account? account = model is Account EAccount ? EAccount : null;
@@ -140,7 +140,13 @@ namespace Migrations
                     existingFirm.Alias = firm.Alias;
                     existingFirm.TaxNo = firm.TaxNo;
                     existingFirm.TaxType = firm.TaxType;
+                    foreach (var entity in _dbcontext.TransactionEntity.Where(t => t.FirmId == firm.FirmId))
+                        entity.TransEntityName = firm.FirmName;
                 }
+                // The party's category (customer or supplier role) is changed on the given entity.
+                var existingEntity = transEntity != null ? _dbcontext.TransactionEntity.FirstOrDefault(t => t.TransEntityId == transEntity.TransEntityId) : null;
+                if (existingEntity != null)
+                    existingEntity.TransactionCategoryId = transEntity.TransactionCategoryId;
                 var existingAccount = model is Account ? _dbcontext.Accounts.FirstOrDefault(a => a.AccountId == account.AccountId) : null;
                 if (existingAccount != null)
                 {
@@ -150,8 +156,9 @@ namespace Migrations
                 }
 
 
-                // Addresses and contacts are synced by id: matching rows are updated, unknown ids
-                // inserted, and stored rows whose id is absent from the model are deleted below.
+                // Addresses, contacts and bank accounts are synced by id: matching rows are updated,
+                // unknown ids inserted, and stored rows whose id is absent from the model are deleted
+                // below.
                 var existingAddress = model is Firm ? firm.Addresses : account.Addresses;
 
 
@@ -193,6 +200,24 @@ namespace Migrations
                     }
                 }
 
+                var existingBank = model is Firm ? firm.BankAccounts : account.BankAccounts;
+                foreach (var bank in existingBank ?? new List<BankAccounts>())
+                {
+                    var existingBanks = _dbcontext.BankAccounts.FirstOrDefault(b => b.BankAccountId == bank.BankAccountId);
+                    if (existingBanks != null)
+                    {
+                        existingBanks.BankName = bank.BankName;
+                        existingBanks.AccountName = bank.AccountName;
+                        existingBanks.AccountNo = bank.AccountNo;
+                        existingBanks.IFSC = bank.IFSC;
+                        existingBanks.Primary = bank.Primary;
+                    }
+                    else
+                    {
+                        _dbcontext.Add(bank);
+                    }
+                }
+
                 // Remove addresses that were removed in the app (not present in the incoming model)
                 var dbAddresses = _dbcontext.Addresses.Where(a => model is Firm ? a.FirmId == firm.FirmId : a.AccountId == account.AccountId).ToList() ?? new List<Address>();
                 var incomingIds = (existingAddress ?? new List<Address>()).Select(a => a.AddressId).ToHashSet();
@@ -203,6 +228,10 @@ namespace Migrations
                 var incomingContactId = (existingContact ?? new List<Contacts>()).Select(a => a.ContactId).ToHashSet();
                 var toRemoveContact = dbContact.Where(a => !incomingContactId.Contains(a.ContactId)).ToList();
                 _dbcontext.Contacts.RemoveRange(toRemoveContact);
+
+                var dbBank = _dbcontext.BankAccounts.Where(b => model is Firm ? b.FirmId == firm.FirmId : b.AccountId == account.AccountId).ToList();
+                var incomingBankId = (existingBank ?? new List<BankAccounts>()).Select(b => b.BankAccountId).ToHashSet();
+                _dbcontext.BankAccounts.RemoveRange(dbBank.Where(b => !incomingBankId.Contains(b.BankAccountId)));
 
                 _dbcontext.SaveChanges();
                 return "Success";
@@ -244,11 +273,13 @@ namespace Migrations
                     var firmData = _dbcontext.Firms
                         .Include(x => x.Addresses)
                         .Include(x => x.Contacts)
+                        .Include(x => x.BankAccounts)
                         .Include(x => x.TransactionEntities)
                         .ThenInclude(x => x.TransactionCategory)
                         .Select(x => new PartyModel
                         {
                             PartyId = x.FirmId,
+                            TransEntityId = x.TransactionEntities.FirstOrDefault().TransEntityId,
 
                             NameTextBox = x.FirmName,
 
@@ -258,9 +289,10 @@ namespace Migrations
                             FirmType = true, // Firm is always of type true
                             AccountType = false,
                             GSTINTextBox = x.TaxNo,
-                            GSTType = (TaxType)x.TaxType,
+                            GSTType = x.TaxType,
                             AddressList = x.Addresses,
                             ContactList = x.Contacts,
+                            BankList = x.BankAccounts,
                         }
                         );
                     return firmData.ToList();
@@ -759,6 +791,8 @@ namespace Migrations
                 // final else is reached only if the names compare neither equal nor unequal.
                 if (existinguser.UserType.Name != "BMS_Single_Firm_User" || (existinguser.UserType.Name == "BMS_Single_Firm_User" && existinguser.UserName == FindThirdTempData().TempDataValue))
                 {
+                    // The role is set after the check above, which reads the stored role.
+                    existinguser.UserTypeId = user.UserTypeId ?? existinguser.UserTypeId;
                     _dbcontext.SaveChanges();
                     return "Success";
                 }
@@ -791,6 +825,9 @@ namespace Migrations
                 // Remove attaches the given object by its key; related rows depend on the model's
                 // delete rules.
                 _dbcontext.Remove(account);
+                // The account's login goes with it; a user left without an account cannot log in.
+                var user = account.UserId != null ? _dbcontext.Users.Find(account.UserId) : null;
+                if (user != null) _dbcontext.Users.Remove(user);
                 _dbcontext.SaveChanges();
                 return "Account Deleted Successfully";
             }
