@@ -95,6 +95,9 @@ namespace Migrations
             var baseColumnsCount = isBookingDoc ? 2 : 3;
             // current total columns
             var totalColumns = leadingColumns + baseColumnsCount;
+            // header of the item table in the same columns, and the tax rate of each line
+            var itemTableHeader = new ReportContext { DocType = docType, ColumnCount = totalColumns, ShowExtraColumn = isServiceBased, ShowSecondColumn = hasTaxColumn,
+                ShowThirdColumn = isWorkBased, HideLastColumn = isBookingDoc, IsInvoiceType = isSellPurchase, IsCreditType = isCreditDebitDoc };
 
             // Draw title
             gfx.DrawString(
@@ -112,7 +115,7 @@ namespace Migrations
             // always has a value.
             var terms = DbOperations.SharedContext.AppConfigs.FirstOrDefault(e =>
             e.Key == EncodedStringTable.GetCachedString701())?.Value ?? EncodedStringTable.GetCachedString702();
-            var firmCity = firm.Addresses.FirstOrDefault(e => e.Type == EncodedStringTable.GetCachedString312())?.City?.ToUpper() ?? EncodedStringTable.GetCachedString200();
+            var firmCity = firm.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == EncodedStringTable.GetCachedString312())?.City?.ToUpper() ?? EncodedStringTable.GetCachedString200();
             // The placeholder in the terms text is replaced by the firm's upper-cased city, or by
             // the fallback text when the firm has no address of that type.
             var fileName = EncodedStringTable.GetCachedString343() + terms.Replace(EncodedStringTable.GetCachedString703(), firmCity);
@@ -120,8 +123,8 @@ namespace Migrations
             var line1 = firm.FirmName;
             // Yields null when the firm has no REG_ADDRESS entry, and that null is drawn as the
             // address line.
-            var line2 = firm.Addresses.Where(e => e.Type == "REG_ADDRESS").Select(e => e.Address_).FirstOrDefault();
-            var phoneNumber = firm.Contacts.FirstOrDefault(e => e.Type == "PHONE")?.PhoneNumber ?? EncodedStringTable.GetCachedString200();
+            var line2 = firm.Addresses.Where(e => e.AddressType?.TypeName == "REG_ADDRESS").Select(e => e.Address_).FirstOrDefault();
+            var phoneNumber = firm.Contacts.FirstOrDefault()?.PhoneNumber ?? EncodedStringTable.GetCachedString200();
             // Drawn as it is, so a null TaxNo prints an empty line and is not replaced by the
             // fallback text.
             var gstIndiaLine = firm.TaxNo;
@@ -156,11 +159,11 @@ namespace Migrations
             var name = firm2.FirmName;
             // All four address lookups call FirstOrDefault and then read a member without a null
             // check, so a party without a BILLING_ADDRESS throws here.
-            var address = firm2.Addresses.FirstOrDefault(e => e.Type == "BILLING_ADDRESS").Address_;
-            var city = firm2.Addresses.FirstOrDefault(e => e.Type == "BILLING_ADDRESS").City;
-            var state = firm2.Addresses.FirstOrDefault(e => e.Type == "BILLING_ADDRESS").State;
-            var zipCode = firm2.Addresses.FirstOrDefault(e => e.Type == "BILLING_ADDRESS").ZipCode;
-            // Takes the first contact of any type. The header above asks for PHONE explicitly.
+            var address = firm2.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == "BILLING_ADDRESS").Address_;
+            var city = firm2.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == "BILLING_ADDRESS").City;
+            var state = firm2.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == "BILLING_ADDRESS").State;
+            var zipCode = firm2.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == "BILLING_ADDRESS").ZipCode;
+            // Takes the first contact, as the header above does.
             var telephoneNo = firm2.Contacts.FirstOrDefault()?.PhoneNumber ?? EncodedStringTable.GetCachedString200();
             var taxNo = firm2.TaxNo ?? EncodedStringTable.GetCachedString200();
             // Fixed width for the document number/date box on the right. The party box takes the
@@ -556,7 +559,7 @@ namespace Migrations
               yPt += 40;
 
               // print data columns
-              DrawDataTableHeaderColumns(gfx, bodyFontBold, marginXPt, ref yPt, page);
+              itemTableHeader.DrawDetailRow(gfx, bodyFontBold, marginXPt, ref yPt, page);
 
                // Draw each transaction detail as a table row
                 double totalAmount = 0;
@@ -600,7 +603,7 @@ namespace Migrations
                 // except the index.
                 var subColLeftPt = marginXPt + iPt + (leadingColumns - 1) * lineHeightPt;
                 // Smaller body font for large total columns
-                var compactColumnBodyFont = totalColumns > 5 ? new XFont(bodyFont.Name, 7, XFontStyleEx.Regular) : bodyFont;
+                var compactColumnBodyFont = totalColumns > 5 ? new XFont(bodyFont.FontFamily.Name, 7, XFontStyleEx.Regular) : bodyFont;
                 var itemIndex = 0;
                 // A null TDetails gives no rows. The Last() and Count calls below still read
                 // transaction.TDetails directly.
@@ -631,12 +634,12 @@ namespace Migrations
                         // repeated.
                         yPt = marginXPt;
 
-                        DrawDataTableHeaderColumns(gfx, bodyFontBold, marginXPt, ref yPt, page);
+                        itemTableHeader.DrawDetailRow(gfx, bodyFontBold, marginXPt, ref yPt, page);
                     }
 
-                    // Stock description is preferred over work description. When neither exists
-                    // the cell stays empty, with no shading.
-                    var processText = model.Stock?.Description ?? model.Work?.Description;
+                    // Stock description is preferred over work, then service description. When none
+                    // exists the cell stays empty, with no shading.
+                    var processText = model.Stock?.Description ?? model.Work?.Description ?? model.Service?.Description;
                     // Height of this row. It grows with the number of wrapped description lines
                     // and is used for shading, borders and the next yPt step.
                     var descriptionTopPt = rowLineHeightPt;
@@ -721,7 +724,7 @@ namespace Migrations
                 subColLeftPtMark += columnWidthPt;
 
                 // tax code
-                 gfx.DrawString(model.Stock?.TaxCategory?.TaxCode ?? model.Work?.TaxCategory?.TaxCode ?? EncodedStringTable.GetCachedString200(), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, lineHeightPt, rowLineHeightPt), XStringFormats.Center);
+                 gfx.DrawString(model.Stock?.TaxCategory?.TaxCode ?? model.Work?.TaxCategory?.TaxCode ?? model.Service?.TaxCategory?.TaxCode ?? EncodedStringTable.GetCachedString200(), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, lineHeightPt, rowLineHeightPt), XStringFormats.Center);
 
                     // increament...
                     subColLeftPtMark += lineHeightPt;
@@ -750,8 +753,7 @@ namespace Migrations
                 var taxRateValue = model.Rate * model.Quantity * (1 - model.Discount / 100);
 
                 // Calculate tax amount
-                var itemTaxRate = !docType.IsTaxed ? 0
-                : model.Stock?.TaxCategory?.TaxRate ?? model.Work?.TaxCategory?.TaxRate ?? model.Service?.TaxCategory?.TaxRate ?? 0;
+                var itemTaxRate = itemTableHeader.ResolveTaxRate(model);
 
                 // Example: 450 at 18% adds 81.
                 totalTaxAmount += taxRateValue * itemTaxRate / 100;
@@ -919,9 +921,9 @@ namespace Migrations
                 gfx.DrawString(taxableValue.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, doubleColHeight), XStringFormats.CenterRight);
 
                 // Tax Details: split into central and state tax when the party is in the home state
-                var taxInvolvedTransaction = TransactionStateChecker.MatchesDefaultAddressState(GetTransactionState(transaction));
+                var taxInvolvedTransaction = TransactionStateChecker.MatchesDefaultAddressState(GetCounterpartyId(transaction));
                 // A very small 5pt font for the tax table headers.
-                var taxHeaderWithBordersText = new XFont(bodyFont.Name, 5, XFontStyleEx.Regular);
+                var taxHeaderWithBordersText = new XFont(bodyFont.FontFamily.Name, 5, XFontStyleEx.Regular);
                 double tableWidth = 10;
                 double itemHeight = 30;
                 double titleHeight = 9;
@@ -972,7 +974,7 @@ namespace Migrations
 
                 // group line items by tax rate
                 var cgstSgstCategories = transaction.TDetails
-                                .GroupBy(item => item.Stock?.TaxCategory?.TaxRate ?? item.Work?.TaxCategory?.TaxRate ?? item.Service?.TaxCategory?.TaxRate ?? 0)
+                                .GroupBy(item => itemTableHeader.ResolveTaxRate(item))
                                 .Where(group => group.Key > 0)
                                 .Select(group => SummarizeItemTax(group, taxInvolvedTransaction))
                                 .ToList();

@@ -3,7 +3,6 @@ using PdfSharp.Fonts;
 using BelbeRex._0.DB.DbModel;
 using System;
 using System.Linq;
-using BelbeRex._0.DB.DataAccess;
 using System.Collections.Generic;
 using PdfSharp.Drawing.Layout;
 using static BelbeRex._0.Utilities.StringLibrary.ResourceFile;
@@ -50,10 +49,10 @@ namespace Migrations
             Firm f = FindCounterpartyFirm(s.Transaction);
             // The footer text uses the city of the contact address in upper case, so the
             // counterparty firm needs a contact address for this line to succeed.
-            string firmAddrState = FirmAddressState + f.Addresses.FirstOrDefault(n => n.AddressType == AddressTypeContactAddress).City.ToUpper() + NameSeperator;
+            string firmAddrState = FirmAddressState + f.Addresses.FirstOrDefault(n => n.AddressType?.TypeName == AddressTypeContactAddress).City.ToUpper() + NameSeperator;
             string firmName = f.FirmName;
-            string firmAddString = f.Addresses.Where(n => n.AddressType == AddressTypePermanent).Select(n => n.Address_).FirstOrDefault();
-            string firmPhone = f.Contacts.FirstOrDefault(n => n.ContactType == ContactTypeMobile)?.PhoneNumber ?? EncodedStringTable.GetCachedString200();
+            string firmAddString = f.Addresses.Where(n => n.AddressType?.TypeName == AddressTypePermanent).Select(n => n.Address_).FirstOrDefault();
+            string firmPhone = f.Contacts.FirstOrDefault()?.PhoneNumber ?? EncodedStringTable.GetCachedString200();
             string firmTaxNo = f.TaxNo;
 
             s.Graphics.DrawString(firmTaxNo, smallFont, XBrushes.Black, new XRect(margin, currentY, page.Width - 2 * margin, 15), XStringFormats.TopCenter);
@@ -67,10 +66,10 @@ namespace Migrations
             //Print Client Details
             Firm c = FindPrimaryFirm(s.Transaction);
             string clientName = c.FirmName;
-            string clientAddress = c.Addresses.FirstOrDefault(n => n.AddressType == AddressTypeContactAddress).Address_;
-            string clientCity = c.Addresses.FirstOrDefault(n => n.AddressType == AddressTypePermanent).City;
-            string clientState = c.Addresses.FirstOrDefault(n => n.AddressType == AddressTypeContactAddress).State;
-            string clientContact = c.Addresses.FirstOrDefault(n => n.AddressType == AddressTypePermanent).ZipCode;
+            string clientAddress = c.Addresses.FirstOrDefault(n => n.AddressType?.TypeName == AddressTypeContactAddress).Address_;
+            string clientCity = c.Addresses.FirstOrDefault(n => n.AddressType?.TypeName == AddressTypePermanent).City;
+            string clientState = c.Addresses.FirstOrDefault(n => n.AddressType?.TypeName == AddressTypeContactAddress).State;
+            string clientContact = c.Addresses.FirstOrDefault(n => n.AddressType?.TypeName == AddressTypePermanent).ZipCode;
             string clientPhone = c.Contacts.FirstOrDefault()?.PhoneNumber ?? EncodedStringTable.GetCachedString200();
             string clientGstin = c.TaxNo ?? EncodedStringTable.GetCachedString200();
 

@@ -57,17 +57,17 @@ namespace Migrations
             var qrySearchResult1 = FindCounterpartyFirm(state.Transaction);
             //Organization details
             string strOrgCity = textSet.PDFD_CITY + qrySearchResult1.Addresses.
-                              Where(x => x.Type == "work").
+                              Where(x => x.AddressType?.TypeName == "work").
                               FirstOrDefault().City.ToUpper() + textSet.PDFD_CITY_SUF;
             //Organization name
             string strOrgName = qrySearchResult1.FirmName;
             //Organization Address
             string strOdrAdd = qrySearchResult1.Addresses.
-                              Where(x => x.Type == "work").
+                              Where(x => x.AddressType?.TypeName == "work").
                               Select(r => r.Address_).
                               FirstOrDefault();
             //Organization Phone Number
-            string strOrgPhn_no = qrySearchResult1.Contacts.FirstOrDefault(x => x.Type == "work")?.PhoneNumber ?? textSet.PDFD_NA;
+            string strOrgPhn_no = qrySearchResult1.Contacts.FirstOrDefault()?.PhoneNumber ?? textSet.PDFD_NA;
             //Organization Tax Number 
 
             string strOrgTaxno = qrySearchResult1.TaxNo;
@@ -109,19 +109,19 @@ namespace Migrations
             string strClientName = qrySearchResult2.FirmName;
             //Client Address
             string strClientAdd = qrySearchResult2.Addresses.
-                              Where(x => x.Type == "work").
+                              Where(x => x.AddressType?.TypeName == "work").
                               FirstOrDefault().Address_;
             //Client City
             string strClientCity = qrySearchResult2.Addresses.
-                              Where(x => x.Type == "work").
+                              Where(x => x.AddressType?.TypeName == "work").
                               FirstOrDefault().City;
             //Client State
             string strClientState = qrySearchResult2.Addresses.
-                              Where(x => x.Type == "work").
+                              Where(x => x.AddressType?.TypeName == "work").
                               FirstOrDefault().State;
             //Client Zip
             string strClientZip = qrySearchResult2.Addresses.
-                              Where(x => x.Type == "work").
+                              Where(x => x.AddressType?.TypeName == "work").
                               FirstOrDefault().ZipCode;
             //Client Phone Number
             string strClientPhn_no = qrySearchResult2.Contacts.FirstOrDefault()?.PhoneNumber ?? textSet.PDFD_NA;

@@ -52,9 +52,9 @@ namespace Migrations
             var firmCity = firm?.Addresses?.FirstOrDefault(a => !string.IsNullOrEmpty(a.City))?.City;
             var fileCity = !string.IsNullOrEmpty(firmCity) ? $"{Constants.GeneratedByPrefix}{firmCity.ToUpper()}{Constants.GeneratedBySuffix}" : EncodedStringTable.GetCachedString200();
             var firmName = firm?.FirmName ?? EncodedStringTable.GetCachedString200();
-            // The first address with a non-empty Address1 is used, whichever entry it is, so the
+            // The first address with a non-empty street address is used, whichever entry it is, so the
             // city and street may come from different addresses.
-            var firmAddress = firm?.Addresses?.Where(a => !string.IsNullOrEmpty(a.Address1))?.Select(a => a.Address1)?.FirstOrDefault() ?? EncodedStringTable.GetCachedString200();
+            var firmAddress = firm?.Addresses?.Where(a => !string.IsNullOrEmpty(a.Address_))?.Select(a => a.Address_)?.FirstOrDefault() ?? EncodedStringTable.GetCachedString200();
             var firmGSTIN = firm?.TaxNo ?? EncodedStringTable.GetCachedString200();
             
             // Set up styling and colors
@@ -407,7 +407,7 @@ namespace Migrations
             var firmCity = firm?.Addresses?.FirstOrDefault(a => !string.IsNullOrEmpty(a.City))?.City;
             var fileCity = !string.IsNullOrEmpty(firmCity) ? $"{Constants.GeneratedByPrefix}{firmCity.ToUpper()}{Constants.GeneratedBySuffix}" : EncodedStringTable.GetCachedString200();
             var firmName = firm?.FirmName ?? EncodedStringTable.GetCachedString200();
-            var firmAddress = firm?.Addresses?.Where(a => !string.IsNullOrEmpty(a.Address1))?.Select(a => a.Address1)?.FirstOrDefault() ?? EncodedStringTable.GetCachedString200();
+            var firmAddress = firm?.Addresses?.Where(a => !string.IsNullOrEmpty(a.Address_))?.Select(a => a.Address_)?.FirstOrDefault() ?? EncodedStringTable.GetCachedString200();
             var firmGSTIN = firm?.TaxNo ?? EncodedStringTable.GetCachedString200();
             
             // Header section

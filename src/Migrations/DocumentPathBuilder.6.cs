@@ -3,7 +3,6 @@ using System.Linq;
 using BMS.Database_Related.DB_Utils;
 using BelbeRex._0.DB.DbModel;
 using BMS_WPF.TransactionView;
-using BMS_WPF.TRNasactionView;
 using Microsoft.EntityFrameworkCore;
 
 namespace Migrations
@@ -26,13 +25,13 @@ namespace Migrations
             // Firm is used beyond this query.
             var reciverEntity = db.TransactionEntity
                 .Include(t => t.TransactionCategory)
-                .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Addresses)
+                .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Addresses).ThenInclude(a => a.AddressType)
                 .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Contacts)
                 .FirstOrDefault(t => t.TransEntityId == newTransaction.ReceiverId);
 
             var providerEntity = db.TransactionEntity
                .Include(t => t.TransactionCategory)
-               .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Addresses)
+               .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Addresses).ThenInclude(a => a.AddressType)
                .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Contacts)
                .FirstOrDefault(t => t.TransEntityId == newTransaction.ProviderId);
 
@@ -54,13 +53,13 @@ namespace Migrations
 
             var receiverEntity = db.TransactionEntity
                 .Include(t => t.TransactionCategory)
-                .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Addresses)
+                .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Addresses).ThenInclude(a => a.AddressType)
                 .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Contacts)
                 .FirstOrDefault(t => t.TransEntityId == newTransaction.ReceiverId);
 
             var providerEntity = db.TransactionEntity
                .Include(t => t.TransactionCategory)
-               .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Addresses)
+               .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Addresses).ThenInclude(a => a.AddressType)
                .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Contacts)
                 .FirstOrDefault(t => t.TransEntityId == newTransaction.ProviderId);
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.EntityFrameworkCore;
@@ -54,18 +55,18 @@ namespace Migrations {
                 return (string.Empty, string.Empty, null);
             }
 
-            // Firm addresses come before person addresses. Within each, the main office is
+            // Firm addresses come before person addresses. Within each, the default address is
             // preferred, and otherwise the first address is used.
-            var address = selectedCompTuple.TransEntityByFirm?.Addresses?.FirstOrDefault(a_ => a_.IsMainOffice)
+            var address = selectedCompTuple.TransEntityByFirm?.Addresses?.FirstOrDefault(a_ => a_.DefaultAddress)
                           ?? selectedCompTuple.TransEntityByFirm?.Addresses?.FirstOrDefault()
-                          ?? selectedCompTuple.TransEntityByPerson?.Addresses?.FirstOrDefault(a_ => a_.IsMainOffice)
+                          ?? selectedCompTuple.TransEntityByPerson?.Addresses?.FirstOrDefault(a_ => a_.DefaultAddress)
                           ?? selectedCompTuple.TransEntityByPerson?.Addresses?.FirstOrDefault();
             // Parts are joined by two spaces. A missing address gives an empty string.
             var adrs_ = address == null ? "" : $"{address.Address_}  {address.City}  {address.State}  {address.ZipCode}";
-            // Only contacts marked IsMain are used. When none exists the phone becomes an empty
-            // string, not null.
-            var phoneNo = selectedCompTuple.TransEntityByFirm?.Contacts?.FirstOrDefault(c_ => c_.IsMain)?.PhoneNumber
-                          ?? selectedCompTuple.TransEntityByPerson?.Contacts?.FirstOrDefault(c_ => c_.IsMain)?.PhoneNumber
+            // The first contact is used. When none exists the phone becomes an empty string, not
+            // null.
+            var phoneNo = selectedCompTuple.TransEntityByFirm?.Contacts?.FirstOrDefault()?.PhoneNumber
+                          ?? selectedCompTuple.TransEntityByPerson?.Contacts?.FirstOrDefault()?.PhoneNumber
                           ?? "";
 
             // Persons have no tax number here, so this stays null for person entities.
@@ -109,6 +110,74 @@ namespace Migrations {
 
         public DocumentPathBuilder()
         {
+            BelbeRex._0.Shared.FontService.EnsureFontResolver();
+        }
+
+        // The names the renderers call, forwarded to the helpers that do the work.
+        private List<string> WrapText(string text, PdfSharp.Drawing.XFont font, PdfSharp.Drawing.XGraphics gfx, double maxWidth) => SplitTextIntoLines(text, font, gfx, maxWidth);
+        private List<string> wrapperFunction(string text, PdfSharp.Drawing.XFont font, PdfSharp.Drawing.XGraphics gfx, double maxWidth) => SplitTextIntoLines(text, font, gfx, maxWidth);
+        private static void DrawTableHeaders(PdfSharp.Drawing.XGraphics gfx, PdfSharp.Drawing.XFont font, int margin, ref int y, PdfSharp.Pdf.PdfPage page) => DrawHeaderRow(gfx, font, margin, ref y, page);
+        private static void TrTabelHeader(PdfSharp.Drawing.XGraphics gfx, PdfSharp.Drawing.XFont font, int margin, ref int y, PdfSharp.Pdf.PdfPage page) => DrawHeaderRow(gfx, font, margin, ref y, page);
+        private BelbeRex._0.DB.DbModel.Firm? GetFirmInfo() => GetOwnFirm();
+        private (string address, string? contact, string? emailPan) GetEntityInfo(string id) => GetCompanyDetails(id);
+
+        private static PdfSharp.Drawing.XFont ReportFont(double size, PdfSharp.Drawing.XFontStyleEx style) => new(BelbeRex._0.Shared.FontService.DefaultFontFamilyName, size, style);
+
+        private Func<int> SigOnLineRight(PdfSharp.Drawing.XGraphics gfx, int x, int y) =>
+            new InvoiceDrawContext { Graphics = gfx, Pen = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1), TextFont = ReportFont(8, PdfSharp.Drawing.XFontStyleEx.Bold), RowHeight = 15 }.CreateSummaryDrawer(x, y);
+
+        private Func<string, int> SigOnLineLeft(PdfSharp.Drawing.XGraphics gfx, int x, int y) =>
+            new InvoiceDrawContext { Graphics = gfx, Pen = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1), TextFont = ReportFont(8, PdfSharp.Drawing.XFontStyleEx.Regular), RowHeight = 15 }.CreateBankDetailDrawer(x, y);
+
+        private (double, double, double, double) SummarizeItemTax(IGrouping<double, BelbeRex._0.DB.DbModel.TransactionDetails> group, bool split) =>
+            new SummaryContext { SplitTaxEvenly = split }.SummarizeAdjustmentTax(group);
+
+        private (double, double, double, double) SummarizeAdjustmentTax(IGrouping<double, BelbeRex._0.DB.DbModel.AdjustmentTaxAllocation> group, bool split) =>
+            new SummaryContext { SplitTaxEvenly = split }.SummarizeAdjustmentTax(group);
+
+        private double DrawTable(PdfSharp.Drawing.XGraphics gfx, PdfSharp.Drawing.XPen pen, PdfSharp.Drawing.XFont font, double labelWidth, double columnWidth, double rowHeight,
+            string label, List<(double, double, double, double)> rows, string title, string e2eTitle, double x, double y) =>
+            new SummaryContext { LabelWidth = labelWidth, ColumnWidth = columnWidth, RowHeight = rowHeight, TextFont = font, Canvas = new ReportContext { Graphics = gfx, BorderPen = pen } }
+                .DrawTable(label, rows, title, e2eTitle, x, y);
+
+        private double DrawWrappedText(string text, PdfSharp.Drawing.XFont font, double x, double y, double width, ref PdfSharp.Drawing.XGraphics gfx)
+        {
+            var state = new LedgerDrawState { Graphics = gfx };
+            return DrawWrappedText(text, font, x, y, width, ref state);
+        }
+
+        private void DrawLedgerTableHeader(PdfSharp.Drawing.XGraphics gfx, ref int x, ref int y, double width, double rowHeight, double dateWidth, double particularWidth, double folioWidth, double numericWidth)
+        {
+            var state = new LedgerDrawState { Graphics = gfx, PageX = x, PageY = y, ColumnWidth = width, RowHeight = rowHeight, Pen = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1),
+                TextFont = ReportFont(9, PdfSharp.Drawing.XFontStyleEx.Bold), Left = dateWidth, Top = particularWidth, Right = folioWidth, Bottom = numericWidth };
+            DrawLedgerTableHeader(ref state);
+            y = state.PageY;
+        }
+
+        private static void DrawTbHeader(PdfSharp.Drawing.XGraphics gfx, ref int x, ref int y, double width, double rowHeight, double codeWidth, double nameWidth, double typeWidth, double numericWidth)
+        {
+            var context = new SummaryContext2 { Graphics = gfx, PageX = x, PageY = y, ColumnWidth = width, RowHeight = rowHeight, Pen = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1),
+                TextFont = ReportFont(9, PdfSharp.Drawing.XFontStyleEx.Bold), Left = codeWidth, Top = nameWidth, Right = typeWidth, Bottom = numericWidth };
+            DrawSummaryTableHeader(ref context);
+            y = context.PageY;
+        }
+
+        /// <summary>
+        /// Header of the payment table: date, mode, reference, description and amount, in the
+        /// widths the rows use, on a shaded band of headerHeight.
+        /// </summary>
+        private static void DrawTCSTableHeaderColumns(PdfSharp.Drawing.XGraphics gfx, PdfSharp.Drawing.XFont font, int x, ref int y, double tableWidth, double headerHeight,
+            double dateWidth, double modeWidth, double referenceWidth, double descriptionWidth, double amountWidth)
+        {
+            gfx.DrawRectangle(PdfSharp.Drawing.XBrushes.LightGray, x, y, tableWidth, headerHeight);
+            gfx.DrawRectangle(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), x, y, tableWidth, headerHeight);
+            double left = x;
+            foreach (var (caption, width) in new[] { ("Date", dateWidth), ("Mode", modeWidth), ("Reference", referenceWidth), ("Description", descriptionWidth), ("Amount", amountWidth) })
+            {
+                gfx.DrawString(caption, font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(left, y, width, headerHeight), PdfSharp.Drawing.XStringFormats.Center);
+                left += width;
+            }
+            y += (int)headerHeight;
         }
 
         internal static void DrawItemsTableHeader(PdfSharp.Drawing.XGraphics gfx, PdfSharp.Drawing.XFont font, int margin, ref int y, PdfSharp.Pdf.PdfPage page)

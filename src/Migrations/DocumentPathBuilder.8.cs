@@ -3,7 +3,6 @@ using BelbeRex._0.DB;
 using BelbeRex._0.DB.DbModel;
 using BelbeRex._0.Services;
 using Microsoft.EntityFrameworkCore;
-using BelbeRex._0.ViewModel;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using System;
@@ -487,7 +486,7 @@ namespace Migrations
                 double rowHeight = 20.0;
                 // Crowded rows switch to 7pt bold in the same family. The parameter is reassigned
                 // so the description and amount headings, which use font, match the rest.
-                XFont rowFont = ColumnCount > 5 ? new XFont(font.Name, 7.0, XFontStyleEx.Bold) : font;
+                XFont rowFont = ColumnCount > 5 ? new XFont(font.FontFamily.Name, 7.0, XFontStyleEx.Bold) : font;
                 font = rowFont;
                 Brush brush = new XSolidBrush(Color.LightGray);
                 var pen = new XPen(Color.Black, 0.5);

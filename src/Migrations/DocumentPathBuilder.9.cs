@@ -116,35 +116,35 @@ namespace Migrations
                 double totalHeight = rowHeight * (double)tableRows.Count;
                 double totalWidth = labelWidth + tableWidth;
                 double firstColumnX = x + labelWidth;
-                Canvas.hvn.DrawRectangle(new XSolidBrush(XColors.LightGray), x, currentY, labelWidth, totalHeight);
-                Canvas.hvn.DrawRectangle(Canvas.hvq, x, currentY, totalWidth, totalHeight);
-                Canvas.hvn.DrawLine(Canvas.hvq, firstColumnX, currentY, firstColumnX, currentY + totalHeight);
+                Canvas.Graphics.DrawRectangle(new XSolidBrush(XColors.LightGray), x, currentY, labelWidth, totalHeight);
+                Canvas.Graphics.DrawRectangle(Canvas.BorderPen, x, currentY, totalWidth, totalHeight);
+                Canvas.Graphics.DrawLine(Canvas.BorderPen, firstColumnX, currentY, firstColumnX, currentY + totalHeight);
                 int column = 1;
                 while (column < columnCount)
                 {
-                    Canvas.hvn.DrawLine(Canvas.hvq, firstColumnX + (double)column * columnWidth, currentY, firstColumnX + (double)column * columnWidth, currentY + totalHeight);
+                    Canvas.Graphics.DrawLine(Canvas.BorderPen, firstColumnX + (double)column * columnWidth, currentY, firstColumnX + (double)column * columnWidth, currentY + totalHeight);
                     int next = column + 1;
                     column = next;
                 }
                 // Only the header gets a horizontal rule. Data rows are separated by spacing
                 // alone, and the label strip has no rule at all.
-                Canvas.hvn.DrawLine(Canvas.hvq, firstColumnX, currentY + rowHeight, firstColumnX + tableWidth, currentY + rowHeight);
+                Canvas.Graphics.DrawLine(Canvas.BorderPen, firstColumnX, currentY + rowHeight, firstColumnX + tableWidth, currentY + rowHeight);
                 // The rotation is wrapped in Save/Restore so the translate and rotate do not carry
                 // over into the cell text drawn below.
-                XGraphicsState xGraphicsState = Canvas.hvn.Save();
+                XGraphicsState xGraphicsState = Canvas.Graphics.Save();
                 // The origin moves to the centre of the label strip. After the -90 degree turn the
                 // rectangle's width becomes the table height, so the text is centred along the
                 // strip.
-                Canvas.hvn.TranslateTransform(x + labelWidth / 2.0, currentY + totalHeight / 2.0);
-                Canvas.hvn.RotateTransform(-90.0);
-                Canvas.hvn.DrawString(label, TextFont, XBrushes.Black, new XRect(-totalHeight / 2.0, (0.0 - labelWidth) / 2.0, totalHeight, labelWidth), XStringFormats.Center);
-                Canvas.hvn.Restore(xGraphicsState);
+                Canvas.Graphics.TranslateTransform(x + labelWidth / 2.0, currentY + totalHeight / 2.0);
+                Canvas.Graphics.RotateTransform(-90.0);
+                Canvas.Graphics.DrawString(label, TextFont, XBrushes.Black, new XRect(-totalHeight / 2.0, (0.0 - labelWidth) / 2.0, totalHeight, labelWidth), XStringFormats.Center);
+                Canvas.Graphics.Restore(xGraphicsState);
                 double rowY = currentY;
                 foreach (List<string> item in tableRows)
                 {
                     for (int i = 0; i < item.Count; i++)
                     {
-                        Canvas.hvn.DrawString(item[i], TextFont, XBrushes.Black, new XRect(firstColumnX + (double)i * columnWidth, rowY, columnWidth, rowHeight), XStringFormats.Center);
+                        Canvas.Graphics.DrawString(item[i], TextFont, XBrushes.Black, new XRect(firstColumnX + (double)i * columnWidth, rowY, columnWidth, rowHeight), XStringFormats.Center);
                     }
                     rowY += rowHeight;
                 }
@@ -158,7 +158,7 @@ namespace Migrations
             /// </summary>
             internal (double, double, double, double) SummarizeAdjustmentTax(IGrouping<double, TransactionDetails> group)
             {
-                double taxable = group.Sum((TransactionDetails t) => t.TaxRegimeAmount);
+                double taxable = group.Sum((TransactionDetails t) => t.Quantity * t.Rate * (1 - t.Discount / 100));
                 double tax = taxable * group.Key / 100.0;
                 if (!SplitTaxEvenly)
                 {
@@ -175,7 +175,7 @@ namespace Migrations
             /// </summary>
             internal (double, double, double, double) SummarizeAdjustmentTax(IGrouping<double, AdjustmentTaxAllocation> group)
             {
-                double amount = group.Sum((AdjustmentTaxAllocation t) => t.TaxableValue);
+                double amount = group.Sum((AdjustmentTaxAllocation t) => t.AllocatedAmount);
                 double rate = group.Key / 100.0;
                 if (!SplitTaxEvenly)
                 {
@@ -235,18 +235,18 @@ namespace Migrations
                 // The id is copied into a holder object before the query, so the predicate reads
                 // it from that object rather than from the parameter.
                 BankAccounts bankAccounts = Queryable.FirstOrDefault(DbOperations.SharedContext.BankAccounts, (BankAccounts c) => c.FirmId == holder.FirmId);
-                Canvas.hvn.DrawString(EncodedStringTable.jut(), Canvas.hvr, XBrushes.Black, new XRect(X, Y, Width, Height), XStringFormats.Center);
+                Canvas.Graphics.DrawString(EncodedStringTable.jut(), Canvas.HeaderFont, XBrushes.Black, new XRect(X, Y, Width, Height), XStringFormats.Center);
                 Y += 15;
                 // startY is taken after the title line. The method returns a fixed 3.5 * Height
                 // below it, whatever the three 15-unit steps add up to, so this output lines up
                 // with DrawSummaryHeader for the same Height.
                 int startY = Y;
                 double blockHeight = (double)Height * 3.5;
-                Canvas.hvn.DrawString(EncodedStringTable.juu() + bankAccounts?.BankName, Canvas.hwb, XBrushes.Black, new XRect(X + 5, Y + 3, Width - 10, Height), XStringFormats.CenterLeft);
+                Canvas.Graphics.DrawString(EncodedStringTable.juu() + bankAccounts?.BankName, Canvas.SecondaryFont, XBrushes.Black, new XRect(X + 5, Y + 3, Width - 10, Height), XStringFormats.CenterLeft);
                 Y += 15;
-                Canvas.hvn.DrawString(EncodedStringTable.juv() + bankAccounts?.AccountNo, Canvas.hwb, XBrushes.Black, new XRect(X + 5, Y + 3, Width - 10, Height), XStringFormats.CenterLeft);
+                Canvas.Graphics.DrawString(EncodedStringTable.juv() + bankAccounts?.AccountNo, Canvas.SecondaryFont, XBrushes.Black, new XRect(X + 5, Y + 3, Width - 10, Height), XStringFormats.CenterLeft);
                 Y += 15;
-                Canvas.hvn.DrawString(EncodedStringTable.juw() + bankAccounts?.IFSC, Canvas.hwb, XBrushes.Black, new XRect(X + 5, Y + 3, Width - 10, Height), XStringFormats.CenterLeft);
+                Canvas.Graphics.DrawString(EncodedStringTable.juw() + bankAccounts?.IFSC, Canvas.SecondaryFont, XBrushes.Black, new XRect(X + 5, Y + 3, Width - 10, Height), XStringFormats.CenterLeft);
                 // The result is truncated to an int. For example, with Height 15, 52.5 becomes 52.
                 Y = startY + (int)blockHeight;
                 return Y;
@@ -277,10 +277,10 @@ namespace Migrations
             /// </summary>
             internal int DrawSummaryHeader()
             {
-                Canvas.hvn.DrawRectangle(Canvas.hvq, new XSolidBrush(XColors.LightGray), X, Y, Width, Height);
-                Canvas.hvn.DrawString(EncodedStringTable.jux(), Canvas.hvr, XBrushes.Black, new XRect(X, Y, Width, Height), XStringFormats.Center);
+                Canvas.Graphics.DrawRectangle(Canvas.BorderPen, new XSolidBrush(XColors.LightGray), X, Y, Width, Height);
+                Canvas.Graphics.DrawString(EncodedStringTable.jux(), Canvas.HeaderFont, XBrushes.Black, new XRect(X, Y, Width, Height), XStringFormats.Center);
                 Y += 15;
-                Canvas.hvn.DrawRectangle(Canvas.hvq, X, Y, Width, (double)Height * 3.5);
+                Canvas.Graphics.DrawRectangle(Canvas.BorderPen, X, Y, Width, (double)Height * 3.5);
                 Y += (int)((double)Height * 3.5);
                 return Y;
             }

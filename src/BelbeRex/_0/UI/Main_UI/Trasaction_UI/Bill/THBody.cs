@@ -158,10 +158,12 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                 }
             }
 
-            // The subtotal is deferred until after the commit, so handlers see the row's updated
-            // Quantity rather than the old value.
+            // The amount and subtotal are deferred until after the commit, so they use the row's
+            // updated Quantity rather than the old value.
             Dispatcher.BeginInvoke(() =>
             {
+                if (e.Row.Item is GridRowTModel edited)
+                    edited.Amount = edited.Rate * edited.Quantity;
                 UpdateSubtotal?.Invoke(this, Rows);
             });
         }

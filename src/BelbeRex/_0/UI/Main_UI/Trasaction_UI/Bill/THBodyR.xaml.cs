@@ -319,10 +319,12 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
         {
             foreach (var obj in rows)
             {
+                // Rows arrive numbered per source document; they are numbered on in this grid.
+                obj.SNo = Rows.Count + 1;
                 Rows.Add(obj);
             }
 
-            UpdateSubtotal.Invoke(this, new ObservableCollection<GridRowTModel>(
+            UpdateSubtotal?.Invoke(this, new ObservableCollection<GridRowTModel>(
                 Rows.Select(x => new GridRowTModel
                 {
                     SNo = x.SNo,
