@@ -44,7 +44,7 @@ namespace BelbeRex._0.Logics
                                                  {
                                                      StockId = s.StockId,
                                                      StockNo = "Stock" + s.StockNo,
-                                                     StockCategoryId = s.StockCategoryId,
+                                                     StockCategoryId = s.CategoryId,
                                                      SerialNo = s.StockNo,
                                                      Description = s.Description,
                                                      Rate = 0,
@@ -90,7 +90,7 @@ namespace BelbeRex._0.Logics
                                                  {
                                                      StockId = s.StockId,
                                                      StockNo = "Job" + s.WorkNo,
-                                                     StockCategoryId = s.StockCategoryId,
+                                                     StockCategoryId = s.CategoryId,
                                                      SerialNo = s.WorkNo,
                                                      Description = s.Description,
                                                      Rate = 0,
@@ -133,7 +133,7 @@ namespace BelbeRex._0.Logics
                                                  {
                                                      StockId = s.StockId,
                                                      StockNo = "Service" + s.ServiceNo,
-                                                     StockCategoryId = s.StockCategoryId,
+                                                     StockCategoryId = s.CategoryId,
                                                      SerialNo = s.ServiceNo,
                                                      Description = s.Description,
                                                      Rate = 0,

@@ -82,7 +82,7 @@ namespace BelbeRex._0.Logics
                     .Where(filter.IsUnbalanced)
                     .Select(filter.ToRJobComboModel)
                     .ToList()
-                    .OrderBy(DelegateCache.Instance.GetBillNo)
+                    .OrderBy(x => x.BillNo)
                     .ToList();
 
                 return data;

@@ -18,7 +18,7 @@ namespace BelbeRex._0.Logics
         /// When AdditionalChildDocType is null, the second comparison never matches, so only
         /// childDocType counts.
         /// </summary>
-        public static List<RComboModel> LoadComboItems(DocTypes docType, DocTypes childDocType, Level? AdditionalCondition,
+        public static List<RComboModel> LoadComboItems(DocTypes docType, DocTypes childDocType, Func<Transactions, bool>? AdditionalCondition,
             DocTypes? AdditionalChildDocType = null)
         {
 
@@ -41,15 +41,15 @@ namespace BelbeRex._0.Logics
                     .Include(a => a.Receiver)
                     .ThenInclude(a => a.TransEntityByPerson).ThenInclude(a => a.Addresses).Where(a => a.DocType == docType).ToList()
                     .Where(a => a.ChildTransactions.Any(b => b.DocType == childDocType || b.DocType == AdditionalChildDocType) && AdditionalCondition(a))
-                    .OrderByDescending(a => a.TimeStamp).Select(a => new RComboModel
+                    .OrderByDescending(a => a.CreatedDateTime).Select(a => new RComboModel
                     {
-                        Docid = a.Docid,
+                        Docid = a.DocId,
                         Provider = a.Provider.TransEntityByFirm == null ? (a.Provider.TransEntityByPerson == null ? null :
-                        a.Provider.TransEntityByPerson.Addresses.Select(a => a.Province + " , " + a.Township).FirstOrDefault()) :
-                        a.Provider.TransEntityByFirm.Addresses.Select(a => a.Province + " , " + a.Township).FirstOrDefault(),
+                        a.Provider.TransEntityByPerson.Addresses.Select(a => a.State + " , " + a.City).FirstOrDefault()) :
+                        a.Provider.TransEntityByFirm.Addresses.Select(a => a.State + " , " + a.City).FirstOrDefault(),
                         Receiver = a.Receiver.TransEntityByFirm == null ? (a.Receiver.TransEntityByPerson == null ? null :
-                        a.Receiver.TransEntityByPerson.Addresses.Select(a => a.Province + " , " + a.Township).FirstOrDefault()) :
-                        a.Receiver.TransEntityByFirm.Addresses.Select(a => a.Province + " , " + a.Township).FirstOrDefault(),
+                        a.Receiver.TransEntityByPerson.Addresses.Select(a => a.State + " , " + a.City).FirstOrDefault()) :
+                        a.Receiver.TransEntityByFirm.Addresses.Select(a => a.State + " , " + a.City).FirstOrDefault(),
 
                     }).ToList();
                 // Firm addresses win over person addresses; with neither, the side is null, and

@@ -40,13 +40,13 @@ namespace BelbeRex._0.Logics
                             .ThenInclude(t => t.Addresses)
                       .Where(t => t.DocType == type && ((int)personType == 1 ? t.ReceiverId : t.ProviderId) == unID)
                       .ToList()
-                      .Where(t => !t.IDocType)
-                      .OrderByDescending(t => t.DocDate)
+                      .Where(t => !t.IsDeleted)
+                      .OrderByDescending(t => t.BillDate)
                       .Select(t => new RComboModel()
                       {
-                          itemId = (int)t.Id,
+                          itemId = t.TransactionNumber,
                           itemDesc = t.ToString(),
-                          itemDocStatus = (int)t.DocStatus
+                          itemDocStatus = t.IsDeleted ? 1 : 0
                       })
                       .ToList();
             }

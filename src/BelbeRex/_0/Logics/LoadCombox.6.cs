@@ -24,12 +24,12 @@ namespace BelbeRex._0.Logics
 
             using (var db = new AppDbContext())
             {
-                // Only the first entity whose category is of type Firm is used as the firm's id.
+                // Only the first entity whose category is of type Main (the own firm) is used as the firm's id.
                 // If there are several, the rest are ignored.
                 var transactionIds = db.TransactionEntity
                     .Include(b => b.TransactionCategory)
                     .Where(b => b.TransactionCategory != null &&
-                                b.TransactionCategory.TransactionType == TransactionEntityType.Firm)
+                                b.TransactionCategory.TransactionType == TransactionEntityType.Main)
                     .Select(b => b.TransEntityId)
                     .FirstOrDefault();
 
@@ -89,6 +89,22 @@ namespace BelbeRex._0.Logics
 
                 return assets;
             }
+        }
+
+        /// <summary>
+        /// True when some line of the document is not yet covered by the lines of its follow-up
+        /// documents of the given types (same stock and work).
+        /// </summary>
+        private static bool HasShortfallForTypes(Transactions t, string[] docTypeNames)
+        {
+            var followUps = t.ChildTransactions
+                .Where(c => !c.IsDeleted && c.DocType != null && docTypeNames.Contains(c.DocType.TypeName))
+                .SelectMany(c => c.TDetails ?? new List<TransactionDetails>())
+                .ToList();
+
+            return t.TDetails.Any(d => d.Quantity > followUps
+                .Where(c => c.StockId == d.StockId && c.WorkId == d.WorkId)
+                .Sum(c => c.Quantity));
         }
     }
 }

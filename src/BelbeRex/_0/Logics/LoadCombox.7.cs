@@ -14,7 +14,7 @@ namespace BelbeRex._0.Logics
     public static partial class LoadCombox
     {
         /// <summary>
-        /// partyIsReceiver picks both the expected preceding type, GATEIN or JOBBILL, and which
+        /// partyIsReceiver picks both the expected preceding type, SellJobMaterialOut or PurchaseJobMaterialIn, and which
         /// side of the transaction the party must sit on.
         /// </summary>
         public static List<JobMMNSummary> GetJobSummaries(string partyId, bool partyIsReceiver)
@@ -30,18 +30,18 @@ namespace BelbeRex._0.Logics
             using (var context = new AppDbContext())
             {
 
-            // 1. Determine Preceding Type 
-            string expectedDocType = partyIsReceiver ? "GATEIN" : "JOBBILL";
+            // 1. Determine Preceding Type: the job material document the party's bill follows
+            string expectedDocType = partyIsReceiver ? "SellJobMaterialOut" : "PurchaseJobMaterialIn";
 
-            // 2. Fetch the entity Id of the first entity whose category is of type 1
+            // 2. Fetch the entity Id of the first entity whose category is of type Main (the own firm)
             var usedTransactionIds = context.TransactionEntity
                 .Include(t => t.TransactionCategory)
                 .Where(t => t.TransactionCategory != null
-                      && t.TransactionCategory.TransactionType == 1)
+                      && t.TransactionCategory.TransactionType == TransactionEntityType.Main)
                 .Select(t => t.TransEntityId)
                 .FirstOrDefault();
 
-            // FirstOrDefault on a projected id gives null when no type 1 category entity exists;
+            // FirstOrDefault on a projected id gives null when no Main category entity exists;
             // with no counterparty there is nothing to match, so the result is empty.
             if (usedTransactionIds == null)
             {
@@ -55,16 +55,17 @@ namespace BelbeRex._0.Logics
                     .Include(_ => _.TDetails).ThenInclude(_ => _.Stock).ThenInclude(_ => _.Unit)
                     .Include(_ => _.TDetails).ThenInclude(_ => _.Work).ThenInclude(_ => _.TaxCategory)
                     .Include(_ => _.TDetails).ThenInclude(_ => _.Work).ThenInclude(_ => _.Unit)
-                    .Where(_ => _.DocType != null && _.DocType.TypeName == expectedDocType
+                    .Include(_ => _.TDetails).ThenInclude(_ => _.Service)
+                    .Where(_ => _.DocType != null && _.DocType.TypeName == expectedDocType && !_.IsDeleted
                            && (partyIsReceiver == true ? (_.ProviderId == usedTransactionIds && _.ReceiverId == partyId)
                            : (_.ProviderId == partyId && _.ReceiverId == usedTransactionIds))
                            ).AsSplitQuery()
                     .OrderByDescending(t => t.BillDate)
                     .ToList();
 
-                // Ids this page may have been turned into; checked against the details of
-                // non-deleted transactions in one query.
-                var usedPreceding = transactions.Select(_ => _.PrecedingDocRef).ToList();
+                // Ids of these documents; checked against the details of non-deleted
+                // transactions in one query.
+                var usedPreceding = transactions.Select(_ => _.TransactionsId).ToList();
 
                 // 3. Subquery: Find which IDs are being used as a 'PreTransactionId' 
                 // AND where the parent Transaction is not deleted.
@@ -77,55 +78,54 @@ namespace BelbeRex._0.Logics
                     .Distinct().ToList();
 
                 // Keep only transactions that are not referenced yet
-                transactions = transactions.Where(t => !usedIds.Contains(t.TransEntityId)).ToList();
+                transactions = transactions.Where(t => !usedIds.Contains(t.TransactionsId)).ToList();
 
                 // Map to your DTO/ViewModel
                 return transactions.Select(_ => new JobMMNSummary
                 {
-                    Id = _.TransEntityId,
-                    DocNumber = _.DocNumber,
+                    TransactionsId = _.TransactionsId,
+                    DocNumber = _.DocId,
                     DocType = _.DocType?.TypeName,
                     DocDate = _.BillDate,
-                    ModeOfTransport = _.TruckNo ?? _.WagonNumber ?? _.LorryReceiptNo ?? "-",
+                    ModeOfTransport = "-",
                     BillDate = _.BillDate,
-                    BillNo = _.BillNo,
-                    BillAmount = _.BillAmount,
-                    GateInDate = _.TDetails.FirstOrDefault(_ => _.BillType == "TS-WORK")?.Work?.WorkDate != null
-                        ? _.TDetails.FirstOrDefault(_ => _.BillType == "TS-WORK")?.Work?.WorkDate.ToString() : GetFirstStockDate(_.TDetails),
+                    BillNo = _.DocId,
+                    BillAmount = _.TDetails.Sum(d => d.Quantity * d.Rate),
+                    GateInDate = _.TDetails.FirstOrDefault(d => d.WorkId != null)?.CreatedDateTime.ToString() ?? GetFirstStockDate(_.TDetails),
                     TotalBags = GetTotalBags(_.TDetails),
                     TotalQty = GetTotalQty(_.TDetails),
-                    UsageType = _.Service,
+                    UsageType = _.TDetails.FirstOrDefault(d => d.ServiceId != null)?.Service?.Description,
                     ReceiverId = _.ReceiverId ?? "N/A",
                     ProviderId = _.ProviderId ?? "N/A",
-                    Remarks = _.Remarks,
+                    Remarks = _.Description,
                 }).ToList();
             }
 
-            // Takes the date of the first TS-STOCK detail that has one, in collection order;
-            // returns null when there is none.
+            // Takes the date of the first stock line, in collection order; returns null when
+            // there is none.
             string? GetFirstStockDate(ICollection<TransactionDetails> TDetails)
             {
-                var date = TDetails.Where(_ => _.BillType == "TS-STOCK" && _.Stock?.Date != null)
-                                    .Select(_ => _.Stock.Date).FirstOrDefault();
+                var date = TDetails.Where(_ => _.StockId != null && _.WorkId == null)
+                                    .Select(_ => (DateTime?)_.CreatedDateTime).FirstOrDefault();
 
                 return date != null ? date.ToString() : null;
             }
-            // Despite the name, this is not a sum: it is the WorkedQty of the first TS-WORK detail
+            // Despite the name, this is not a sum: it is the quantity of the first work line
             // whose unit is not MT, and 0 when none matches.
             decimal GetTotalBags(ICollection<TransactionDetails> TDetails)
             {
-                var totalBags = TDetails.Where(_ => _.BillType == "TS-WORK" && _.Work?.WorkedId != null
+                var totalBags = TDetails.Where(_ => _.WorkId != null
                 && _.Work?.Unit?.Name != "MT")
-                                    .Select(_ => _.Work.WorkedQty).FirstOrDefault();
+                                    .Select(_ => (decimal)_.Quantity).FirstOrDefault();
 
                 return totalBags;
             }
-            // Also not a sum: the WorkedQty of the first TS-WORK detail whatever its unit, so for
+            // Also not a sum: the quantity of the first work line whatever its unit, so for
             // a non-MT first work row it equals GetTotalBags.
             decimal GetTotalQty(ICollection<TransactionDetails> TDetails)
             {
-                var totalQty = TDetails.Where(_ => _.BillType == "TS-WORK" && _.Work?.WorkedId != null)
-                                    .Select(_ => _.Work.WorkedQty).FirstOrDefault();
+                var totalQty = TDetails.Where(_ => _.WorkId != null)
+                                    .Select(_ => (decimal)_.Quantity).FirstOrDefault();
 
                 return totalQty;
             }

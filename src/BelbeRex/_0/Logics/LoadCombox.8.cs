@@ -41,13 +41,13 @@ namespace BelbeRex._0.Logics
         {
             using (AppDbContext context = new AppDbContext())
             {
-                // The first transaction entity whose category is of type Çıkış is taken as the
+                // The first transaction entity whose category is of type Main (the own firm) is taken as the
                 // stock's own entity. Movements it receives add to the balance and movements it
                 // provides subtract.
                 string? transEntityId = context.TransactionEntity
                     .Include(t => t.TransactionCategory)
                     .Where(t => t.TransactionCategory != null
-                             && t.TransactionCategory.TransactionType == TransactionType.Çıkış)
+                             && t.TransactionCategory.TransactionType == TransactionEntityType.Main)
                     .Select(t => t.TransEntityId)
                     .FirstOrDefault();
 

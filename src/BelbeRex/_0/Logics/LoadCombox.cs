@@ -19,9 +19,13 @@ namespace BelbeRex._0.Logics
                 var transactions = _dbContext.TransactionEntity
                     .Include(t => t.TransactionCategory)
                     .Include(t => t.TransEntityByFirm)
-                        .ThenInclude(f => f.Addresses)
+                        .ThenInclude(f => f.Addresses).ThenInclude(a => a.AddressType)
+                    .Include(t => t.TransEntityByFirm)
+                        .ThenInclude(f => f.Contacts)
                     .Include(t => t.TransEntityByPerson)
-                        .ThenInclude(a => a.Addresses)
+                        .ThenInclude(a => a.Addresses).ThenInclude(a => a.AddressType)
+                    .Include(t => t.TransEntityByPerson)
+                        .ThenInclude(a => a.Contacts)
                    .Where(x => x.TransactionCategory != null && (int)x.TransactionCategory.TransactionType == (int)transactionType)
                     .AsSplitQuery()
                     .ToList();
@@ -31,12 +35,12 @@ namespace BelbeRex._0.Logics
                 var result = transactions.Select(t => new SelectPartyModel
                 {
                     id = t.TransEntityId,
-                    name = t.TransEntityByFirm?.FirmName ?? t.TransEntityByPerson?.PersonName,
-                    mobile = t.TransEntityByFirm?.Mobile ?? t.TransEntityByPerson?.Mobile,
-                    email = t.TransEntityByFirm?.Email ?? t.TransEntityByPerson?.Email,
+                    name = t.TransEntityByFirm?.FirmName ?? t.TransEntityByPerson?.FullName,
+                    mobile = t.TransEntityByFirm?.Contacts?.FirstOrDefault()?.PhoneNumber ?? t.TransEntityByPerson?.Contacts?.FirstOrDefault()?.PhoneNumber,
+                    email = t.TransEntityByFirm?.Contacts?.FirstOrDefault()?.Email ?? t.TransEntityByPerson?.Contacts?.FirstOrDefault()?.Email,
                     type = t.TransEntityByFirm != null ? "Firm" : t.TransEntityByPerson != null ? "Person" : null,
-                    tin =  t.TransEntityByFirm?.TIN ?? t.TransEntityByFirm?.TIN,
-                    gst =  t.TransEntityByFirm?.GST ?? t.TransEntityByFirm?.GST,
+                    tin =  t.TransEntityByFirm?.TaxNo,
+                    gst =  t.TransEntityByFirm?.TaxNo,
                     addressnew = GetPrimaryCity(t)
 
                 }).ToList();
@@ -55,11 +59,11 @@ namespace BelbeRex._0.Logics
 
             // Order: firm billing, person billing, any firm address, any person address; "Billing"
             // must match exactly, including case.
-            var primaryAddress = firmAddresses?.FirstOrDefault(a => a.AddressType == "Billing");
+            var primaryAddress = firmAddresses?.FirstOrDefault(a => a.AddressType?.TypeName == "Billing");
             // No firm billing address: try the person's billing address
             if (primaryAddress == null)
             {
-                primaryAddress = personAddresses?.FirstOrDefault(a => a.AddressType == "Billing");
+                primaryAddress = personAddresses?.FirstOrDefault(a => a.AddressType?.TypeName == "Billing");
 
                 // Otherwise take any firm address
                 if (primaryAddress == null)

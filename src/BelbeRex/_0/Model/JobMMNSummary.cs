@@ -6,7 +6,6 @@ namespace BelbeRex._0.Model
     public class JobMMNSummary
     {
         public string? TransactionsId { get; set; }
-        public string? Id { get; set; }
         public string? DocNumber { get; set; }
         public string? DocType { get; set; }
         public string? ModeOfTransport { get; set; }
