@@ -54,44 +54,19 @@ namespace Migrations
                         k=>k.TransEntityId,k=>(k.TransEntityByPerson==null) ? k.TransEntityByFirm.FirmName : k.TransEntityByPerson.FullName);
                 }
 
-                    double Number = 0;
+                var Statement = new LedgerContext
+                {
+                    PartyNames = Preson,
+                    Context = new LedgerFilter { PartyId = id, PartyRole = PType }
+                };
 
-                // Balance is accumulated through the captured Number inside Select, so entries
-                // must be projected in TransactionNumber order and enumerated exactly once; ToList
-                // forces that single pass before Number is read.
-                Ledgar.Transaction = FristLedgar
-                    .Select(t =>
-                    {
-                        var OtherId = (t.ReceiverId == id) ? t.ProviderId : t.ReceiverId;
-                        return new BelbeRex._0.Model.LedgerTransaction
-                        {
-                            LedgerTransactionId = t.Id,
-                            PartyName =
-                                    (Preson != null && OtherId != null && Preson.TryGetValue(OtherId, out var Name))
-                                    ? Name
-                                    : (t.ReceiverId == id)
-                                    ? t.TransactionProvider
-                                    : t.TransactionReceiver,
-                            CreaditAmmount = t.ProviderCredit,
-                            DabitAmmount = t.ReceiverDabit,
-                            TransactionDate = t.Date,
-                            Date = Identity(t.Date),
-                            Description = t.TransactionDescription,
-                            TransactionProvider = t.TransactionProvider,
-                            TransactionReceiver = t.TransactionReceiver,
-                            Balance = (Number += (t.ReceiverId == id) ? (t.ProviderCredit - t.ReceiverDabit) : (t.ReceiverDabit - t.ProviderCredit))
-                        };
-                    }
-                    ).ToList();
+                // Lines are built in TransactionNumber order, so each carries the running balance
+                // as of its own position; Ledgar.Balance is the last one, 0 with no entries.
+                Ledgar.Transaction = FristLedgar.Select(Statement.BuildLedgerTransaction).ToList();
+                Ledgar.Balance = Statement.RunningBalance;
 
-                    // Ledgar.Balance is the last running value, the net of every entry; with no
-                    // entries it stays 0.
-                    Ledgar.Balance = Number;
-                
-                // The newest-first reordering by LedgerTransactionId happens only after balances
-                // are fixed, so each row keeps the balance as of its own position in
-                // TransactionNumber order.
-                Ledgar.Transaction = Ledgar.Transaction.OrderByDescending(x => x.LedgerTransactionId).ToList();
+                // The newest-first reordering happens only after balances are fixed.
+                Ledgar.Transaction = Ledgar.Transaction.OrderByDescending(DelegateCache.SelectorMembers.GetTransactionNumber).ToList();
 
                 return Ledgar;
             }

@@ -31,7 +31,6 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
         public Ledger()
         {
             InitializeComponent();
-            DataContext = this;
             EntityName = "Your Entity Name Here";
         }
         /// <summary>
@@ -50,6 +49,8 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
             HeadTitle = ledger.Name + " - Ledger";
             _onClose = ledger.OnClose;
             _entityId = ledger.EntityId;
+            // Set once the name is known, so the header binding reads it.
+            DataContext = this;
         }
 
 

@@ -119,6 +119,8 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
         private void OpenEntity(object entityId,Level partyType)
         {
             Firm firm = BillGridBuilders.GetFirm(entityId.ToString(),partyType);
+            // Only firms have a profile page; a person party has no firm.
+            if (firm == null) return;
             Party view = new Party();
             
             view.ToggleButtonUI(toggleButtonView.View);
@@ -129,7 +131,10 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
         {
             Ledger view = new Ledger();
             view.HeadTitle = ListHead.Text;
-            view.LoadData(BillGridBuilders.GetLedger(entityId.ToString(), partyType));
+            var ledger = BillGridBuilders.GetLedger(entityId.ToString(), partyType);
+            // Close returns to this list, keeping its title and filter.
+            ledger.OnClose = () => BillGridBuilders.NavigateMainView.Invoke(this);
+            view.LoadData(ledger);
             BillGridBuilders.NavigateMainView.Invoke(view);
         }
     }

@@ -69,8 +69,9 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
             {
                 double totalQtyIn = result.Sum(x => x.QtyIn);
                 double totalQtyOut = result.Sum(x => x.QtyOut);
-                double ownershipIn = result.Sum(x => x.QtyIn);
-                double ownershipOut = result.Sum(x => x.QtyOut);
+                // Only documents that transfer ownership move the ownership balance.
+                double ownershipIn = result.Where(x => x.DocType?.TransfersOwnership ?? true).Sum(x => x.QtyIn);
+                double ownershipOut = result.Where(x => x.DocType?.TransfersOwnership ?? true).Sum(x => x.QtyOut);
                 PhysicalBalanceText.Text = (totalQtyIn - totalQtyOut).ToString("N2");
                 OwnershipBalanceText.Text = (ownershipIn - ownershipOut).ToString("N2");
                 JobWorkBalanceText.Text = (ownershipIn - ownershipOut - (totalQtyIn - totalQtyOut)).ToString("N2");

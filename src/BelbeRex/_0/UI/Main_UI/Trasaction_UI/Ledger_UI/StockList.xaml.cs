@@ -21,12 +21,12 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
     {
         List<StockListModel>? _allStocks;
 
-        DbModel.StockVariant _variant;
+        StockVariant _variant;
         bool _trackStock;
 
         List<StockLedger>? _allJobLedgerEntries;
 
-        public StockList(string headText, DbModel.StockVariant variant)
+        public StockList(string headText, StockVariant variant)
         {
             InitializeComponent();
 
@@ -40,7 +40,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
                 ListHead.Text = headText ?? "Stock List";
             }
 
-            if (_variant == DbModel.StockVariant.Job)
+            if (_variant == StockVariant.Job)
             {
                 MaterialHeaderRow.Visibility = Visibility.Collapsed;
                 MaterialGridBorder.Visibility = Visibility.Collapsed;
@@ -171,7 +171,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
             // with a non-null name or description, but entries whose fields are all null drop out.
             string searchText = SearchTextBox.Text.ToLower();
 
-            if (_variant == DbModel.StockVariant.Job)
+            if (_variant == StockVariant.Job)
             {
                 // Text can change during InitializeComponent, before the data lists are loaded;
                 // returning here avoids acting on a null list.

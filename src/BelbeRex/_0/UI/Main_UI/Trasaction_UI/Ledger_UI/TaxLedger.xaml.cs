@@ -60,7 +60,8 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
                 Name = c.Name,
                 Code = c.AccountCode,
                 Balance = Math.Round(GetBalance(c.GLAccountId), 2),
-                Tag = new List<string> { c.GLAccountId }
+                Tag = new List<string> { c.GLAccountId },
+                IsActionable = true
             }).ToList();
 
             var root = new ExpandableRow
@@ -72,6 +73,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
                 Tag = new List<string> { taxParent.GLAccountId }
                       .Concat(children.Select(c => c.GLAccountId))
                       .ToList(),
+                IsActionable = true,
                 Children = leafRows
             };
 
@@ -125,10 +127,10 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
                 Name = node.Name,
                 Balance = node.Balance,
                 Transaction = transactions,
-                OnClose = () => AppCore.BillGridBuilders.GoTo(new TaxLedger())
+                OnClose = () => Migrations.BillGridBuilders.NavigateMainView(new TaxLedger())
             });
 
-            AppCore.BillGridBuilders.GoTo(ledger);
+            Migrations.BillGridBuilders.NavigateMainView(ledger);
         }
     }
 }
