@@ -245,18 +245,18 @@ namespace BelbeRex._0.UI.Main_UI
         }
 
         private void QuickSellBill_Click(object sender, RoutedEventArgs e) =>
-            MainWindow._navigate?.Invoke(new Bill_UI(VoucherType.Sell), "Sell Bill");
+            BillGridBuilders.RedirectWithHighlight?.Invoke(new Bill_UI(BillGridBuilders.NewSellBill()), "Sell Bill");
 
         private void QuickPurchaseBill_Click(object sender, RoutedEventArgs e) =>
-            MainWindow._navigate?.Invoke(new Bill_UI(VoucherType.Purchase), "Purchase Bill");
+            BillGridBuilders.RedirectWithHighlight?.Invoke(new Bill_UI(BillGridBuilders.NewPurchaseBill()), "Purchase Bill");
 
         private void QuickAddParty_Click(object sender, RoutedEventArgs e) =>
-            MainWindow._navigate?.Invoke(new Party(), "Add Party");
+            BillGridBuilders.RedirectWithHighlight?.Invoke(new Party(), "Add Party");
 
         /// <summary>
         /// The x =&gt; true filter lists every ledger.
         /// </summary>
         private void QuickViewLedger_Click(object sender, RoutedEventArgs e) =>
-            MainWindow._navigate?.Invoke(new LedgerList("All Ledgers", null, x => true), "All Ledgers");
+            BillGridBuilders.RedirectWithHighlight?.Invoke(new LedgerList("All Ledgers", null, x => true), "All Ledgers");
     }
 }

@@ -171,7 +171,7 @@ namespace BelbeRex._0.UI.Main_UI
         {
             // The main party's id is read once per click and captured in the expression. If no
             // main party exists the id is null and the filter becomes ReceiverId != null.
-            var mainPartyId = BillGridBuilders.LoadTransactionEntities(x => x.PartyEntityType == TransactionEntityTypes.MainParty)
+            var mainPartyId = BillGridBuilders.LoadTransactionEntities(x => x.TransactionCategory.TransactionType == TransactionEntityType.Main)
                                             .FirstOrDefault()?.TransEntityId;
             // The lambda is kept as an Expression so LedgerList can pass it on as a query rather
             // than running it in memory.
@@ -183,7 +183,7 @@ namespace BelbeRex._0.UI.Main_UI
         {
             // This is the same lookup as for the receiver side. A null id turns the filter into
             // ProviderId != null.
-            var mainPartyId = BillGridBuilders.LoadTransactionEntities(x => x.PartyEntityType == TransactionEntityTypes.MainParty)
+            var mainPartyId = BillGridBuilders.LoadTransactionEntities(x => x.TransactionCategory.TransactionType == TransactionEntityType.Main)
                                             .FirstOrDefault()?.TransEntityId;
             Expression<Func<Ledger, bool>> query = x => x.ProviderId != mainPartyId;
             NavigateTo(new BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI.LedgerList("Supplier Ledger", Level.GrpSupplier, query), sender);
@@ -418,7 +418,7 @@ namespace BelbeRex._0.UI.Main_UI
         private void ViewReceiverList(object sender, RoutedEventArgs e)
         {
             // Customer List uses the same filter as Customer Ledger. Only the title differs.
-            var mainPartyId = BillGridBuilders.LoadTransactionEntities(x => x.PartyEntityType == TransactionEntityTypes.MainParty)
+            var mainPartyId = BillGridBuilders.LoadTransactionEntities(x => x.TransactionCategory.TransactionType == TransactionEntityType.Main)
                                             .FirstOrDefault()?.TransEntityId;
             Expression<Func<Ledger, bool>> query = x => x.ReceiverId != mainPartyId;
             NavigateTo(new BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI.LedgerList("Customer List", Level.GrpCustomer, query), sender);
@@ -427,7 +427,7 @@ namespace BelbeRex._0.UI.Main_UI
         private void ViewProviderList(object sender, RoutedEventArgs e)
         {
             // Supplier List uses the same filter as Supplier Ledger. Only the title differs.
-            var mainPartyId = BillGridBuilders.LoadTransactionEntities(x => x.PartyEntityType == TransactionEntityTypes.MainParty)
+            var mainPartyId = BillGridBuilders.LoadTransactionEntities(x => x.TransactionCategory.TransactionType == TransactionEntityType.Main)
                                             .FirstOrDefault()?.TransEntityId;
             Expression<Func<Ledger, bool>> query = x => x.ProviderId != mainPartyId;
             NavigateTo(new BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI.LedgerList("Supplier List", Level.GrpSupplier, query), sender);
