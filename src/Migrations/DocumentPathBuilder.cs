@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Data;
+using Microsoft.EntityFrameworkCore;
 
 namespace Migrations
 {
@@ -36,6 +37,24 @@ namespace Migrations
             return fileFullName;
 
         }
+        /// <summary>
+        /// Loads a saved document with everything the renderer reads: lines with their items and
+        /// tax categories, payments, parent documents and adjustment allocations.
+        /// </summary>
+        public static Transactions LoadForPrint(string transactionId)
+        {
+            using var db = new AppDbContext();
+            return db.Transactions
+                .Include(t => t.TDetails).ThenInclude(d => d.Stock).ThenInclude(s => s.TaxCategory)
+                .Include(t => t.TDetails).ThenInclude(d => d.Work).ThenInclude(s => s.TaxCategory)
+                .Include(t => t.TDetails).ThenInclude(d => d.Service).ThenInclude(s => s.TaxCategory)
+                .Include(t => t.PDetails)
+                .Include(t => t.ParentTransactions)
+                .Include(t => t.AdjustmentTaxAllocations)
+                .AsSplitQuery()
+                .First(t => t.TransactionsId == transactionId);
+        }
+
         public string GetDocumentPath(Transactions transaction) => DrawPageFooter(transaction, false);
         public void CreateDocumentPath(Transactions transaction) => DrawPageFooter(transaction, true);
     }
