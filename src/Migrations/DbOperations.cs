@@ -382,16 +382,18 @@ namespace Migrations
                 existingTransaction.ShippingAddressId = updatedTransaction.ShippingAddressId;
                 existingTransaction.IsDeleted = updatedTransaction.IsDeleted;
                 existingTransaction.UpdatedDateTime = updatedTransaction.UpdatedDateTime;
-                existingTransaction.ParentTransactions = updatedTransaction.ParentTransactions;
+                // Parents are re-attached as tracked rows loaded by id, as SaveTransaction does.
+                var parentIds = (updatedTransaction.ParentTransactions ?? new List<Transactions>()).Select(x => x.TransactionsId).Distinct().ToList();
+                existingTransaction.ParentTransactions = _dbcontext.Transactions.Where(x => parentIds.Contains(x.TransactionsId)).ToList();
                 // Old journal entries are removed before details change; new ones are posted only
                 // after the save, and only when the transaction is not deleted.
                 LedgerPoster.RemoveJournalEntries(_dbcontext, existingTransaction.TransactionsId);
 
 
                 // Update or insert PaymentDetails
-                if (existingTransaction.PDetails != null && existingTransaction.PDetails.Any())
+                if (updatedTransaction.PDetails != null && updatedTransaction.PDetails.Any())
                 {
-                    foreach (var paymentDetail in existingTransaction.PDetails)
+                    foreach (var paymentDetail in updatedTransaction.PDetails)
                     {
                         var existingPaymentDetail = _dbcontext.PaymentDetails
                             .FirstOrDefault(pd => pd.PaymentDetailId == paymentDetail.PaymentDetailId);
@@ -415,9 +417,9 @@ namespace Migrations
                     }
                 }
                 // Update or insert TransactionDetails
-                if (existingTransaction.TDetails != null && existingTransaction.TDetails.Any())
+                if (updatedTransaction.TDetails != null && updatedTransaction.TDetails.Any())
                 {
-                    foreach (var transactionDetail in existingTransaction.TDetails)
+                    foreach (var transactionDetail in updatedTransaction.TDetails)
                     {
                         var existingTransactionDetail = _dbcontext.TransactionDetails
                             .FirstOrDefault(td => td.TransactionDetailId == transactionDetail.TransactionDetailId);
@@ -440,12 +442,12 @@ namespace Migrations
 
 
                 var dbPayment = _dbcontext.PaymentDetails.Where(a => a.TransactionId == existingTransaction.TransactionsId).ToList() ?? new List<PaymentDetails>();
-                var incomingPaymentId = (existingTransaction.PDetails ?? new List<PaymentDetails>()).Select(a => a.PaymentDetailId).ToHashSet();
+                var incomingPaymentId = (updatedTransaction.PDetails ?? new List<PaymentDetails>()).Select(a => a.PaymentDetailId).ToHashSet();
                 var toRemovePayment = dbPayment.Where(a => !incomingPaymentId.Contains(a.PaymentDetailId)).ToList();
                 _dbcontext.PaymentDetails.RemoveRange(toRemovePayment);
 
                 var dbTransaction = _dbcontext.TransactionDetails.Where(a => a.TransactionId == existingTransaction.TransactionsId).ToList() ?? new List<TransactionDetails>();
-                var incomingTransactionId = (existingTransaction.TDetails ?? new List<TransactionDetails>()).Select(a => a.TransactionDetailId).ToHashSet();
+                var incomingTransactionId = (updatedTransaction.TDetails ?? new List<TransactionDetails>()).Select(a => a.TransactionDetailId).ToHashSet();
                 var toRemoveTransaction = dbTransaction.Where(a => !incomingTransactionId.Contains(a.TransactionDetailId)).ToList();
                 _dbcontext.TransactionDetails.RemoveRange(toRemoveTransaction);
 
