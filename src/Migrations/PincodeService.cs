@@ -72,7 +72,12 @@ namespace Migrations
 
         // ── api.postalpincode.in ──────────────────────────────────
 
-        private const string _baseApi = "api.postalpincode.in";
+        /// <summary>
+        /// Base address of the pincode service; the environment variable BELBEREX_PINCODE_API
+        /// points it elsewhere (e.g. the stand-in in stubs/). Lookups go to {base}/pincode/{pin}.
+        /// </summary>
+        private static string _baseApi =>
+            (Environment.GetEnvironmentVariable("BELBEREX_PINCODE_API") ?? "https://api.postalpincode.in").TrimEnd('/') + "/pincode/";
 
         private static async Task<PostalAddress?> Api_Lookup(string pin)
         {

@@ -134,9 +134,9 @@ namespace BelbeRex._0.UI
                     FirmName = CompanyNameBox.Text.Trim(),
                     Alias = string.IsNullOrWhiteSpace(AliasBox.Text) ? null : AliasBox.Text.Trim(),
                     TaxNo = string.IsNullOrWhiteSpace(GSTINBox.Text) ? null : GSTINBox.Text.Trim(),
-                    TaxType = string.IsNullOrWhiteSpace(GSTINBox.Text) ? TaxType.UnRegistered : TaxType.Regular
+                    TaxType = string.IsNullOrWhiteSpace(GSTINBox.Text) ? TaxType.NotRegistered : TaxType.Regular
                 };
-                // A blank GSTIN sets TaxNo to null and TaxType to UnRegistered. Any non-blank text
+                // A blank GSTIN sets TaxNo to null and TaxType to NotRegistered. Any non-blank text
                 // sets it to Regular; its format is not checked.
                 context.Firms.Add(firm);
 
@@ -179,7 +179,7 @@ namespace BelbeRex._0.UI
                 {
                     UserTypeId = adminRole.UserTypeId,
                     UserName = UsernameBox.Text.Trim(),
-                    Passcode = BillGridBuilders.HashPassword(PasswordBox1.Password, "<PASSWORD_SALT>"),
+                    Passcode = BillGridBuilders.HashPassword(PasswordBox1.Password, Data.EncodedStringTable.jbb()),
                     FirmId = firm.FirmId
                 };
                 // The password is stored as a hash, never as plain text. Its whitespace is not
