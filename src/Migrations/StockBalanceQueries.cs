@@ -27,7 +27,7 @@ namespace Migrations
             db.TransactionEntity
               .Include(x => x.TransactionCategory)
               .Where(x => x.TransactionCategory != null
-                          && x.TransactionCategory.TransactionType == TransactionsType.Own)
+                          && x.TransactionCategory.TransactionType == TransactionEntityType.Main)
               .Select(x => x.TransEntityId)
               .FirstOrDefault();
 

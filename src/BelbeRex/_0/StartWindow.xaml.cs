@@ -24,10 +24,10 @@ public partial class StartWindow
             context.Database.Migrate();
             DbMigrator.ApplyMigrations(context);
 
-            // Temp rows are read and removed through SharedContext, not the local context, so the
-            // removal is only tracked there until that context saves.
+            // Temp rows are read, removed and saved through SharedContext, not the local context.
             var tempList = DbOperations.SharedContext.TempData.ToList();
             DbOperations.SharedContext.RemoveRange(tempList);
+            DbOperations.SharedContext.SaveChanges();
             PermissionCache.SeedPermissions(context);
             // Backups run fire-and-forget on the thread pool; startup does not wait for them and
             // their exceptions are not observed here.

@@ -90,7 +90,7 @@ namespace BelbeRex._0.UI.Main_UI
             // here.
             var result = LicenseService.Activate(LicenseKeyBox.Text);
 
-            if (result.Status == LicenseStatus.Valid)
+            if (result.Status == Slot.Valid)
             {
                 MessageDialogs.ShowSuccess(
                     $"License activated successfully!\n\n" +
