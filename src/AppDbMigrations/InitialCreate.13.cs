@@ -11,6 +11,9 @@ namespace AppDbMigrations
     /// <inheritdoc />
     public partial class InitialCreate : Migration
     {
+#if INITIALCREATE_13_UP_DOWN
+        // Duplicate Up/Down of InitialCreate, another schema's tables: kept out of the build.
+        // The built Up and Down are in InitialCreate.cs.
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
@@ -422,6 +425,7 @@ namespace AppDbMigrations
             migrationBuilder.DropView(
                 name: "vw_CategoryBreakdown");
         }
+#endif
 
         private sealed partial class ColumnDefinitions
         {

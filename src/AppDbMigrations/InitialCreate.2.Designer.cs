@@ -1,3 +1,4 @@
+using Data;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations.Builders;
@@ -22,38 +23,38 @@ namespace AppDbMigrations
                 table.ForeignKey(
                     name: "FK_Transaction_Parties_AuthorId",
                     column: x => x.AuthorId,
-                    principalTable: "Parties",
-                    principalColumn: "PartyId",
+                    principalTable: EncodedStringTable.GetCachedString86(),
+                    principalColumn: EncodedStringTable.GetCachedString55(),
                     onDelete: ReferentialAction.Cascade);
                 table.ForeignKey(
                     name: "FK_Transaction_Address_BillAddressId",
                     column: x => x.BillAddressId,
-                    principalTable: "Address",
-                    principalColumn: "AddressId",
+                    principalTable: EncodedStringTable.GetCachedString87(),
+                    principalColumn: EncodedStringTable.GetCachedString145(),
                     onDelete: ReferentialAction.NoAction);
                 table.ForeignKey(
                     name: "FK_Transaction_Address_ShippingAddressId",
                     column: x => x.ShippingAddressId,
-                    principalTable: "Address",
-                    principalColumn: "AddressId",
+                    principalTable: EncodedStringTable.GetCachedString87(),
+                    principalColumn: EncodedStringTable.GetCachedString145(),
                     onDelete: ReferentialAction.NoAction);
                 table.ForeignKey(
                     name: "FK_Transaction_TxDocType_DocTypeId",
                     column: x => x.DocTypeId,
-                    principalTable: "TxDocType",
-                    principalColumn: "DocTypeId",
+                    principalTable: EncodedStringTable.GetCachedString74(),
+                    principalColumn: EncodedStringTable.GetCachedString157(),
                     onDelete: ReferentialAction.Cascade);
                 table.ForeignKey(
                     name: "FK_Transaction_Parties_ProviderId",
                     column: x => x.ProviderId,
-                    principalTable: "Parties",
-                    principalColumn: "PartyId",
+                    principalTable: EncodedStringTable.GetCachedString90(),
+                    principalColumn: EncodedStringTable.GetCachedString848(),
                     onDelete: ReferentialAction.Restrict);
                 table.ForeignKey(
                     name: "FK_Transaction_Parties_ReceiverId",
                     column: x => x.ReceiverId,
-                    principalTable: "Parties",
-                    principalColumn: "PartyId",
+                    principalTable: EncodedStringTable.GetCachedString90(),
+                    principalColumn: EncodedStringTable.GetCachedString848(),
                     onDelete: ReferentialAction.Restrict);
             }
         }

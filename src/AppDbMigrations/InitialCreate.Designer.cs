@@ -8,7 +8,7 @@ using ColumnOp = Microsoft.EntityFrameworkCore.Migrations.Operations.Builders.Op
 
 namespace AppDbMigrations
 {
-    using TaxCategoryColumns = ColumnChain7<ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp>;
+    using TaxCategoryColumns = TaxCategoryRecord<ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp>;
     using TempDataColumns = ColumnChain8<ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp>;
     using TransactionCategoryColumns = ColumnChain9<ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp>;
 

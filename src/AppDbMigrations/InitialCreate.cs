@@ -1,15 +1,689 @@
 using System;
 using Data;
 using Microsoft.EntityFrameworkCore;
+using BelbeRex._0.DB.DbModel;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+using ColumnOp = Microsoft.EntityFrameworkCore.Migrations.Operations.Builders.OperationBuilder<Microsoft.EntityFrameworkCore.Migrations.Operations.AddColumnOperation>;
 
 #nullable disable
 
 namespace AppDbMigrations
 {
     /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260329065739_init")]
     public partial class InitialCreate : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Tables in dependency order, with the column and key bodies of ColumnDefinitions
+            // where they exist; the rest follow BuildTargetModel below. Constraint and index
+            // names that no body carries take EF's PK_/FK_/IX_ form from the same table and
+            // column names.
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString72(),
+                columns: table => new
+                {
+                    AddressTypeId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    TypeName = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 50, nullable: false),
+                    Description = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    CreatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    UpdatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString72(), x => x.AddressTypeId);
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString73(),
+                columns: table => new
+                {
+                    Id = table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    IsEnabled = table.Column<bool>(type: EncodedStringTable.GetCachedString202(), nullable: false),
+                    IntervalHours = table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: false),
+                    LastBackupTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    GoogleDriveFolderId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    GoogleDriveFolderName = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    GoogleEmail = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    ClientId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    ClientSecret = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    RetentionDays = table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString73(), x => x.Id);
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString74(),
+                columns: table => new
+                {
+                    DocTypeId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    TypeName = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 50, nullable: false),
+                    Description = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    TransactionType = table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: false),
+                    MaterialMovement = table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: true),
+                    DocIncrementOffset = table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: false),
+                    IsTaxed = table.Column<bool>(type: EncodedStringTable.GetCachedString202(), nullable: false),
+                    CreatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    UpdatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString74(), x => x.DocTypeId);
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString75(),
+                columns: table => new
+                {
+                    FirmId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    FirmName = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 200, nullable: false),
+                    FirmDescription = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 1000, nullable: true),
+                    Alias = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    TaxNo = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 50, nullable: true),
+                    TaxType = table.Column<int>(type: EncodedStringTable.GetCachedString202(), maxLength: 50, nullable: true),
+                    OldId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    CreatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    UpdatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString75(), x => x.FirmId);
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString76(),
+                columns: table => new
+                {
+                    PermissionId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    PermissionKey = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 100, nullable: false),
+                    PermissionName = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 200, nullable: false),
+                    Category = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 100, nullable: false),
+                    Description = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    CreatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    UpdatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString76(), x => x.PermissionId);
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString77(),
+                columns: ColumnDefinitions.EntityConfigurations.DefineTableColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.DefinePrimaryKey);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString78(),
+                columns: ColumnDefinitions.EntityConfigurations.DefineSecondTableColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.BuildTable);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString79(),
+                columns: ColumnDefinitions.EntityConfigurations.DefineTempDataColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.BuildTable);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString80(),
+                columns: ColumnDefinitions.EntityConfigurations.DefineTransactionCategoryColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.BuildTable);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString81(),
+                columns: ColumnDefinitions.EntityConfigurations.AddColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.DefineUnitPrimaryKey);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString82(),
+                columns: ColumnDefinitions.EntityConfigurations.BuildColumnsTuple,
+                constraints: ColumnDefinitions.EntityConfigurations.DefineUserTypePrimaryKey);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString83(),
+                columns: table => new
+                {
+                    StockId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    StockNo = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    WorkNo = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    ServiceNo = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    SerialNo = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    CategoryId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    Description = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 200, nullable: false),
+                    Rate = table.Column<double>(type: EncodedStringTable.GetCachedString234(), nullable: false),
+                    FirmId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    TaxCategoryId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    UnitId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    OldId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    ReferenceStockId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    CreatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    UpdatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString83(), x => x.StockId);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString83() + "_" + EncodedStringTable.GetCachedString77() + "_" + EncodedStringTable.GetCachedString123(),
+                        column: x => x.CategoryId,
+                        principalTable: EncodedStringTable.GetCachedString77(),
+                        principalColumn: EncodedStringTable.GetCachedString817(),
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString83() + "_" + EncodedStringTable.GetCachedString83() + "_" + EncodedStringTable.GetCachedString125(),
+                        column: x => x.ReferenceStockId,
+                        principalTable: EncodedStringTable.GetCachedString83(),
+                        principalColumn: EncodedStringTable.GetCachedString140(),
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString83() + "_" + EncodedStringTable.GetCachedString78() + "_" + EncodedStringTable.GetCachedString127(),
+                        column: x => x.TaxCategoryId,
+                        principalTable: EncodedStringTable.GetCachedString78(),
+                        principalColumn: EncodedStringTable.GetCachedString127());
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString83() + "_" + EncodedStringTable.GetCachedString81() + "_" + EncodedStringTable.GetCachedString129(),
+                        column: x => x.UnitId,
+                        principalTable: EncodedStringTable.GetCachedString81(),
+                        principalColumn: EncodedStringTable.GetCachedString129(),
+                        onDelete: ReferentialAction.Restrict);
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString84(),
+                columns: ColumnDefinitions.EntityConfigurations.BuildColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.AddConstraints);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString85(),
+                columns: ColumnDefinitions.EntityConfigurations.CreateColumns,
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString85(), x => new { x.UserTypeId, x.PermissionId });
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString85() + "_" + EncodedStringTable.GetCachedString76() + "_" + EncodedStringTable.GetCachedString168(),
+                        column: x => x.PermissionId,
+                        principalTable: EncodedStringTable.GetCachedString76(),
+                        principalColumn: EncodedStringTable.GetCachedString168(),
+                        onDelete: ReferentialAction.Cascade);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString85() + "_" + EncodedStringTable.GetCachedString82() + "_" + EncodedStringTable.GetCachedString58(),
+                        column: x => x.UserTypeId,
+                        principalTable: EncodedStringTable.GetCachedString82(),
+                        principalColumn: EncodedStringTable.GetCachedString58(),
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString86(),
+                columns: table => new
+                {
+                    AccountId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    UserId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    FirmId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    FirstName = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 100, nullable: false),
+                    LastName = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 100, nullable: true),
+                    DOB = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    OldId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    CreatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    UpdatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString86(), x => x.AccountId);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString86() + "_" + EncodedStringTable.GetCachedString75() + "_" + EncodedStringTable.GetCachedString99(),
+                        column: x => x.FirmId,
+                        principalTable: EncodedStringTable.GetCachedString75(),
+                        principalColumn: EncodedStringTable.GetCachedString99());
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString86() + "_" + EncodedStringTable.GetCachedString84() + "_" + EncodedStringTable.GetCachedString54(),
+                        column: x => x.UserId,
+                        principalTable: EncodedStringTable.GetCachedString84(),
+                        principalColumn: EncodedStringTable.GetCachedString54());
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString87(),
+                columns: table => new AddColumnTuple<ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp>(
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 500, nullable: false),
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 100, nullable: false),
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 100, nullable: false),
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 100, nullable: false),
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 100, nullable: false),
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 100, nullable: false),
+                    table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 20, nullable: false),
+                    table.Column<bool>(type: EncodedStringTable.GetCachedString202(), nullable: false),
+                    table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false)),
+                constraints: ColumnDefinitions.EntityConfigurations.BuildAddressTable);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString88(),
+                columns: table => new
+                {
+                    BankAccountId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    AccountId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    FirmId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    BankName = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    AccountName = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    AccountNo = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    IFSC = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    Primary = table.Column<bool>(type: EncodedStringTable.GetCachedString202(), nullable: false),
+                    CreatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    UpdatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString88(), x => x.BankAccountId);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString88() + "_" + EncodedStringTable.GetCachedString86() + "_" + EncodedStringTable.GetCachedString55(),
+                        column: x => x.AccountId,
+                        principalTable: EncodedStringTable.GetCachedString86(),
+                        principalColumn: EncodedStringTable.GetCachedString55());
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString88() + "_" + EncodedStringTable.GetCachedString75() + "_" + EncodedStringTable.GetCachedString99(),
+                        column: x => x.FirmId,
+                        principalTable: EncodedStringTable.GetCachedString75(),
+                        principalColumn: EncodedStringTable.GetCachedString99());
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString89(),
+                columns: ColumnDefinitions.EntityConfigurations.BuildColumns5,
+                constraints: ColumnDefinitions.EntityConfigurations.BuildKeys);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString90(),
+                columns: ConfigureIndexedDetailRecords,
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString90(), x => x.TransEntityId);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString90() + "_" + EncodedStringTable.GetCachedString86() + "_" + EncodedStringTable.GetCachedString55(),
+                        column: x => x.AccountId,
+                        principalTable: EncodedStringTable.GetCachedString86(),
+                        principalColumn: EncodedStringTable.GetCachedString55(),
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString90() + "_" + EncodedStringTable.GetCachedString87() + "_" + EncodedStringTable.GetCachedString145(),
+                        column: x => x.AddressId,
+                        principalTable: EncodedStringTable.GetCachedString87(),
+                        principalColumn: EncodedStringTable.GetCachedString145(),
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString90() + "_" + EncodedStringTable.GetCachedString75() + "_" + EncodedStringTable.GetCachedString99(),
+                        column: x => x.FirmId,
+                        principalTable: EncodedStringTable.GetCachedString75(),
+                        principalColumn: EncodedStringTable.GetCachedString99(),
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString90() + "_" + EncodedStringTable.GetCachedString80() + "_" + EncodedStringTable.GetCachedString148(),
+                        column: x => x.TransactionCategoryId,
+                        principalTable: EncodedStringTable.GetCachedString80(),
+                        principalColumn: EncodedStringTable.GetCachedString148(),
+                        onDelete: ReferentialAction.Restrict);
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString91(),
+                columns: ColumnDefinitions.EntityConfigurations.CreateJobberWorkColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.AddJobberWorkKeys);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString92(),
+                columns: ColumnDefinitions.EntityConfigurations.CreateServiceServicerColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.AddJobberWorkKeys);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString93(),
+                columns: ColumnDefinitions.EntityConfigurations.CreateServiceColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.AddJobberWorkKeys);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString94(),
+                columns: ColumnDefinitions.EntityConfigurations.CreateColumns3,
+                constraints: ColumnDefinitions.EntityConfigurations.ConfigureTable);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString95(),
+                columns: table => new
+                {
+                    PaymentDetailId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    PayDate = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    TransactionId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    PreTransactionId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    Description = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 255, nullable: true),
+                    ReferenceDetails = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 255, nullable: true),
+                    Mode = table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: false),
+                    ReceiverId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true),
+                    Amount = table.Column<double>(type: EncodedStringTable.GetCachedString234(), nullable: false),
+                    CreatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    UpdatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString95(), x => x.PaymentDetailId);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString95() + "_" + EncodedStringTable.GetCachedString86() + "_" + EncodedStringTable.GetCachedString114(),
+                        column: x => x.ReceiverId,
+                        principalTable: EncodedStringTable.GetCachedString86(),
+                        principalColumn: EncodedStringTable.GetCachedString55(),
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString95() + "_" + EncodedStringTable.GetCachedString94() + "_" + EncodedStringTable.GetCachedString116(),
+                        column: x => x.TransactionId,
+                        principalTable: EncodedStringTable.GetCachedString94(),
+                        principalColumn: EncodedStringTable.GetCachedString865(),
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString96(),
+                columns: ColumnDefinitions.EntityConfigurations.BuildColumns3,
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString96(), x => x.TransactionDetailId);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString96() + "_" + EncodedStringTable.GetCachedString94() + "_" + EncodedStringTable.GetCachedString136(),
+                        column: x => x.PreTransactionId,
+                        principalTable: EncodedStringTable.GetCachedString94(),
+                        principalColumn: EncodedStringTable.GetCachedString865());
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString96() + "_" + EncodedStringTable.GetCachedString83() + "_" + EncodedStringTable.GetCachedString138(),
+                        column: x => x.ServiceId,
+                        principalTable: EncodedStringTable.GetCachedString83(),
+                        principalColumn: EncodedStringTable.GetCachedString140(),
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString96() + "_" + EncodedStringTable.GetCachedString83() + "_" + EncodedStringTable.GetCachedString140(),
+                        column: x => x.StockId,
+                        principalTable: EncodedStringTable.GetCachedString83(),
+                        principalColumn: EncodedStringTable.GetCachedString140(),
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString96() + "_" + EncodedStringTable.GetCachedString94() + "_" + EncodedStringTable.GetCachedString116(),
+                        column: x => x.TransactionId,
+                        principalTable: EncodedStringTable.GetCachedString94(),
+                        principalColumn: EncodedStringTable.GetCachedString865(),
+                        onDelete: ReferentialAction.Cascade);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString96() + "_" + EncodedStringTable.GetCachedString83() + "_" + EncodedStringTable.GetCachedString112(),
+                        column: x => x.WorkId,
+                        principalTable: EncodedStringTable.GetCachedString83(),
+                        principalColumn: EncodedStringTable.GetCachedString140(),
+                        onDelete: ReferentialAction.Restrict);
+                });
+
+            // The composite key stops the same parent and child pair from being linked twice.
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString97(),
+                columns: table => new
+                {
+                    ParentTransactionId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
+                    ChildTransactionId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey(EncodedStringTable.GetCachedString872(), x => new { x.ParentTransactionId, x.ChildTransactionId });
+                    // Restrict means a transaction cannot be deleted while any link still refers
+                    // to it, as either parent or child. Links must be removed first.
+                    table.ForeignKey(
+                        name: EncodedStringTable.GetCachedString873(),
+                        column: x => x.ChildTransactionId,
+                        principalTable: EncodedStringTable.GetCachedString94(),
+                        principalColumn: EncodedStringTable.GetCachedString865(),
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: EncodedStringTable.GetCachedString874(),
+                        column: x => x.ParentTransactionId,
+                        principalTable: EncodedStringTable.GetCachedString94(),
+                        principalColumn: EncodedStringTable.GetCachedString865(),
+                        onDelete: ReferentialAction.Restrict);
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString86() + "_" + EncodedStringTable.GetCachedString99(),
+                table: EncodedStringTable.GetCachedString86(),
+                column: EncodedStringTable.GetCachedString99());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString86() + "_" + EncodedStringTable.GetCachedString54(),
+                table: EncodedStringTable.GetCachedString86(),
+                column: EncodedStringTable.GetCachedString54(),
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString87() + "_" + EncodedStringTable.GetCachedString55(),
+                table: EncodedStringTable.GetCachedString87(),
+                column: EncodedStringTable.GetCachedString55());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString87() + "_" + EncodedStringTable.GetCachedString103(),
+                table: EncodedStringTable.GetCachedString87(),
+                column: EncodedStringTable.GetCachedString103());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString87() + "_" + EncodedStringTable.GetCachedString99(),
+                table: EncodedStringTable.GetCachedString87(),
+                column: EncodedStringTable.GetCachedString99());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString88() + "_" + EncodedStringTable.GetCachedString55(),
+                table: EncodedStringTable.GetCachedString88(),
+                column: EncodedStringTable.GetCachedString55());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString88() + "_" + EncodedStringTable.GetCachedString99(),
+                table: EncodedStringTable.GetCachedString88(),
+                column: EncodedStringTable.GetCachedString99());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString89() + "_" + EncodedStringTable.GetCachedString55(),
+                table: EncodedStringTable.GetCachedString89(),
+                column: EncodedStringTable.GetCachedString55());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString89() + "_" + EncodedStringTable.GetCachedString99(),
+                table: EncodedStringTable.GetCachedString89(),
+                column: EncodedStringTable.GetCachedString99());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString75() + "_" + EncodedStringTable.GetCachedString110(),
+                table: EncodedStringTable.GetCachedString75(),
+                column: EncodedStringTable.GetCachedString110(),
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString95() + "_" + EncodedStringTable.GetCachedString114(),
+                table: EncodedStringTable.GetCachedString95(),
+                column: EncodedStringTable.GetCachedString114());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString95() + "_" + EncodedStringTable.GetCachedString116(),
+                table: EncodedStringTable.GetCachedString95(),
+                column: EncodedStringTable.GetCachedString116());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString76() + "_" + EncodedStringTable.GetCachedString118(),
+                table: EncodedStringTable.GetCachedString76(),
+                column: EncodedStringTable.GetCachedString118(),
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString83() + "_" + EncodedStringTable.GetCachedString123(),
+                table: EncodedStringTable.GetCachedString83(),
+                column: EncodedStringTable.GetCachedString123());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString83() + "_" + EncodedStringTable.GetCachedString125(),
+                table: EncodedStringTable.GetCachedString83(),
+                column: EncodedStringTable.GetCachedString125());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString83() + "_" + EncodedStringTable.GetCachedString127(),
+                table: EncodedStringTable.GetCachedString83(),
+                column: EncodedStringTable.GetCachedString127());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString83() + "_" + EncodedStringTable.GetCachedString129(),
+                table: EncodedStringTable.GetCachedString83(),
+                column: EncodedStringTable.GetCachedString129());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString77() + "_" + EncodedStringTable.GetCachedString59(),
+                table: EncodedStringTable.GetCachedString77(),
+                column: EncodedStringTable.GetCachedString59(),
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString78() + "_" + EncodedStringTable.GetCachedString133(),
+                table: EncodedStringTable.GetCachedString78(),
+                column: EncodedStringTable.GetCachedString133(),
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString80() + "_" + EncodedStringTable.GetCachedString59(),
+                table: EncodedStringTable.GetCachedString80(),
+                column: EncodedStringTable.GetCachedString59(),
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString96() + "_" + EncodedStringTable.GetCachedString136(),
+                table: EncodedStringTable.GetCachedString96(),
+                column: EncodedStringTable.GetCachedString136());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString96() + "_" + EncodedStringTable.GetCachedString138(),
+                table: EncodedStringTable.GetCachedString96(),
+                column: EncodedStringTable.GetCachedString138());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString96() + "_" + EncodedStringTable.GetCachedString140(),
+                table: EncodedStringTable.GetCachedString96(),
+                column: EncodedStringTable.GetCachedString140());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString96() + "_" + EncodedStringTable.GetCachedString116(),
+                table: EncodedStringTable.GetCachedString96(),
+                column: EncodedStringTable.GetCachedString116());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString96() + "_" + EncodedStringTable.GetCachedString112(),
+                table: EncodedStringTable.GetCachedString96(),
+                column: EncodedStringTable.GetCachedString112());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString90() + "_" + EncodedStringTable.GetCachedString55(),
+                table: EncodedStringTable.GetCachedString90(),
+                column: EncodedStringTable.GetCachedString55());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString90() + "_" + EncodedStringTable.GetCachedString145(),
+                table: EncodedStringTable.GetCachedString90(),
+                column: EncodedStringTable.GetCachedString145(),
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString90() + "_" + EncodedStringTable.GetCachedString99(),
+                table: EncodedStringTable.GetCachedString90(),
+                column: EncodedStringTable.GetCachedString99());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString90() + "_" + EncodedStringTable.GetCachedString148(),
+                table: EncodedStringTable.GetCachedString90(),
+                column: EncodedStringTable.GetCachedString148());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString94() + "_" + EncodedStringTable.GetCachedString152(),
+                table: EncodedStringTable.GetCachedString94(),
+                column: EncodedStringTable.GetCachedString152());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString94() + "_" + EncodedStringTable.GetCachedString154(),
+                table: EncodedStringTable.GetCachedString94(),
+                column: EncodedStringTable.GetCachedString154());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString94() + "_" + EncodedStringTable.GetCachedString157(),
+                table: EncodedStringTable.GetCachedString94(),
+                column: EncodedStringTable.GetCachedString157());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString94() + "_" + EncodedStringTable.GetCachedString160(),
+                table: EncodedStringTable.GetCachedString94(),
+                column: EncodedStringTable.GetCachedString160());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString94() + "_" + EncodedStringTable.GetCachedString114(),
+                table: EncodedStringTable.GetCachedString94(),
+                column: EncodedStringTable.GetCachedString114());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString94() + "_" + EncodedStringTable.GetCachedString163(),
+                table: EncodedStringTable.GetCachedString94(),
+                column: EncodedStringTable.GetCachedString163());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString94() + "_" + EncodedStringTable.GetCachedString156() + "_" + EncodedStringTable.GetCachedString157(),
+                table: EncodedStringTable.GetCachedString94(),
+                columns: new[] { EncodedStringTable.GetCachedString156(), EncodedStringTable.GetCachedString157() },
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString84() + "_" + EncodedStringTable.GetCachedString99(),
+                table: EncodedStringTable.GetCachedString84(),
+                column: EncodedStringTable.GetCachedString99());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString84() + "_" + EncodedStringTable.GetCachedString56(),
+                table: EncodedStringTable.GetCachedString84(),
+                column: EncodedStringTable.GetCachedString56(),
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString84() + "_" + EncodedStringTable.GetCachedString58(),
+                table: EncodedStringTable.GetCachedString84(),
+                column: EncodedStringTable.GetCachedString58());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString82() + "_" + EncodedStringTable.GetCachedString59(),
+                table: EncodedStringTable.GetCachedString82(),
+                column: EncodedStringTable.GetCachedString59(),
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString91() + "_" + EncodedStringTable.GetCachedString112(),
+                table: EncodedStringTable.GetCachedString91(),
+                column: EncodedStringTable.GetCachedString112());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString92() + "_" + EncodedStringTable.GetCachedString120(),
+                table: EncodedStringTable.GetCachedString92(),
+                column: EncodedStringTable.GetCachedString120());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString93() + "_" + EncodedStringTable.GetCachedString131(),
+                table: EncodedStringTable.GetCachedString93(),
+                column: EncodedStringTable.GetCachedString131());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString97() + "_" + EncodedStringTable.GetCachedString150(),
+                table: EncodedStringTable.GetCachedString97(),
+                column: EncodedStringTable.GetCachedString150());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString85() + "_" + EncodedStringTable.GetCachedString168(),
+                table: EncodedStringTable.GetCachedString85(),
+                column: EncodedStringTable.GetCachedString168());
+        }
+
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {

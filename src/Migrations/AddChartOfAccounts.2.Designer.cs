@@ -14,6 +14,10 @@ namespace Migrations
     {
         private sealed partial class EntityConfigurations
         {
+#if ADDCHARTOFACCOUNTS_OTHER_BLOCKS
+            // Another schema's blocks under the names BuildTargetModel gives the AdjustmentTaxAllocation,
+            // AppConfig and BackupSettings entities: kept out of the build; the built copies are in
+            // AddChartOfAccounts.3.Designer.cs.
             internal void ConfigureAccountOpeningBalance(EntityTypeBuilder entity)
             {
                     entity.Property<string>("AccountId")
@@ -93,6 +97,7 @@ namespace Migrations
 
                     entity.ToTable("KitchenCashBook");
             }
+#endif
 
             internal void ConfigureJournalEntry(EntityTypeBuilder entity)
             {

@@ -3,6 +3,7 @@
 using System;
 using AppDbMigrations;
 using Data;
+using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations.Builders;
 using ColumnOperation = Microsoft.EntityFrameworkCore.Migrations.Operations.Builders.OperationBuilder<Microsoft.EntityFrameworkCore.Migrations.Operations.AddColumnOperation>;
 
@@ -13,6 +14,161 @@ namespace Migrations
     /// <inheritdoc />
     public partial class AddChartOfAccounts : global::Microsoft.EntityFrameworkCore.Migrations.Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // The chart of accounts and the journal, from this migration's target model; names
+            // that no body carries take EF's PK_/FK_/IX_ form from the same table and column names.
+            migrationBuilder.AddColumn<string>(
+                name: EncodedStringTable.GetCachedString246(),
+                table: EncodedStringTable.GetCachedString74(),
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: EncodedStringTable.GetCachedString247(),
+                table: EncodedStringTable.GetCachedString74(),
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString248(),
+                columns: table => new
+                {
+                    GLAccountTypeId = table.Column<string>(type: "TEXT", nullable: false),
+                    Name = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false),
+                    NormalBalance = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString248(), x => x.GLAccountTypeId);
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString250(),
+                columns: EntityConfigurations.EntityConfigurations2.DefineColumns,
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString250(), x => x.GLAccountId);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString250() + "_" + EncodedStringTable.GetCachedString248() + "_" + EncodedStringTable.GetCachedString255(),
+                        column: x => x.GLAccountTypeId,
+                        principalTable: EncodedStringTable.GetCachedString248(),
+                        principalColumn: EncodedStringTable.GetCachedString255(),
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString250() + "_" + EncodedStringTable.GetCachedString250() + "_" + EncodedStringTable.GetCachedString257(),
+                        column: x => x.ParentAccountId,
+                        principalTable: EncodedStringTable.GetCachedString250(),
+                        principalColumn: EncodedStringTable.GetCachedString263(),
+                        onDelete: ReferentialAction.Restrict);
+                });
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString249(),
+                columns: table => new ColumnBuilderSet<ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation>(
+                    table.Column<string>(type: "TEXT", nullable: false),
+                    table.Column<DateTime>(type: "TEXT", nullable: false),
+                    table.Column<string>(type: "TEXT", nullable: true),
+                    table.Column<string>(type: "TEXT", nullable: true),
+                    table.Column<string>(type: "TEXT", nullable: true),
+                    table.Column<bool>(type: "INTEGER", nullable: false),
+                    table.Column<DateTime>(type: "TEXT", nullable: false)),
+                constraints: EntityConfigurations.EntityConfigurations2.ConfigureKeys);
+
+            migrationBuilder.CreateTable(
+                name: EncodedStringTable.GetCachedString251(),
+                columns: table => new
+                {
+                    JournalEntryLineId = table.Column<string>(type: "TEXT", nullable: false),
+                    JournalEntryId = table.Column<string>(type: "TEXT", nullable: false),
+                    GLAccountId = table.Column<string>(type: "TEXT", nullable: false),
+                    PartyId = table.Column<string>(type: "TEXT", nullable: true),
+                    Debit = table.Column<double>(type: "REAL", nullable: false),
+                    Credit = table.Column<double>(type: "REAL", nullable: false),
+                    LineDescription = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString251(), x => x.JournalEntryLineId);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString251() + "_" + EncodedStringTable.GetCachedString250() + "_" + EncodedStringTable.GetCachedString263(),
+                        column: x => x.GLAccountId,
+                        principalTable: EncodedStringTable.GetCachedString250(),
+                        principalColumn: EncodedStringTable.GetCachedString263(),
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString251() + "_" + EncodedStringTable.GetCachedString249() + "_" + EncodedStringTable.GetCachedString265(),
+                        column: x => x.JournalEntryId,
+                        principalTable: EncodedStringTable.GetCachedString249(),
+                        principalColumn: EncodedStringTable.GetCachedString265(),
+                        onDelete: ReferentialAction.Cascade);
+                    table.ForeignKey(
+                        name: "FK_" + EncodedStringTable.GetCachedString251() + "_" + EncodedStringTable.GetCachedString90() + "_" + EncodedStringTable.GetCachedString267(),
+                        column: x => x.PartyId,
+                        principalTable: EncodedStringTable.GetCachedString90(),
+                        principalColumn: EncodedStringTable.GetCachedString848(),
+                        onDelete: ReferentialAction.Restrict);
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString250() + "_" + EncodedStringTable.GetCachedString253(),
+                table: EncodedStringTable.GetCachedString250(),
+                column: EncodedStringTable.GetCachedString253(),
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString250() + "_" + EncodedStringTable.GetCachedString255(),
+                table: EncodedStringTable.GetCachedString250(),
+                column: EncodedStringTable.GetCachedString255());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString250() + "_" + EncodedStringTable.GetCachedString257(),
+                table: EncodedStringTable.GetCachedString250(),
+                column: EncodedStringTable.GetCachedString257());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString249() + "_" + EncodedStringTable.GetCachedString259(),
+                table: EncodedStringTable.GetCachedString249(),
+                column: EncodedStringTable.GetCachedString259());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString249() + "_" + EncodedStringTable.GetCachedString261(),
+                table: EncodedStringTable.GetCachedString249(),
+                column: EncodedStringTable.GetCachedString261());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString251() + "_" + EncodedStringTable.GetCachedString263(),
+                table: EncodedStringTable.GetCachedString251(),
+                column: EncodedStringTable.GetCachedString263());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString251() + "_" + EncodedStringTable.GetCachedString265(),
+                table: EncodedStringTable.GetCachedString251(),
+                column: EncodedStringTable.GetCachedString265());
+
+            migrationBuilder.CreateIndex(
+                name: "IX_" + EncodedStringTable.GetCachedString251() + "_" + EncodedStringTable.GetCachedString267(),
+                table: EncodedStringTable.GetCachedString251(),
+                column: EncodedStringTable.GetCachedString267());
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(name: EncodedStringTable.GetCachedString251());
+
+            migrationBuilder.DropTable(name: EncodedStringTable.GetCachedString249());
+
+            migrationBuilder.DropTable(name: EncodedStringTable.GetCachedString250());
+
+            migrationBuilder.DropTable(name: EncodedStringTable.GetCachedString248());
+
+            migrationBuilder.DropColumn(name: EncodedStringTable.GetCachedString246(), table: EncodedStringTable.GetCachedString74());
+
+            migrationBuilder.DropColumn(name: EncodedStringTable.GetCachedString247(), table: EncodedStringTable.GetCachedString74());
+        }
+
         [Serializable]
         private sealed partial class EntityConfigurations
         {
