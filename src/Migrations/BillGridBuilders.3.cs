@@ -14,7 +14,7 @@ namespace Migrations
 		private sealed partial class PreviousRowStepper
 		{
 			/// <summary>
-			/// The position never drops below 0. The clamped index is then passed on to goj.
+			/// The position never drops below 0. The clamped index is then passed on to LoadCreditRow.
 			/// </summary>
 			internal void StepBack()
 			{
@@ -23,7 +23,7 @@ namespace Migrations
 
 				if (CurrentIndex < 0)
 					CurrentIndex = 0;
-				Host.goj(CurrentIndex);
+				Host.LoadCreditRow(CurrentIndex);
 			}
 		}
 
@@ -59,8 +59,8 @@ namespace Migrations
 					BillNo = Transactions[a].DocId,
 					Description = Transactions[a]?.Description,
 					Author = Transactions[a].Author.FirstName,
-					Given = Transactions[a].TDetails.Sum(a => a.Amount),
-					Received = Transactions[a].TDetails.Sum(a => a.Amount) - Transactions[a].ChildTransactions.Sum(a => a.BillAmount),
+					Given = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate),
+					Received = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[a].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
 					DeleteCommand = default,
 					Rows = BillGridBuilders.gbz(Transactions[a].TransactionsId, false).Select(a => a).ToList(),
 				};
@@ -159,8 +159,8 @@ namespace Migrations
 					BillNo = Transactions[a].DocId,
 					Description = Transactions[a]?.Description,
 					Author = Transactions[a].Author.FirstName,
-					Given = Transactions[a].TDetails.Sum(a => a.Amount),
-					Received = Transactions[a].TDetails.Sum(a => a.Amount) - Transactions[a].ChildTransactions.Sum(a => a.BillAmount),
+					Given = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate),
+					Received = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[a].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
 					DeleteCommand = default,
 					Rows = BillGridBuilders.gbz(Transactions[a].TransactionsId, true).Select(a => a).ToList(),
 				};
@@ -235,8 +235,8 @@ namespace Migrations
 					BillNo = Transactions[a].DocId,
 					Description = Transactions[a]?.Description,
 					Author = Transactions[a].Author.FirstName,
-					Given = Transactions[a].TDetails.Sum(a => a.Amount),
-					Received = Transactions[a].TDetails.Sum(a => a.Amount) - Transactions[a].ChildTransactions.Sum(a => a.BillAmount),
+					Given = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate),
+					Received = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[a].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
 					DeleteCommand = default,
 					Rows = BillGridBuilders.gdm(Transactions[a].TransactionsId).Select(a => a).ToList(),
 				};
@@ -383,8 +383,8 @@ namespace Migrations
 					BillNo = Transactions[a].DocId,
 					Description = Transactions[a]?.Description,
 					Author = Transactions[a].Author.FirstName,
-					Given = Transactions[a].TDetails.Sum(a => a.Amount),
-					Received = Transactions[a].TDetails.Sum(a => a.Amount) - Transactions[a].ChildTransactions.Sum(a => a.BillAmount),
+					Given = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate),
+					Received = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[a].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
 					DeleteCommand = default,
 					Rows = BillGridBuilders.gdm(Transactions[a].TransactionsId).Select(a => a).ToList(),
 				};

@@ -197,8 +197,8 @@ namespace Migrations
                     BillNo = trans.DocId,
                     Description = trans?.Description,
                     Author = trans.Author.FirstName,
-                    Given = trans.TDetails.Sum(x => x.Total),
-                    Received = trans.TDetails.Sum(x => x.Total) - trans.ChildTransactions.Sum(x => x.TotalBill),
+                    Given = trans.TDetails.Sum(x => x.Quantity * x.Rate),
+                    Received = trans.TDetails.Sum(x => x.Quantity * x.Rate) - trans.ChildTransactions.Sum(x => x.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
                     DeleteCommand = null,
                     Rows = GetTransactionRows(trans.TransactionsId, false)
                         .Select(x => new GridRowTModel {
@@ -206,8 +206,8 @@ namespace Migrations
                             Description = x.Description,
                             HSN = x.HSN,
                             Quantity = x.Quantity,
-                            CostPerUnit = x.CostPerUnit,
-                            Total = x.Total,
+                            Rate = x.Rate,
+                            Amount = x.Amount,
                             Discount = x.Discount,
                         }).ToList(),
                 };
@@ -275,8 +275,8 @@ namespace Migrations
                     BillNo = trans.DocId,
                     Description = trans?.Description,
                     Author = trans.Author.FirstName,
-                    Given = trans.TDetails.Sum(x => x.Total),
-                    Received = trans.TDetails.Sum(x => x.Total) - trans.ChildTransactions.Sum(x => x.TotalBill),
+                    Given = trans.TDetails.Sum(x => x.Quantity * x.Rate),
+                    Received = trans.TDetails.Sum(x => x.Quantity * x.Rate) - trans.ChildTransactions.Sum(x => x.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
                     DeleteCommand = null,
                     Rows = GetTransactionRows(trans.TransactionsId, true)
                         .Select(x => new GridRowTModel {
@@ -284,8 +284,8 @@ namespace Migrations
                             Description = x.Description,
                             HSN = x.HSN,
                             Quantity = x.Quantity,
-                            CostPerUnit = x.CostPerUnit,
-                            Total = x.Total,
+                            Rate = x.Rate,
+                            Amount = x.Amount,
                             Discount = x.Discount,
                         }).ToList(),
                 };
@@ -348,8 +348,8 @@ namespace Migrations
                     BillNo = trans.DocId,
                     Description = trans?.Description,
                     Author = trans.Author.FirstName,
-                    Given = trans.TDetails.Sum(x => x.Total),
-                    Received = trans.TDetails.Sum(x => x.Total) - trans.ChildTransactions.Sum(x => x.TotalBill),
+                    Given = trans.TDetails.Sum(x => x.Quantity * x.Rate),
+                    Received = trans.TDetails.Sum(x => x.Quantity * x.Rate) - trans.ChildTransactions.Sum(x => x.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
                     DeleteCommand = null,
                     Rows = GetTransactionRows(trans.TransactionsId, false)
                         .Select(x => new GridRowTModel {
@@ -357,8 +357,8 @@ namespace Migrations
                             Description = x.Description,
                             HSN = x.HSN,
                             Quantity = x.Quantity,
-                            CostPerUnit = x.CostPerUnit,
-                            Total = x.Total,
+                            Rate = x.Rate,
+                            Amount = x.Amount,
                             Discount = x.Discount,
                         }).ToList(),
                 };
@@ -422,8 +422,8 @@ namespace Migrations
                     BillNo = trans.DocId,
                     Description = trans?.Description,
                     Author = trans.Author.FirstName,
-                    Given = trans.TDetails.Sum(x => x.Total),
-                    Received = trans.TDetails.Sum(x => x.Total) - trans.ChildTransactions.Sum(x => x.TotalBill),
+                    Given = trans.TDetails.Sum(x => x.Quantity * x.Rate),
+                    Received = trans.TDetails.Sum(x => x.Quantity * x.Rate) - trans.ChildTransactions.Sum(x => x.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
                     DeleteCommand = null,
                     Rows = GetTransactionRows(trans.TransactionsId, true)
                         .Select(x => new GridRowTModel {
@@ -431,8 +431,8 @@ namespace Migrations
                             Description = x.Description,
                             HSN = x.HSN,
                             Quantity = x.Quantity,
-                            CostPerUnit = x.CostPerUnit,
-                            Total = x.Total,
+                            Rate = x.Rate,
+                            Amount = x.Amount,
                             Discount = x.Discount,
                         }).ToList(),
                 };
@@ -505,8 +505,8 @@ namespace Migrations
                     .Select((a, i) => new GridRowPModel
                     {
                         SNo = i,
-                        InstrumentType = a.InstrumentType,
-                        Instrument = a.Instrument,
+                        PaymentMode = a.Mode,
+                        Reference = a.ReferenceDetails,
                         Amount = a.Amount,
                     }).ToList();
 

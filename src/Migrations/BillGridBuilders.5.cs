@@ -50,8 +50,7 @@ namespace Migrations
                     Transactions[currentID].AdjustmentTaxAllocations?
                         .Select(a => new TaxRateAllocation
                         {
-                            TaxableValue = a.TaxableValue,
-                            TotalTax = a.TotalTax,
+                            AllocatedAmount = a.AllocatedAmount,
                             TaxRate = a.TaxRate
                         })
                         .ToList() ?? []
@@ -166,8 +165,8 @@ namespace Migrations
                     BillNo = item.DocId,
                     DateTime = item.CreatedDateTime,
                     PartyName = entity?.TransEntityByFirm?.FirmName ?? entity?.TransEntityByPerson?.FullName ?? Constants.NotAvailable,
-                    CityName = entity?.TransEntityByFirm?.Addresses?.FirstOrDefault(a => a.AddressType == EnumAddressType.Primary)?.City ??
-                               entity?.TransEntityByPerson?.Addresses?.FirstOrDefault(a => a.AddressType == EnumAddressType.Office)?.City ??
+                    CityName = entity?.TransEntityByFirm?.Addresses?.FirstOrDefault(a => a.DefaultAddress)?.City ??
+                               entity?.TransEntityByPerson?.Addresses?.FirstOrDefault(a => a.DefaultAddress)?.City ??
                                string.Empty,
                     Particular = item.Description ?? string.Empty,
                     Quantity = item.TDetails?.Sum(a => a.Quantity) ?? 0,

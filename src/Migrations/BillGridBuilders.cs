@@ -82,6 +82,7 @@ namespace Migrations
         /// </summary>
         public static BillDocument ResolveDocument(string id, string docType)
         {
+            resolvingDocType = docType;
             if (docType == EncodedStringTable.GetCachedString283()) return gca(id);
             if (docType == EncodedStringTable.GetCachedString287()) return gcb(id);
             if (docType == EncodedStringTable.GetCachedString293()) return gck(id);
@@ -111,6 +112,7 @@ namespace Migrations
         /// </summary>
         public static BillDocument ResolveDocumentFallback(string id, string docType)
         {
+            resolvingDocType = docType;
             if (docType == EncodedStringTable.GetCachedString293()) return gcg(id);
             if (docType == EncodedStringTable.GetCachedString295()) return gch(id);
             if (docType == EncodedStringTable.GetCachedString308()) return gci(id);

@@ -202,6 +202,17 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
     {
         public double TaxRate { get; set; }
         public double AllocatedAmount { get; set; }
+
+        public TaxRateAllocation() { }
+
+        /// <summary>A saved allocation as the footer shows it.</summary>
+        public TaxRateAllocation(BelbeRex._0.DB.DbModel.AdjustmentTaxAllocation allocation)
+        {
+            TaxRate = allocation.TaxRate;
+            AllocatedAmount = allocation.AllocatedAmount;
+        }
+
+        public static explicit operator TaxRateAllocation(BelbeRex._0.DB.DbModel.AdjustmentTaxAllocation allocation) => new(allocation);
     }
 
 }
