@@ -64,6 +64,10 @@ namespace Migrations
                 setting.GoogleDriveFolderId = folderId;
             }
 
+            // Pages still in the -wal file are written into the database file first, so the
+            // uploaded file holds all committed data.
+            using (var checkpoint = new AppDbContext())
+                await checkpoint.Database.ExecuteSqlRawAsync("PRAGMA wal_checkpoint(TRUNCATE)");
             await DriveHelper.UploadFileAsync(driveService, localDb, folderId);
             // Old copies are removed only after the upload succeeds, so a failed upload keeps
             // them.

@@ -69,7 +69,9 @@ public static class PartyFileImporter
     public static IList<PartyImportResult> ImportPartyRows(List<PartyRowDto> rows)
     {
         var categories = BillGridBuilders.gcv();
-        var addressTypes = BelbeRex._0.Logics.LoadCombox.GetAddressTypes();
+        List<AddressTypes> addressTypes;
+        using (var db = new AppDbContext())
+            addressTypes = db.AddressTypes.ToList();
         var results = new List<PartyImportResult>();
         int line = 1;
         foreach (var row in rows)

@@ -137,7 +137,7 @@ public sealed class DriveStub : StubServer
             return;
         }
         // Content-Range: "bytes first-last/total" for a chunk, "bytes */total" for a status query.
-        request.InputStream.CopyTo(s.Data);
+        Body(request).CopyTo(s.Data);
         var range = request.Headers["Content-Range"] ?? "";
         var totalText = range.Contains('/') ? range[(range.LastIndexOf('/') + 1)..] : "*";
         if (totalText != "*" && s.Data.Length >= long.Parse(totalText, CultureInfo.InvariantCulture))

@@ -55,9 +55,15 @@ public abstract class StubServer : IDisposable
         response.OutputStream.Write(bytes, 0, bytes.Length);
     }
 
+    /// <summary>The request body, unzipped when the client sent it gzip-encoded.</summary>
+    protected static Stream Body(HttpListenerRequest request) =>
+        request.Headers["Content-Encoding"] == "gzip"
+            ? new System.IO.Compression.GZipStream(request.InputStream, System.IO.Compression.CompressionMode.Decompress)
+            : request.InputStream;
+
     protected static string ReadBody(HttpListenerRequest request)
     {
-        using var reader = new StreamReader(request.InputStream, request.ContentEncoding);
+        using var reader = new StreamReader(Body(request), Encoding.UTF8);
         return reader.ReadToEnd();
     }
 
