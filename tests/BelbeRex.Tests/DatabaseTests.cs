@@ -1,4 +1,6 @@
+using BelbeRex._0.DB;
 using BelbeRex._0.DB.DbModel;
+using BelbeRex._0.Model;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Migrations;
@@ -9,35 +11,149 @@ namespace BelbeRex.Tests;
 [Collection("Database")]
 public class DatabaseTests
 {
-    private static List<string> Names(SqliteConnection connection, string type)
+    private static List<string> Query(SqliteConnection connection, string sql, params (string Name, object Value)[] parameters)
     {
         using var command = connection.CreateCommand();
-        command.CommandText = "SELECT name FROM sqlite_master WHERE type = $type";
-        command.Parameters.AddWithValue("$type", type);
-        var names = new List<string>();
+        command.CommandText = sql;
+        foreach (var (name, value) in parameters)
+            command.Parameters.AddWithValue(name, value);
+        var rows = new List<string>();
         using var reader = command.ExecuteReader();
         while (reader.Read())
-            names.Add(reader.GetString(0));
-        return names;
+            rows.Add(string.Join("|", Enumerable.Range(0, reader.FieldCount).Select(i => reader.GetValue(i))));
+        return rows;
     }
 
+    private static SqliteConnection OpenKeyed() =>
+        new($"Data Source={BackupPaths.GetBackupFilePath()};Password={DatabaseMigrator.ComputeKeyHash()}");
+
     [Fact]
-    public void NewDatabaseIsEncryptedAndHoldsEveryMappedTable()
+    public void NewDatabaseIsEncryptedAndHoldsEveryMappedTableAndBothViews()
     {
-        var path = BackupPaths.GetBackupFilePath();
-        using (var plain = new SqliteConnection($"Data Source={path}"))
+        const string names = "SELECT name FROM sqlite_master WHERE type = $type";
+        using (var plain = new SqliteConnection($"Data Source={BackupPaths.GetBackupFilePath()}"))
         {
             plain.Open();
-            var error = Assert.Throws<SqliteException>(() => Names(plain, "table"));
+            var error = Assert.Throws<SqliteException>(() => Query(plain, names, ("$type", "table")));
             Assert.Equal(26, error.SqliteErrorCode);
         }
         SqliteConnection.ClearAllPools();
 
-        using var keyed = new SqliteConnection($"Data Source={path};Password={DatabaseMigrator.ComputeKeyHash()}");
+        using var keyed = OpenKeyed();
         keyed.Open();
-        var tables = Names(keyed, "table");
+        var tables = Query(keyed, names, ("$type", "table"));
         using var context = new AppDbContext();
         foreach (var entity in context.Model.GetEntityTypes().Where(e => e.GetTableName() != null))
             Assert.Contains(entity.GetTableName(), tables);
+        Assert.Equal(new[] { "LedgerEntries", "StockLedgerView" }, Query(keyed, names, ("$type", "view")).Order());
+        // EF selects every column the two view entities map.
+        context.Ledgers.ToList();
+        context.StockLedgers.ToList();
+    }
+
+    [Fact]
+    public void SecondRunChangesNothing()
+    {
+        const string snapshot = @"SELECT type || name || IFNULL(sql, '') FROM sqlite_master
+            UNION ALL SELECT 'rows' || (SELECT COUNT(*) FROM AddressTypes) || (SELECT COUNT(*) FROM UserTypes)
+              || (SELECT COUNT(*) FROM TransactionCategories) || (SELECT COUNT(*) FROM GLAccountTypes)
+              || (SELECT COUNT(*) FROM GLAccounts) || (SELECT COUNT(*) FROM DocTypes)";
+        using var keyed = OpenKeyed();
+        keyed.Open();
+        var before = Query(keyed, snapshot);
+        using (var context = new AppDbContext())
+            DbMigrator.ApplyMigrations(context);
+        Assert.Equal(before, Query(keyed, snapshot));
+    }
+
+    [Fact]
+    public void SetupFindsItsReferenceRows()
+    {
+        using var context = new AppDbContext();
+        Assert.NotNull(context.AddressTypes.First(x => x.TypeName == "Head Office"));
+        Assert.NotNull(context.UserTypes.First(x => x.Name == "Admin"));
+        Assert.NotNull(context.UserTypes.First(x => x.Name == "User"));
+        Assert.NotNull(context.TransactionCategories.First(x => x.TransactionType == TransactionEntityType.Main));
+    }
+
+    [Fact]
+    public void EveryEntityIsWrittenAndReadBack()
+    {
+        using var context = new AppDbContext();
+        // One connection for the whole test, so foreign keys can be off: each entity is written
+        // alone, and removed again so the shared database is left as it was.
+        context.Database.OpenConnection();
+        context.Database.ExecuteSqlRaw("PRAGMA foreign_keys = OFF");
+        var written = new List<object>();
+        foreach (var entityType in context.Model.GetEntityTypes().Where(e => e.FindPrimaryKey() != null && !e.IsPropertyBag))
+        {
+            var entity = Activator.CreateInstance(entityType.ClrType);
+            foreach (var property in entityType.GetProperties().Where(p => p.PropertyInfo != null && !p.IsPrimaryKey() || p.ClrType == typeof(string) && p.IsPrimaryKey() && p.PropertyInfo.GetValue(entity) == null))
+            {
+                var type = Nullable.GetUnderlyingType(property.ClrType) ?? property.ClrType;
+                object value = type == typeof(string) ? ("v" + property.Name)[..Math.Min(property.GetMaxLength() ?? 99, property.Name.Length + 1)]
+                    : type.IsEnum ? Enum.GetValues(type).Cast<object>().Last()
+                    : type == typeof(DateTime) ? new DateTime(2026, 1, 2, 3, 4, 5)
+                    : type == typeof(bool) ? true
+                    : Convert.ChangeType(7, type);
+                property.PropertyInfo.SetValue(entity, value);
+            }
+            context.Add(entity);
+            written.Add(entity);
+        }
+        context.SaveChanges();
+        context.ChangeTracker.Clear();
+
+        foreach (var entity in written)
+        {
+            var entityType = context.Model.FindEntityType(entity.GetType());
+            var key = entityType.FindPrimaryKey().Properties.Select(p => p.PropertyInfo.GetValue(entity)).ToArray();
+            var read = context.Find(entity.GetType(), key);
+            Assert.NotNull(read);
+            foreach (var property in entityType.GetProperties().Where(p => p.PropertyInfo != null))
+                Assert.Equal(property.PropertyInfo.GetValue(entity), property.PropertyInfo.GetValue(read));
+        }
+        context.RemoveRange(context.ChangeTracker.Entries().Select(e => e.Entity).ToList());
+        context.SaveChanges();
+        context.Database.ExecuteSqlRaw("PRAGMA foreign_keys = ON");
+    }
+
+    [Fact]
+    public void SavedBillShowsInBothViewsAndPostsToTheChartOfAccounts()
+    {
+        using var context = new AppDbContext();
+        var own = context.TransactionCategories.First(x => x.TransactionType == TransactionEntityType.Main);
+        var firm = new Firm { FirmName = "Own firm" };
+        var customer = new Firm { FirmName = "Customer firm" };
+        var ownEntity = new TransactionEntity { FirmId = firm.FirmId, TransactionCategoryId = own.TransactionCategoryId };
+        var customerEntity = new TransactionEntity { FirmId = customer.FirmId };
+        var author = new Account { FirstName = "Author" };
+        var unit = new Unit { Name = "Kilogram", Description = "kg", Symbol = "kg" };
+        var tax = new TaxCategory { TaxCode = "T18", TaxRate = 18 };
+        var stock = new Stock { StockNo = "ST-1", Description = "Steel", UnitId = unit.UnitId, TaxCategoryId = tax.TaxCategoryId };
+        context.AddRange(firm, customer, ownEntity, customerEntity, author, unit, tax, stock);
+        context.SaveChanges();
+        var sellBill = context.DocTypes.First(x => x.TypeName == "SellBill");
+
+        var bill = new Transactions
+        {
+            DocId = "SB-1", DocTypeId = sellBill.DocTypeId, ProviderId = ownEntity.TransEntityId,
+            ReceiverId = customerEntity.TransEntityId, AuthorId = author.AccountId, Transport = 10,
+            TDetails = new List<TransactionDetails> { new() { StockId = stock.StockId, Quantity = 2, Rate = 50, Discount = 10 } }
+        };
+        Assert.True(DbOperations.SaveTransaction(bill));
+
+        // 2 x 50 less 10% is 90, 18% tax on it 16.2 (the stock's tax category), plus transport 10.
+        var ledger = context.Ledgers.Single(x => x.Folio == "SB-1");
+        Assert.Equal((116.2, 0, 16.2), (Math.Round(ledger.Debit, 2), ledger.Credit, Math.Round(ledger.TaxAmount, 2)));
+        var movement = context.StockLedgers.Single(x => x.Folio == "SB-1");
+        Assert.Equal((0d, 2d, "Customer firm", "Kilogram", "ST-1"),
+            (movement.QtyIn, movement.QtyOut, movement.PartyName, movement.Unit, movement.ItemId));
+
+        var lines = context.JournalEntryLines.Include(l => l.GLAccount)
+            .Where(l => l.JournalEntry.SourceTransactionId == bill.TransactionsId).ToList();
+        Assert.Equal(116.2, Math.Round(lines.Where(l => l.GLAccount.Name == "Accounts Receivable").Sum(l => l.Debit), 2));
+        Assert.Equal(100, Math.Round(lines.Where(l => l.GLAccount.Name == "Sales").Sum(l => l.Credit), 2));
+        Assert.Equal(Math.Round(lines.Sum(l => l.Debit), 2), Math.Round(lines.Sum(l => l.Credit), 2));
     }
 }
