@@ -2,7 +2,6 @@ using System.Text.Json;
 using BelbeRex._0.DB.DbModel;
 using BelbeRex._0.Model;
 using BelbeRex._0.Model.PartyExchange;
-using ClosedXML.Excel;
 using Data;
 using Migrations;
 using StubServers;
@@ -193,44 +192,38 @@ public class CoreTests(TestDatabase database)
             db.Add(new AddressTypes { TypeName = addressType });
             db.SaveChanges();
         }
-        string gstin = "27CCCCC" + Random.Shared.Next(1000, 9999) + "C1Z5";
-        string[] Row(string kind, string name, string cat, string tax) =>
-            [kind, name, "", cat, tax, tax == "" ? "NotRegistered" : "Regular", addressType, "1 Main Rd", "", "Pune", "Pune", "Maharashtra", "India", "411001", "Ravi", "98450", "", "", "", ""];
-        var rows = new[]
+        PartyRowDto Row(string kind, string name, string cat, string gstin) => new()
+        {
+            PartyKind = kind, Name = name, Category = cat, Gstin = gstin, TaxType = gstin == null ? "NotRegistered" : "Regular",
+            AddressType = addressType, AddressLine = "1 Main Rd", City = "Pune", District = "Pune", State = "Maharashtra",
+            Country = "India", ZipCode = "411001", ContactName = "Ravi", Phone = "98450"
+        };
+        string Gstin() => "27CCCCC" + Random.Shared.Next(1000, 9999) + "C1Z5";
+        string gstin = Gstin();
+        var rows = new List<PartyRowDto>
         {
             Row(EncodedStringTable.iua(), "Acme " + NewId(), category, gstin),
             Row(EncodedStringTable.iua(), "Acme again", category, gstin),
-            Row(EncodedStringTable.iuc(), "Ravi " + NewId(), category, ""),
-            Row(EncodedStringTable.iua(), "Nobody", "No such category", "")
+            Row(EncodedStringTable.iuc(), "Ravi " + NewId(), category, null),
+            Row(EncodedStringTable.iua(), "Nobody", "No such category", null)
         };
-        var props = typeof(PartyRowDto).GetProperties().Select(p => p.Name);
 
         var csv = Path.Combine(database.DataFolder, "parties.csv");
-        File.WriteAllLines(csv, rows.Select(r => string.Join(",", r)).Prepend(string.Join(",", props)));
-        var fromCsv = PartyFileImporter.ReadCsvRows(csv);
-        Assert.Equal(4, fromCsv.Count);
-        var results = PartyFileImporter.ImportPartyRows(fromCsv);
+        PartyExporter.WriteCsvFile(rows, csv);
+        var results = PartyFileImporter.ImportPartyRows(PartyFileImporter.ReadCsvRows(csv));
         Assert.Equal([ImportRowStatus.Imported, ImportRowStatus.SkippedDuplicate, ImportRowStatus.Imported, ImportRowStatus.Error],
             results.Select(r => r.Status));
         Assert.Equal([2, 3, 4, 5], results.Select(r => r.RowNumber));
 
+        rows[0].Name = "Excel firm " + NewId();
+        rows[0].Gstin = Gstin();
         var xlsx = Path.Combine(database.DataFolder, "parties.xlsx");
-        using (var wb = new XLWorkbook())
-        {
-            var ws = wb.Worksheets.Add("Parties");
-            for (int c = 0; c < 20; c++) ws.Cell(1, c + 1).Value = "Column " + c;
-            rows[0][1] = "Excel firm " + NewId();
-            rows[0][4] = "27DDDDD" + Random.Shared.Next(1000, 9999) + "D1Z5";
-            for (int c = 0; c < 20; c++) ws.Cell(2, c + 1).Value = rows[0][c];
-            for (int c = 0; c < 20; c++) ws.Cell(4, c + 1).Value = rows[3][c];
-            wb.SaveAs(xlsx);
-        }
+        PartyExporter.WriteExcelFile([rows[0], rows[3]], xlsx);
         var fromExcel = PartyFileImporter.ReadExcelRows(xlsx);
-        Assert.Equal(2, fromExcel.Count);
         Assert.Equal("411001", fromExcel[0].ZipCode);
         Assert.Equal([ImportRowStatus.Imported, ImportRowStatus.Error], PartyFileImporter.ImportPartyRows(fromExcel).Select(r => r.Status));
         using (var db = new AppDbContext())
-            Assert.Equal("Pune", db.Firms.Where(f => f.FirmName == rows[0][1]).SelectMany(f => f.Addresses).Single().City);
+            Assert.Equal("Pune", db.Firms.Where(f => f.FirmName == rows[0].Name).SelectMany(f => f.Addresses).Single().City);
     }
 
     [Fact]
