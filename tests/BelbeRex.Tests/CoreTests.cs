@@ -15,24 +15,32 @@ public class CoreTests(TestDatabase database)
 {
     private static string NewId() => Guid.NewGuid().ToString("N")[..8];
 
-    /// <summary>The own firm: the party whose category is of type Main (made once, shared).</summary>
-    private static TransactionEntity OwnFirm(AppDbContext db)
+    /// <summary>
+    /// The own firm: the first party whose category is of type Main (made when there is none), with
+    /// a default address; returns it and the state of that address.
+    /// </summary>
+    private static (TransactionEntity own, string state) OwnFirm(AppDbContext db)
     {
         var own = db.TransactionEntity.FirstOrDefault(t => t.TransactionCategory.TransactionType == TransactionEntityType.Main);
-        if (own != null) return own;
-        var firm = new Firm { FirmName = "Own firm", TaxType = TaxType.Regular,
-            Addresses = [new Address { City = "Bengaluru", District = "Bangalore", State = "Karnataka", ZipCode = "560001", DefaultAddress = true, AddressType = new AddressTypes { TypeName = "Head office " + NewId() } }] };
-        own = new TransactionEntity { TransEntityName = firm.FirmName, TransEntityByFirm = firm, PartyEntityType = TransactionEntityTypes.Firm,
-            TransactionCategory = new TransactionCategory { Name = "Own " + NewId(), TransactionType = TransactionEntityType.Main } };
-        db.Add(own);
+        if (own == null)
+        {
+            own = new TransactionEntity { TransEntityName = "Own firm", TransEntityByFirm = new Firm { FirmName = "Own firm", TaxType = TaxType.Regular },
+                PartyEntityType = TransactionEntityTypes.Firm,
+                TransactionCategory = new TransactionCategory { Name = "Own " + NewId(), TransactionType = TransactionEntityType.Main } };
+            db.Add(own);
+        }
+        var address = db.Addresses.FirstOrDefault(a => a.FirmId == own.FirmId && a.DefaultAddress);
+        if (address == null)
+            db.Add(address = new Address { FirmId = own.FirmId ?? own.TransEntityByFirm.FirmId, City = "Bengaluru", District = "Bangalore", State = "Karnataka",
+                ZipCode = "560001", DefaultAddress = true, AddressType = new AddressTypes { TypeName = "Head office " + NewId() } });
         db.SaveChanges();
-        return own;
+        return (own, address.State);
     }
 
     private static TransactionEntity Party(AppDbContext db, string taxNo = null, string state = "Karnataka")
     {
         var firm = new Firm { FirmName = "Party " + NewId(), TaxNo = taxNo, TaxType = taxNo == null ? TaxType.NotRegistered : TaxType.Regular,
-            Addresses = [new Address { City = "Mysuru", District = "Mysore", State = state, ZipCode = "570001", DefaultAddress = true, AddressType = new AddressTypes { TypeName = "Office " + NewId() } }] };
+            Addresses = [new Address { City = "Town", District = "District", State = state, ZipCode = "570001", DefaultAddress = true, AddressType = new AddressTypes { TypeName = "Office " + NewId() } }] };
         var party = new TransactionEntity { TransEntityName = firm.FirmName, TransEntityByFirm = firm, PartyEntityType = TransactionEntityTypes.Firm,
             TransactionCategory = new TransactionCategory { Name = "Buyer " + NewId(), TransactionType = TransactionEntityType.Debitor } };
         db.Add(party);
@@ -148,8 +156,9 @@ public class CoreTests(TestDatabase database)
     public void Gstr1ExportNeedsTheFirmGstinAndFilesInvoicesUnderItForThePeriod()
     {
         using var db = new AppDbContext();
-        var own = OwnFirm(db);
+        var (own, ownState) = OwnFirm(db);
         var firm = db.Firms.Single(f => f.FirmId == own.FirmId);
+        string taxNo = firm.TaxNo;
         firm.TaxNo = null;
         db.SaveChanges();
         var (valid, _, error) = Gstr1Exporter.ValidateFirmTaxNo();
@@ -157,24 +166,32 @@ public class CoreTests(TestDatabase database)
         Assert.NotEmpty(error);
 
         firm.TaxNo = "29AAAAA0000A1Z5";
-        var buyer = Party(db, "29BBBBB1111B1Z5");
         var sale = new DocTypes { TypeName = EncodedStringTable.GetCachedString293(), TransactionType = TransactionsType.Credit };
         var stock = new Stock { Description = "Bolt", TaxCategory = new TaxCategory { TaxCode = "GST18", TaxRate = 18 } };
-        db.Add(new Transactions { DocId = "INV-" + NewId(), TransactionNumber = Random.Shared.Next(), DocType = sale, ProviderId = own.TransEntityId, ReceiverId = buyer.TransEntityId,
-            Author = new Account { FirstName = "Clerk" }, BillDate = new DateTime(2026, 4, 10), Transport = 20,
+        var clerk = new Account { FirstName = "Clerk" };
+        void Sell(TransactionEntity buyer) => db.Add(new Transactions { DocId = "INV-" + NewId(), TransactionNumber = Random.Shared.Next(), DocType = sale,
+            ProviderId = own.TransEntityId, ReceiverId = buyer.TransEntityId, Author = clerk, BillDate = new DateTime(2026, 4, 10), Transport = 20,
             TDetails = [new TransactionDetails { Stock = stock, Rate = 100, Quantity = 3, Discount = 10 }] });
+        string otherState = ownState == "Kerala" ? "Goa" : "Kerala";
+        Sell(Party(db, "29BBBBB1111B1Z5", ownState));
+        Sell(Party(db, "32CCCCC2222C1Z5", otherState));
         db.SaveChanges();
 
         var (ok, gstin, _) = Gstr1Exporter.ValidateFirmTaxNo();
         Assert.True(ok);
         var document = Gstr1Exporter.BuildGstr1B2bDocument(new DateTime(2026, 4, 1), new DateTime(2026, 5, 1));
+        firm.TaxNo = taxNo;
+        db.SaveChanges();
         Assert.Equal(gstin, document.Gstin);
         Assert.Equal(new DateTime(2026, 4, 1).ToString(EncodedStringTable.jjg()), document.Fp);
-        var invoice = Assert.Single(Assert.Single(document.B2b, p => p.Ctin == "29BBBBB1111B1Z5").Inv);
-        Assert.Equal("29", invoice.Pos);
-        Assert.Equal(338.6, invoice.Val, 2);
-        var item = Assert.Single(invoice.Itms).ItmDet;
+        var local = Assert.Single(Assert.Single(document.B2b, p => p.Ctin == "29BBBBB1111B1Z5").Inv);
+        Assert.Equal(LicensePlanLookup.GetCodeByName(ownState) ?? EncodedStringTable.itp(), local.Pos);
+        Assert.Equal(338.6, local.Val, 2);
+        var item = Assert.Single(local.Itms).ItmDet;
         Assert.Equal((270.0, 18.0, 24.3, 24.3, 0.0), (item.Txval, item.Rt, item.Camt, item.Samt, item.Iamt));
+        var away = Assert.Single(Assert.Single(document.B2b, p => p.Ctin == "32CCCCC2222C1Z5").Inv);
+        Assert.Equal(LicensePlanLookup.GetCodeByName(otherState), away.Pos);
+        Assert.Equal((0.0, 0.0, 48.6), (away.Itms[0].ItmDet.Camt, away.Itms[0].ItmDet.Samt, away.Itms[0].ItmDet.Iamt));
 
         var path = Path.Combine(database.DataFolder, "gstr1.json");
         Gstr1Exporter.SaveGstr1Json(document, path);
@@ -230,7 +247,7 @@ public class CoreTests(TestDatabase database)
     public void JobMaterialBalanceWithAPartyCountsIssuesLessReturns()
     {
         using var db = new AppDbContext();
-        var own = OwnFirm(db);
+        var (own, _) = OwnFirm(db);
         var worker = Party(db);
         var stock = new Stock { Description = "Cloth " + NewId() };
         var jobOut = new DocTypes { TypeName = "Job out " + NewId(), TransactionType = TransactionsType.Credit, MaterialMovement = TransactionsType.Debit, TransfersOwnership = false };
