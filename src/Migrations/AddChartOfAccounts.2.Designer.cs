@@ -120,7 +120,7 @@ namespace Migrations
                         .IsRequired()
                         .HasColumnType("TEXT");
 
-                    entity.Property<DateTime>("CreatedAt")
+                    entity.Property<DateTime>(EncodedStringTable.GetCachedString875())
                         .HasColumnType("TEXT");
 
                     entity.Property<string>(EncodedStringTable.GetCachedString99())
@@ -158,7 +158,7 @@ namespace Migrations
                         .HasMaxLength(100)
                         .HasColumnType("TEXT");
 
-                    entity.Property<DateTime>("CreatedAt")
+                    entity.Property<DateTime>(EncodedStringTable.GetCachedString875())
                         .HasColumnType("TEXT");
 
                     entity.Property<string>(EncodedStringTable.GetCachedString61())
@@ -190,7 +190,7 @@ namespace Migrations
                         .ValueGeneratedOnAdd()
                         .HasColumnType("TEXT");
 
-                    entity.Property<DateTime>("CreatedAt")
+                    entity.Property<DateTime>(EncodedStringTable.GetCachedString875())
                         .HasColumnType("TEXT");
 
                     entity.Property<string>(EncodedStringTable.GetCachedString246())
@@ -242,7 +242,7 @@ namespace Migrations
                     entity.Property<string>(EncodedStringTable.jjl())
                         .HasColumnType("TEXT");
 
-                    entity.Property<DateTime>("CreatedAt")
+                    entity.Property<DateTime>(EncodedStringTable.GetCachedString875())
                         .HasColumnType("TEXT");
 
                     entity.Property<string>(EncodedStringTable.joe())
@@ -287,7 +287,7 @@ namespace Migrations
                         .HasMaxLength(20)
                         .HasColumnType("TEXT");
 
-                    entity.Property<DateTime>("CreatedAt")
+                    entity.Property<DateTime>(EncodedStringTable.GetCachedString875())
                         .HasColumnType("TEXT");
 
                     entity.Property<string>(EncodedStringTable.GetCachedString255())
@@ -348,7 +348,7 @@ namespace Migrations
                         .ValueGeneratedOnAdd()
                         .HasColumnType("TEXT");
 
-                    entity.Property<DateTime>("CreatedAt")
+                    entity.Property<DateTime>(EncodedStringTable.GetCachedString875())
                         .HasColumnType("TEXT");
 
                     entity.Property<string>(EncodedStringTable.jis())
@@ -464,7 +464,7 @@ namespace Migrations
                         .HasColumnType("REAL")
                         .HasDefaultValue(0.0);
 
-                    entity.Property<DateTime>("CreatedAt")
+                    entity.Property<DateTime>(EncodedStringTable.GetCachedString875())
                         .HasColumnType("TEXT");
 
                     entity.Property<string>(EncodedStringTable.jis())
@@ -514,7 +514,7 @@ namespace Migrations
                         .HasMaxLength(100)
                         .HasColumnType("TEXT");
 
-                    entity.Property<DateTime>("CreatedAt")
+                    entity.Property<DateTime>(EncodedStringTable.GetCachedString875())
                         .HasColumnType("TEXT");
 
                     entity.Property<string>(EncodedStringTable.jis())

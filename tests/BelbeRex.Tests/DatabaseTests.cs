@@ -122,10 +122,10 @@ public class DatabaseTests
     public void SavedBillShowsInBothViewsAndPostsToTheChartOfAccounts()
     {
         using var context = new AppDbContext();
-        var own = context.TransactionCategories.First(x => x.TransactionType == TransactionEntityType.Main);
-        var firm = new Firm { FirmName = "Own firm" };
+        // The seller is a plain party, so this test adds no second own firm to the shared database.
+        var firm = new Firm { FirmName = "Seller firm" };
         var customer = new Firm { FirmName = "Customer firm" };
-        var ownEntity = new TransactionEntity { FirmId = firm.FirmId, TransactionCategoryId = own.TransactionCategoryId };
+        var ownEntity = new TransactionEntity { FirmId = firm.FirmId };
         var customerEntity = new TransactionEntity { FirmId = customer.FirmId };
         var author = new Account { FirstName = "Author" };
         var unit = new Unit { Name = "Kilogram", Description = "kg", Symbol = "kg" };
