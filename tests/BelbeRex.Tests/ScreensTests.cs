@@ -22,13 +22,13 @@ public class ScreensTests
         return row;
     }
 
-    // A firm as Setup writes it, with its entity in the Main category (the party list reads every
-    // firm's entity).
-    private static Firm OwnFirm(string name) => Add(new Firm
+    // A firm for the users' FirmId, with an entity, since the party list reads every firm's entity.
+    // Not in the Main category: other tests read the one firm that owns the program.
+    private static Firm StaffFirm(string name) => Add(new Firm
     {
         FirmName = name,
         TransactionEntities = [new TransactionEntity { TransEntityName = name, PartyEntityType = TransactionEntityTypes.Firm,
-            TransactionCategory = new TransactionCategory { Name = name, TransactionType = TransactionEntityType.Main } }]
+            TransactionCategory = new TransactionCategory { Name = name, TransactionType = TransactionEntityType.Debitor } }]
     });
 
     [Fact]
@@ -84,7 +84,7 @@ public class ScreensTests
     {
         var clerk = Add(new UserType { Name = "Clerk" });
         var senior = Add(new UserType { Name = "Senior" });
-        var own = OwnFirm("Own Firm");
+        var own = StaffFirm("Own Firm");
         // No licence is installed here, so the licence's user cap is 0, which AddAccount reads as no cap.
         Assert.Equal(0, LicenseService.GetMaxActiveUsers());
         string passcode = BillGridBuilders.Cryption("pw12", EncodedStringTable.jbb());
@@ -129,7 +129,7 @@ public class ScreensTests
     public void RolePermissionsAreReplacedAndReadBackButNotTheAdminRole()
     {
         var admin = Add(new UserType { Name = "Owner" });
-        var own = OwnFirm("Owner Firm");
+        var own = StaffFirm("Owner Firm");
         Add(new User { UserTypeId = admin.UserTypeId, UserName = "owner", Passcode = "x", FirmId = own.FirmId, CreatedDateTime = DateTime.MinValue });
         var cashier = Add(new UserType { Name = "Cashier" });
         using (var context = new AppDbContext())
