@@ -147,6 +147,40 @@ public class ScreensTests
     }
 
     [Fact]
+    public void RowsSetupWritesLeadToALoginThatPasses()
+    {
+        // The rows Setup's CompleteSetup_Click writes, on the reference rows DbMigrator seeds. The
+        // database is shared, so the program's own firm entity is added only if none exists yet.
+        using (var context = new AppDbContext())
+        {
+            var headOffice = context.AddressTypes.First(x => x.TypeName == "Head Office");
+            var adminRole = context.UserTypes.First(x => x.Name == "Admin");
+            var userRole = context.UserTypes.First(x => x.Name == "User");
+            var mainCat = context.TransactionCategories.First(x => x.TransactionType == TransactionEntityType.Main);
+            var firm = new Firm { FirmName = "Setup Co", TaxType = TaxType.NotRegistered };
+            context.Firms.Add(firm);
+            context.Addresses.Add(new Address { AddressTypeId = headOffice.AddressTypeId, Address_ = "", Locality = "", City = "Surat", District = "Surat",
+                State = "", Country = "", ZipCode = "", FirmId = firm.FirmId, DefaultAddress = true });
+            var user = new User { UserTypeId = adminRole.UserTypeId, UserName = "setupadmin",
+                Passcode = BillGridBuilders.HashPassword("adm1n", EncodedStringTable.jbb()), FirmId = firm.FirmId };
+            context.Users.Add(user);
+            context.Accounts.Add(new Account { FirstName = "Admin", UserId = user.UserId, FirmId = firm.FirmId });
+            if (!context.TransactionEntity.Any(t => t.TransactionCategory.TransactionType == TransactionEntityType.Main))
+                context.TransactionEntity.Add(new TransactionEntity { TransEntityName = firm.FirmName, PartyEntityType = TransactionEntityTypes.Firm,
+                    FirmId = firm.FirmId, TransactionCategoryId = mainCat.TransactionCategoryId });
+            context.SaveChanges();
+            PermissionCache.SeedPermissions(context);
+            PermissionCache.AddMissingPermissionsToUserType(context, adminRole.UserTypeId);
+            PermissionCache.AssignDefaultPermissions(context, userRole.UserTypeId);
+            Assert.Equal(context.Permissions.Count(), PermissionCache.GetUserTypePermissionKeys(adminRole.UserTypeId).Count);
+        }
+
+        var login = new UserAuthenticator();
+        Assert.False(login.ValidateCredentials("setupadmin", "wrong"));
+        Assert.True(login.ValidateCredentials("setupadmin", "adm1n"));
+    }
+
+    [Fact]
     public void ConfigureKeysSwitchStockTrackingJobWorkAndDateFormat()
     {
         void Save(string key, string value)
