@@ -160,7 +160,7 @@ public class ScreensTests
             var firm = new Firm { FirmName = "Setup Co", TaxType = TaxType.NotRegistered };
             context.Firms.Add(firm);
             context.Addresses.Add(new Address { AddressTypeId = headOffice.AddressTypeId, Address_ = "", Locality = "", City = "Surat", District = "Surat",
-                State = "", Country = "", ZipCode = "", FirmId = firm.FirmId, DefaultAddress = true });
+                State = "Gujarat", Country = "India", ZipCode = "395003", FirmId = firm.FirmId, DefaultAddress = true });
             var user = new User { UserTypeId = adminRole.UserTypeId, UserName = "setupadmin",
                 Passcode = BillGridBuilders.HashPassword("adm1n", EncodedStringTable.jbb()), FirmId = firm.FirmId };
             context.Users.Add(user);
