@@ -95,7 +95,8 @@ public class DatabaseTests
                     : type.IsEnum ? Enum.GetValues(type).Cast<object>().Last()
                     : type == typeof(DateTime) ? new DateTime(2026, 1, 2, 3, 4, 5)
                     : type == typeof(bool) ? true
-                    : Convert.ChangeType(7, type);
+                    // Negative in a unique index (TransactionNumber), clear of the documents other tests save.
+                    : Convert.ChangeType(property.GetContainingIndexes().Any(i => i.IsUnique) ? -7 : 7, type);
                 property.PropertyInfo.SetValue(entity, value);
             }
             context.Add(entity);
