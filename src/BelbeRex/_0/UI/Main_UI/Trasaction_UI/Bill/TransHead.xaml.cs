@@ -363,10 +363,45 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                 SaveDocument(isUpdate: true, isDeleted: true);
         }
 
-        private void Print_Click(object sender, RoutedEventArgs e)
+        private void Print_Click(object sender, RoutedEventArgs e) => Print();
+
+        private void Print()
         {
             if (_transactionId == null) return;
             new PrintBill(DocumentPathBuilder.LoadForPrint(_transactionId)) { Owner = Window.GetWindow(this) }.ShowDialog();
+        }
+
+        /// <summary>
+        /// Saves the document shown (new, edited or deleted) through the save path with the head's,
+        /// body's and footer's values; the documents its rows were loaded from become its parents.
+        /// </summary>
+        private void SaveDocument(bool isUpdate, bool isDeleted)
+        {
+            // Rows of a new return come from earlier documents and need their own line ids.
+            var itemDetails = _body.ItemDetails(isGenerated: !isUpdate);
+            var paymentDetails = _body.PaymentDetails();
+            var parentIds = _body.GetLoadedDocIds().Concat(ReturnHead?.GetLoadedTransactionIds() ?? new List<string>()).Concat(_loadedJobDocIds);
+
+            var error = BillGridBuilders.SaveDocument(isUpdate ? _transactionId : null, _docType, PartyId, _partyIsReceiver, BillDate, DocNoText.Text, DescriptionBox.Text,
+                itemDetails == null ? null : id => itemDetails(id), paymentDetails == null ? null : id => paymentDetails(id),
+                _footer.Packaging, _footer.Transport, _footer.Deduction, _footer.TaxIncluded, _footer.Allocations, parentIds, isDeleted,
+                out var savedId);
+            if (error != null)
+            {
+                MessageDialogs.ShowError(error, "Save");
+                return;
+            }
+
+            if (isDeleted)
+            {
+                MessageDialogs.ShowSuccess($"Document {DocNoText.Text} deleted.", "Delete");
+                New_Click(this, new RoutedEventArgs());
+                return;
+            }
+            _transactionId = savedId;
+            SetMode(saved: true, editing: false);
+            if (MessageDialogs.ShowConfirm($"Document {DocNoText.Text} saved. Print it now?", "Saved"))
+                Print();
         }
     }
 }
