@@ -154,7 +154,7 @@ public class DatabaseTests
         var lines = context.JournalEntryLines.Include(l => l.GLAccount)
             .Where(l => l.JournalEntry.SourceTransactionId == bill.TransactionsId).ToList();
         Assert.Equal(116.2, Math.Round(lines.Where(l => l.GLAccount.Name == "Accounts Receivable").Sum(l => l.Debit), 2));
-        Assert.Equal(100, Math.Round(lines.Where(l => l.GLAccount.Name == "Sales").Sum(l => l.Credit), 2));
+        Assert.Equal(100, Math.Round(lines.Where(l => l.GLAccount.Name == "Sales Revenue").Sum(l => l.Credit), 2));
         Assert.Equal(Math.Round(lines.Sum(l => l.Debit), 2), Math.Round(lines.Sum(l => l.Credit), 2));
     }
 }

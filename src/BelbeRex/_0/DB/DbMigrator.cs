@@ -122,7 +122,7 @@ WHERE t.IsDeleted = 0 AND d.MaterialMovement IS NOT NULL";
             context.SaveChanges();
 
             // Chart of accounts: the Dashboard sums the "Asset" and "Liability" types and the
-            // "Cash & Bank" account, the tax ledger lists "2200" with its children, and LedgerPoster
+            // "Cash & Bank" account and charts "Sales Revenue" and "Purchases / Cost of Goods", the tax ledger lists "2200" with its children, and LedgerPoster
             // posts tax to the three codes it names.
             var asset = AddAccountType(context, "Asset", GLNormalBalance.Debit);
             var liability = AddAccountType(context, "Liability", GLNormalBalance.Credit);
@@ -135,8 +135,8 @@ WHERE t.IsDeleted = 0 AND d.MaterialMovement IS NOT NULL";
             AddAccount(context, Data.EncodedStringTable.ivz(), "Tax, home state (first half)", liability, taxes, false);
             AddAccount(context, Data.EncodedStringTable.iwa(), "Tax, home state (second half)", liability, taxes, false);
             AddAccount(context, Data.EncodedStringTable.iwb(), "Tax, other state", liability, taxes, false);
-            var sales = AddAccount(context, "4100", "Sales", income, null, false);
-            var purchases = AddAccount(context, "5100", "Purchases", expense, null, false);
+            var sales = AddAccount(context, "4100", "Sales Revenue", income, null, false);
+            var purchases = AddAccount(context, "5100", "Purchases / Cost of Goods", expense, null, false);
 
             // The document types under the names the main menu opens them by. Ledger types
             // (Credit/Debit) carry the accounts LedgerPoster posts to; the NoInclude types stay out
