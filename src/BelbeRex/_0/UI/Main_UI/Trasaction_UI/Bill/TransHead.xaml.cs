@@ -23,6 +23,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
 
         private readonly DocTypes _docType;
         private readonly bool _partyIsReceiver;
+        private readonly bool _isSellSide;
         private readonly TransBody _body;
         private readonly TransFooter _footer;
         private readonly StockVariant? _masterVariant;
@@ -52,7 +53,10 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
             _masterVariant = masterVariant;
             body.Connect(footer);
 
-            PartyBox.ItemsSource = LoadCombox.GetSelectParties(_partyIsReceiver ? TransactionEntityType.Debitor : TransactionEntityType.Creditor);
+            // Sell-side documents are made with customers, purchase-side ones with suppliers,
+            // whichever side of the document the party stands on.
+            _isSellSide = docType?.TypeName?.StartsWith("Sell") ?? _partyIsReceiver;
+            PartyBox.ItemsSource = LoadCombox.GetSelectParties(_isSellSide ? TransactionEntityType.Debitor : TransactionEntityType.Creditor);
             ModeBox.ItemsSource = Enum.GetValues<PayModes>();
             ModeBox.SelectedIndex = 0;
 
@@ -275,7 +279,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                 MessageDialogs.ShowWarning("Select the party first.", "Load Job Documents");
                 return;
             }
-            var picker = new JobMMNPicker(PartyId, _partyIsReceiver, () => _loadedJobDocIds.ToList()) { Owner = Window.GetWindow(this) };
+            var picker = new JobMMNPicker(PartyId, _isSellSide, () => _loadedJobDocIds.ToList()) { Owner = Window.GetWindow(this) };
             if (picker.ShowDialog() != true) return;
             foreach (var document in picker.SelectedMMNs.Where(m => !_loadedJobDocIds.Contains(m.TransactionsId)))
             {
@@ -380,7 +384,14 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
             // Rows of a new return come from earlier documents and need their own line ids.
             var itemDetails = _body.ItemDetails(isGenerated: !isUpdate);
             var paymentDetails = _body.PaymentDetails();
-            var parentIds = _body.GetLoadedDocIds().Concat(ReturnHead?.GetLoadedTransactionIds() ?? new List<string>()).Concat(_loadedJobDocIds);
+            var parentIds = _body.GetLoadedDocIds().Concat(ReturnHead?.GetLoadedTransactionIds() ?? new List<string>()).Concat(_loadedJobDocIds).ToList();
+            if (isUpdate && _transactionId != null)
+            {
+                // An edited document keeps the documents it was made from.
+                using var db = new AppDbContext();
+                parentIds.AddRange(db.Transactions.Where(t => t.TransactionsId == _transactionId)
+                    .SelectMany(t => t.ParentTransactions.Select(p => p.TransactionsId)).ToList());
+            }
 
             var error = BillGridBuilders.SaveDocument(isUpdate ? _transactionId : null, _docType, PartyId, _partyIsReceiver, BillDate, DocNoText.Text, DescriptionBox.Text,
                 itemDetails == null ? null : id => itemDetails(id), paymentDetails == null ? null : id => paymentDetails(id),
