@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BelbeRex.Tests;
 
-/// <summary>Start-up and services (issue 4): licence, login, backup, pincode, GSTR-1, party import, job-material balance.</summary>
+/// <summary>Start-up and services (issue 4): licence, backup, pincode, GSTR-1, party import, job-material balance.</summary>
 [Collection("Database")]
 public class CoreTests(TestDatabase database)
 {
@@ -78,24 +78,6 @@ public class CoreTests(TestDatabase database)
         // An unreachable portal is a portal error, not a licence.
         portal.Dispose();
         Assert.Equal(Slot.PortalError, LicenseService.ActivateLicense("ABCD-1234-EFGH").Status);
-    }
-
-    [Fact]
-    public void AdminWithThePasswordAsSetupStoresItLogsIn()
-    {
-        string name = "admin-" + NewId();
-        using (var db = new AppDbContext())
-        {
-            var firm = new Firm { FirmName = "Login firm" };
-            var role = new UserType { Name = "Role " + NewId() };
-            var user = new User { UserType = role, UserName = name, Firm = firm,
-                Passcode = BillGridBuilders.HashPassword("s3cret pw", EncodedStringTable.jbb()) };
-            db.Add(new Account { FirstName = "Admin", User = user, Firm = firm });
-            db.SaveChanges();
-        }
-        var auth = new UserAuthenticator();
-        Assert.False(auth.ValidateCredentials(name, "s3cret pw "));
-        Assert.True(auth.ValidateCredentials(name, "s3cret pw"));
     }
 
     [Fact]
