@@ -121,7 +121,8 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
             BillDatePicker.SelectedDate = DateTime.Today;
             PayDatePicker.SelectedDate = DateTime.Today;
             DescriptionBox.Text = "";
-            DocNoText.Text = DbOperations.NextDocumentNumber(_docType, BillDate);
+            // Without its DocTypes row a document has no number and cannot be saved.
+            DocNoText.Text = _docType == null ? "" : DbOperations.NextDocumentNumber(_docType, BillDate);
             SetMode(saved: false, editing: true);
         }
 
