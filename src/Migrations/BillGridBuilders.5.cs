@@ -156,9 +156,9 @@ namespace Migrations
 
             internal BillListModel BuildBillListItem(Transactions item)
             {
-                // Purchase bills show the receiver as the party. Any other side shows the
-                // provider.
-                var entity = Side == Level.Purchase ? item.Receiver : item.Provider;
+                // Lists whose party provides (Level.Purchase) show the provider as the party; any
+                // other side shows the receiver.
+                var entity = Side == Level.Purchase ? item.Provider : item.Receiver;
 
                 var models = new BillListModel()
                 {

@@ -24,33 +24,36 @@ namespace Migrations
 
         // ================= DOCUMENT KINDS =================
 
+        /// <summary>The grid body of a document: THBody, THBodyR, THBodyP or THBodyJob.</summary>
+        private enum BodyKind { Items, Returns, Payments, Jobs }
+
         /// <summary>
         /// Per document type: its grid body, the party's side (Debitor: the party receives,
         /// Creditor: the party provides; the own firm stands on the other side), the type a return
         /// is made against, and the item kind of the Add Stock / Add Work masters.
         /// </summary>
-        private static readonly Dictionary<string, (Func<UserControl> Body, Level Role, string Source, StockVariant? Master)> DocumentKinds = new()
+        private static readonly Dictionary<string, (BodyKind Body, Level Role, string Source, StockVariant? Master)> DocumentKinds = new()
         {
-            ["SellBill"] = (() => new THBody(), Level.Debitor, null, null),
-            ["SellCreditNote"] = (() => new THBodyR(), Level.Creditor, "SellBill", null),
-            ["SellChallan"] = (() => new THBody(), Level.Debitor, null, null),
-            ["SellChallanReturn"] = (() => new THBodyR(), Level.Creditor, "SellChallan", null),
-            ["SellOrder"] = (() => new THBody(), Level.Debitor, null, null),
-            ["SellJobMaterialIn"] = (() => new THBody(), Level.Creditor, null, null),
-            ["SellJobMaterialOut"] = (() => new THBodyR(), Level.Debitor, "SellJobMaterialIn", null),
-            ["SellJobMaterialDamage"] = (() => new THBodyR(), Level.Debitor, "SellJobMaterialIn", null),
-            ["SellPayment"] = (() => new THBodyP(), Level.Creditor, null, null),
-            ["PurchaseBill"] = (() => new THBody(), Level.Creditor, null, null),
-            ["PurchaseDebitNote"] = (() => new THBodyR(), Level.Debitor, "PurchaseBill", null),
-            ["PurchaseChallan"] = (() => new THBody(), Level.Creditor, null, null),
-            ["PurchaseChallanReturn"] = (() => new THBodyR(), Level.Debitor, "PurchaseChallan", null),
-            ["PurchaseOrder"] = (() => new THBody(), Level.Creditor, null, null),
-            ["PurchaseJobMaterialOut"] = (() => new THBody(), Level.Debitor, null, null),
-            ["PurchaseJobMaterialIn"] = (() => new THBodyR(), Level.Creditor, "PurchaseJobMaterialOut", null),
-            ["PurchaseJobMaterialDamage"] = (() => new THBodyR(), Level.Creditor, "PurchaseJobMaterialOut", null),
-            ["PurchasePayment"] = (() => new THBodyP(), Level.Debitor, null, null),
-            ["AddStock"] = (() => new THBody(), Level.Creditor, null, StockVariant.Stock),
-            ["AddWork"] = (() => new THBodyJob(), Level.Creditor, null, StockVariant.Job),
+            ["SellBill"] = (BodyKind.Items, Level.Debitor, null, null),
+            ["SellCreditNote"] = (BodyKind.Returns, Level.Creditor, "SellBill", null),
+            ["SellChallan"] = (BodyKind.Items, Level.Debitor, null, null),
+            ["SellChallanReturn"] = (BodyKind.Returns, Level.Creditor, "SellChallan", null),
+            ["SellOrder"] = (BodyKind.Items, Level.Debitor, null, null),
+            ["SellJobMaterialIn"] = (BodyKind.Items, Level.Creditor, null, null),
+            ["SellJobMaterialOut"] = (BodyKind.Returns, Level.Debitor, "SellJobMaterialIn", null),
+            ["SellJobMaterialDamage"] = (BodyKind.Returns, Level.Debitor, "SellJobMaterialIn", null),
+            ["SellPayment"] = (BodyKind.Payments, Level.Creditor, null, null),
+            ["PurchaseBill"] = (BodyKind.Items, Level.Creditor, null, null),
+            ["PurchaseDebitNote"] = (BodyKind.Returns, Level.Debitor, "PurchaseBill", null),
+            ["PurchaseChallan"] = (BodyKind.Items, Level.Creditor, null, null),
+            ["PurchaseChallanReturn"] = (BodyKind.Returns, Level.Debitor, "PurchaseChallan", null),
+            ["PurchaseOrder"] = (BodyKind.Items, Level.Creditor, null, null),
+            ["PurchaseJobMaterialOut"] = (BodyKind.Items, Level.Debitor, null, null),
+            ["PurchaseJobMaterialIn"] = (BodyKind.Returns, Level.Creditor, "PurchaseJobMaterialOut", null),
+            ["PurchaseJobMaterialDamage"] = (BodyKind.Returns, Level.Creditor, "PurchaseJobMaterialOut", null),
+            ["PurchasePayment"] = (BodyKind.Payments, Level.Debitor, null, null),
+            ["AddStock"] = (BodyKind.Items, Level.Creditor, null, StockVariant.Stock),
+            ["AddWork"] = (BodyKind.Jobs, Level.Creditor, null, StockVariant.Job),
         };
 
         /// <summary>True when the party of documents of this type receives (the own firm provides).</summary>
@@ -62,7 +65,13 @@ namespace Migrations
         {
             var kind = DocumentKinds[typeName];
             var docType = LoadTransactions(typeName);
-            var body = new TransBody(kind.Body());
+            var body = new TransBody(kind.Body switch
+            {
+                BodyKind.Returns => new THBodyR(),
+                BodyKind.Payments => new THBodyP(),
+                BodyKind.Jobs => new THBodyJob(),
+                _ => new THBody(),
+            });
             var footer = new TransFooter();
             var head = new TransHead(docType, kind.Role, body, footer, kind.Source == null ? null : LoadTransactions(kind.Source), kind.Master);
             return new BillDocument { Title = docType?.DisplayName ?? docType?.TypeName ?? typeName, Head = head, Body = body, Footer = footer };

@@ -27,7 +27,7 @@ namespace Migrations
             "PurchaseJobMaterialOut", "PurchaseJobMaterialIn", "PurchaseJobMaterialDamage"
         };
 
-        public static Action<Page> NavigateMainView = page => RedirectToAnotherPage?.Invoke(page);
+        public static Action<Page> NavigateMainView => page => RedirectToAnotherPage?.Invoke(page);
 
         public static void NavigateMainContent(Page page) => RedirectToAnotherPage?.Invoke(page);
 
