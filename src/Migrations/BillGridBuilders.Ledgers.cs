@@ -14,18 +14,14 @@ namespace Migrations
         /// <summary>
         /// Sell-side job documents: the customer's material held for job work.
         /// </summary>
-        public static readonly string[] JobOwnershipTypeNames =
-        {
-            "SellJobMaterialIn", "SellJobMaterialOut", "SellJobMaterialDamage"
-        };
+        public static string[] JobOwnershipTypeNames =>
+            new[] { "SellJobMaterialIn", "SellJobMaterialOut", "SellJobMaterialDamage" };
 
         /// <summary>
         /// Purchase-side job documents: own material sent out for job work.
         /// </summary>
-        public static readonly string[] NormalOwnershipTypeNames =
-        {
-            "PurchaseJobMaterialOut", "PurchaseJobMaterialIn", "PurchaseJobMaterialDamage"
-        };
+        public static string[] NormalOwnershipTypeNames =>
+            new[] { "PurchaseJobMaterialOut", "PurchaseJobMaterialIn", "PurchaseJobMaterialDamage" };
 
         public static Action<Page> NavigateMainView => page => RedirectToAnotherPage?.Invoke(page);
 
@@ -46,8 +42,9 @@ namespace Migrations
         }
 
         /// <summary>
-        /// One row per party role with its balance over the ledger rows that pass the filter.
-        /// GrpCustomer keeps debitors, GrpSupplier creditors, and null every party.
+        /// One row per party role that stands on a ledger row passing the filter, with its balance
+        /// over all its rows, as its Ledger shows it. GrpCustomer keeps debitors, GrpSupplier
+        /// creditors, and null every party.
         /// </summary>
         public static List<EntityListModel> GetLedgers(Level? partyType, Expression<Func<Ledger, bool>> filter)
         {
@@ -64,9 +61,13 @@ namespace Migrations
                         || (partyType == Level.GrpSupplier && e.Item2 == Level.Creditor))
                     .ToList();
 
-                var ledgers = db.Ledgers.Where(filter ?? (x => true)).ToList();
+                var listed = db.Ledgers.Where(filter ?? (x => true))
+                    .Select(x => new { x.ReceiverId, x.ProviderId }).ToList()
+                    .SelectMany(x => new[] { x.ReceiverId, x.ProviderId })
+                    .ToHashSet();
+                var ledgers = db.Ledgers.ToList();
 
-                return entities.Select(e =>
+                return entities.Where(e => listed.Contains(e.Item1.TransEntityId)).Select(e =>
                 {
                     var id = e.Item1.TransEntityId;
                     var amounts = ledgers.Where(l => l.ReceiverId == id || l.ProviderId == id)
