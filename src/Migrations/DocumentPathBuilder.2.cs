@@ -121,13 +121,11 @@ namespace Migrations
             var fileName = EncodedStringTable.GetCachedString343() + terms.Replace(EncodedStringTable.GetCachedString703(), firmCity);
 
             var line1 = firm.FirmName;
-            // Yields null when the firm has no REG_ADDRESS entry, and that null is drawn as the
-            // address line.
-            var line2 = firm.Addresses.Where(e => e.AddressType?.TypeName == "REG_ADDRESS").Select(e => e.Address_).FirstOrDefault();
+            // A firm without a REG_ADDRESS entry gets an empty address line.
+            var line2 = firm.Addresses.Where(e => e.AddressType?.TypeName == "REG_ADDRESS").Select(e => e.Address_).FirstOrDefault() ?? string.Empty;
             var phoneNumber = firm.Contacts.FirstOrDefault()?.PhoneNumber ?? EncodedStringTable.GetCachedString200();
-            // Drawn as it is, so a null TaxNo prints an empty line and is not replaced by the
-            // fallback text.
-            var gstIndiaLine = firm.TaxNo;
+            // A null TaxNo prints an empty line and is not replaced by the fallback text.
+            var gstIndiaLine = firm.TaxNo ?? string.Empty;
 
             // Draw single-line header: tax no (centre) and phone (left)
             gfx.DrawString(gstIndiaLine, bodyFont, XBrushes.Black, new XRect(marginXPt, yPt, page.Width.Point - marginXPt * 2, 15), XStringFormats.TopCenter);

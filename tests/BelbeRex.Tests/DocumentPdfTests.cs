@@ -16,47 +16,48 @@ public class DocumentPdfTests
 
     public DocumentPdfTests(TestDatabase database) => _database = database;
 
-    private static Firm NewFirm(string name, string city) => new()
+    /// <summary>The address the bill prints for a firm: of the type of that name, made once.</summary>
+    private static Address PrintedAddress(AppDbContext db, string typeName, string city) => new()
     {
-        FirmName = name,
-        TaxNo = name + "-GST",
-        Addresses = new[] { "REG_ADDRESS", "BILLING_ADDRESS" }.Select(type => new Address
-        {
-            Address_ = "1 Main Road", Locality = "Centre", City = city, District = city, State = "Kerala", Country = "India",
-            ZipCode = "680001", DefaultAddress = type == "BILLING_ADDRESS", AddressType = new AddressTypes { TypeName = type },
-        }).ToList(),
-        Contacts = new List<Contacts> { new() { ContactName = name, PhoneNumber = "9000000000" } },
+        Address_ = "1 Main Road", Locality = "Centre", City = city, District = city, State = "Kerala", Country = "India", ZipCode = "680001",
+        DefaultAddress = typeName == "BILLING_ADDRESS",
+        AddressType = db.AddressTypes.FirstOrDefault(a => a.TypeName == typeName) ?? new AddressTypes { TypeName = typeName },
     };
 
-    private static TransactionEntity NewEntity(Firm firm, TransactionEntityType type) => new()
-    {
-        TransEntityName = firm.FirmName,
-        TransEntityByFirm = firm,
-        PartyEntityType = TransactionEntityTypes.Firm,
-        TransactionCategory = new TransactionCategory { Name = type.ToString(), TransactionType = type },
-    };
-
-    /// <summary>Saves a sell bill of two stock lines through DbOperations.SaveTransaction and returns its id.</summary>
+    /// <summary>
+    /// Saves a sell bill (a stock line and a service line) through DbOperations.SaveTransaction and
+    /// returns its id. The party has the billing address the bill's party box prints.
+    /// </summary>
     private static string SaveBill(double lineTaxRate)
     {
-        var own = NewEntity(NewFirm("Own Firm", "Thrissur"), TransactionEntityType.Main);
-        var party = NewEntity(NewFirm("Party Firm", "Kochi"), TransactionEntityType.Debitor);
-        var author = new Account { FirstName = "Test", LastName = "User" };
-        var docType = new DocTypes { TypeName = "SellBill", DisplayName = "Sell Bill", TransactionType = TransactionsType.Debit, IsTaxed = true };
-        var tax = new TaxCategory { TaxCode = "8471", TaxCategoryName = "Goods", TaxRate = 5 };
-        var widget = new Stock { StockNo = "S-1", Description = "Widget", Rate = 100, TaxCategory = tax };
-        var service = new Stock { ServiceNo = "SV-1", Description = "Fitting service", Rate = 50, TaxCategory = tax };
-        using (var db = new AppDbContext())
+        using var db = new AppDbContext();
+        var ownEntityId = db.TransactionEntity.Where(t => t.TransactionCategory.TransactionType == TransactionEntityType.Main)
+            .Select(t => t.TransEntityId).FirstOrDefault();
+        if (ownEntityId == null)
         {
-            db.AddRange(own, party, author, docType, widget, service);
-            db.SaveChanges();
+            var own = new TransactionEntity { TransEntityName = "Own Firm", TransEntityByFirm = new Firm { FirmName = "Own Firm" }, PartyEntityType = TransactionEntityTypes.Firm,
+                TransactionCategory = db.TransactionCategories.First(c => c.TransactionType == TransactionEntityType.Main) };
+            db.Add(own);
+            ownEntityId = own.TransEntityId;
         }
+        var partyFirm = new Firm { FirmName = "Party Firm", TaxNo = "32AAAAA0000A1Z5",
+            Addresses = new List<Address> { PrintedAddress(db, "BILLING_ADDRESS", "Kochi") },
+            Contacts = new List<Contacts> { new() { ContactName = "Buyer", PhoneNumber = "9000000000" } } };
+        var party = new TransactionEntity { TransEntityName = partyFirm.FirmName, TransEntityByFirm = partyFirm, PartyEntityType = TransactionEntityTypes.Firm,
+            TransactionCategory = new TransactionCategory { Name = "Customers " + Guid.NewGuid(), TransactionType = TransactionEntityType.Debitor } };
+        var author = new Account { FirstName = "Test", LastName = "User" };
+        var tax = new TaxCategory { TaxCode = "8471", TaxCategoryName = "Goods", TaxRate = 5 };
+        var widget = new Stock { StockNo = "S-" + Guid.NewGuid(), Description = "Widget", Rate = 100, TaxCategory = tax };
+        var service = new Stock { ServiceNo = "SV-" + Guid.NewGuid(), Description = "Fitting service", Rate = 50, TaxCategory = tax };
+        db.AddRange(party, author, widget, service);
+        db.SaveChanges();
 
+        var docType = db.DocTypes.First(d => d.TypeName == "SellBill");
         var bill = new Transactions
         {
             DocId = DbOperations.NextDocumentNumber(docType, DateTime.Today),
             DocTypeId = docType.DocTypeId,
-            ProviderId = own.TransEntityId,
+            ProviderId = ownEntityId,
             ReceiverId = party.TransEntityId,
             AuthorId = author.AccountId,
             BillDate = DateTime.Today,
@@ -66,7 +67,7 @@ public class DocumentPdfTests
                 new() { ServiceId = service.StockId, Quantity = 1, Rate = 50, TaxRate = lineTaxRate },
             },
         };
-        DbOperations.SaveTransaction(bill);
+        Assert.True(DbOperations.SaveTransaction(bill));
         return bill.TransactionsId;
     }
 
