@@ -54,6 +54,7 @@ namespace Migrations
                     .Include(t => t.TransactionCategory)
                     .Include(t => t.TransEntityByFirm)
                     .Include(t => t.TransEntityByPerson)
+                    .Where(t => t.TransactionCategory != null)
                     .ToList()
                     .Select(DelegateCache.SelectorMembers.ClassifyTransactionEntity)
                     .Where(e => partyType == null
