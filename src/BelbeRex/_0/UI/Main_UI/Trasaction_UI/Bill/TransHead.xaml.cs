@@ -77,6 +77,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                 if (body.Body is THBody thBody) thBody.DocTypes = docType;
                 ItemKindBox.ItemsSource = body.Body is THBodyJob ? new[] { StockVariant.Job }
                     : masterVariant != null ? new[] { masterVariant.Value }
+                    : LoadCombox.IsConfigSet() ? new[] { StockVariant.Stock, StockVariant.Job, StockVariant.Service }
                     : new[] { StockVariant.Stock, StockVariant.Service };
                 ItemKindBox.SelectedIndex = 0;
                 // Orders are loaded into bills and challans; job documents into job bills.
@@ -95,15 +96,6 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
 
         private string? PartyId => PartyBox.SelectedValue as string;
         private DateTime BillDate => BillDatePicker.SelectedDate ?? DateTime.Today;
-
-        /// <summary>The own firm's entity, the other side of every document.</summary>
-        private static string? OwnEntityId()
-        {
-            using var db = new AppDbContext();
-            return db.TransactionEntity.Include(t => t.TransactionCategory)
-                .Where(t => t.TransactionCategory != null && t.TransactionCategory.TransactionType == TransactionEntityType.Main)
-                .Select(t => t.TransEntityId).FirstOrDefault();
-        }
 
         private string? OrderTypeName()
         {
@@ -144,7 +136,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
             var partyIsProvider = level is Level.Creditor or Level.Primary or Level.ByProvider or Level.Purchase;
             OnUpdatePartySelect(partyIsProvider ? row.ProviderId : row.ReceiverId);
             _transactionId = row.TransactionId;
-            BillDatePicker.SelectedDate = row.Date_.ToLocalTime().Date;
+            BillDatePicker.SelectedDate = row.Date_.Date;
             DocNoText.Text = row.BillNo;
             DescriptionBox.Text = row.Description;
             SetMode(saved: true, editing: false);
