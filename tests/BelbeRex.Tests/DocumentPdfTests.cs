@@ -94,18 +94,29 @@ public class DocumentPdfTests
     }
 
     [Fact]
-    public void LedgerReportRendersToPdfFile()
+    public void LedgerAndTrialBalanceReportsRenderToPdfFiles()
     {
         var rows = new[]
         {
             new LedgerTransaction { TransactionNumber = 1, Date = DateTime.Today, Particular = "Sale " + new string('x', 200), Folio = "B-1", Debit = 236, Amount = 236 },
             new LedgerTransaction { TransactionNumber = 2, Date = DateTime.Today, Particular = "Receipt", Folio = "R-1", Credit = 100, Amount = 136 },
         };
+        var accounts = new[]
+        {
+            new TrialBalanceRow { AccountCode = "1100", AccountName = "Accounts Receivable " + new string('y', 120), AccountType = "Asset", TotalDebit = 236 },
+            new TrialBalanceRow { AccountCode = "4000", AccountName = "Sales Revenue", AccountType = "Income", TotalCredit = 236 },
+        };
 
-        var path = WithDocumentsIn(_database.DataFolder,
-            () => new DocumentPathBuilder().CreateLedgerReport("Party Firm", rows, null, DateTime.Today.AddDays(-30), DateTime.Today, openFile: false));
+        var paths = WithDocumentsIn(_database.DataFolder, () => new[]
+        {
+            new DocumentPathBuilder().CreateLedgerReport("Party Firm", rows, null, DateTime.Today.AddDays(-30), DateTime.Today, openFile: false),
+            new DocumentPathBuilder().CreateTrialBalanceReport(accounts, 236, 236, true, openFile: false),
+        });
 
-        Assert.StartsWith(_database.DataFolder, path);
-        Assert.StartsWith("%PDF", File.ReadAllText(path)[..4]);
+        foreach (var path in paths)
+        {
+            Assert.StartsWith(_database.DataFolder, path);
+            Assert.StartsWith("%PDF", File.ReadAllText(path)[..4]);
+        }
     }
 }
