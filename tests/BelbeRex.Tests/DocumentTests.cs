@@ -263,4 +263,22 @@ public class DocumentTests
         Assert.Equal(36, db.Ledgers.Single(l => l.ReceiverId == customer).TaxAmount, 2);
         AssertBalanced(Journal(db, id));
     }
+
+    [Fact]
+    public void ListFiltersReturnTheirTypeOnlyAndAnOrderLoadedIntoABillShowsWhatIsLeft()
+    {
+        var (customer, supplier, material) = (Party(TransactionEntityType.Debitor, ownState), Party(TransactionEntityType.Creditor, ownState), Item());
+        var order = Save("SellOrder", customer, true, new[] { Line(material, 10) });
+        var bill = Save("SellBill", customer, true, new[] { Line(material, 4, pre: order) }, parents: new[] { order });
+        var purchase = Save("PurchaseBill", supplier, false, new[] { Line(material, 2) });
+        Assert.Equal(6, BillGridBuilders.BuildGridRows(order, false).Single().Quantity);
+
+        using var db = new AppDbContext();
+        string Name(string id) => db.TransactionEntity.Include(t => t.TransEntityByFirm).Single(t => t.TransEntityId == id).TransEntityByFirm.FirmName;
+        string Number(string id) => db.Transactions.Find(id).DocId;
+        Assert.Equal(Number(order), BillGridBuilders.SellOrderListFilter(BillGridBuilders.LoadTransactions("SellOrder")).Single(b => b.PartyName == Name(customer)).BillNo);
+        Assert.Equal(Number(bill), BillGridBuilders.SellBillListFilter(BillGridBuilders.LoadTransactions("SellBill")).Single(b => b.PartyName == Name(customer)).BillNo);
+        Assert.Equal(Number(purchase), BillGridBuilders.PurchaseBillListFilter(BillGridBuilders.LoadTransactions("PurchaseBill")).Single(b => b.PartyName == Name(supplier)).BillNo);
+        Assert.DoesNotContain(BillGridBuilders.PurchaseOrderListFilter(BillGridBuilders.LoadTransactions("PurchaseOrder")), b => b.PartyName == Name(customer) || b.PartyName == Name(supplier));
+    }
 }
