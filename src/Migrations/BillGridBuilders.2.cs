@@ -29,8 +29,8 @@ namespace Migrations
                 global::BelbeRex._0.DB.DbModel.TransactionEntity item = entity;
                 Level level;
 
-                // Any type other than Debitor or Creditor is classed as Level.Other.
-                switch (entity.TransactionCategory.TransactionType)
+                // Any type other than Debitor or Creditor, or no category, is classed as Level.Other.
+                switch (entity.TransactionCategory?.TransactionType)
                 {
                     case global::BelbeRex._0.DB.DbModel.TransactionEntityType.Debitor:
                         level = Level.Debitor;
