@@ -130,11 +130,13 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
             ItemPanel.IsEnabled = PaymentPanel.IsEnabled = PartyBox.IsEnabled = editing;
         }
 
-        /// <summary>Shows a saved document; level tells on which side of it the party stands.</summary>
+        /// <summary>
+        /// Shows a saved document. The party is taken from the side this head's document type puts
+        /// it on; the loaders' level is the same for both sides of some types (payments).
+        /// </summary>
         public void OnUpdateBill(GridBIllRowModel row, Level level)
         {
-            var partyIsProvider = level is Level.Creditor or Level.Primary or Level.ByProvider or Level.Purchase;
-            OnUpdatePartySelect(partyIsProvider ? row.ProviderId : row.ReceiverId);
+            OnUpdatePartySelect(_partyIsReceiver ? row.ReceiverId : row.ProviderId);
             _transactionId = row.TransactionId;
             BillDatePicker.SelectedDate = row.Date_.Date;
             DocNoText.Text = row.BillNo;
