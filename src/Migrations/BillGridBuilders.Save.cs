@@ -30,7 +30,9 @@ namespace Migrations
             out string savedTransactionId)
         {
             savedTransactionId = transactionId;
-            if (docType == null || string.IsNullOrEmpty(partyId))
+            if (docType == null)
+                return "This document type is not set up.";
+            if (string.IsNullOrEmpty(partyId))
                 return "Select the party first.";
 
             string ownId = LoadTransactionEntities(x => x.TransactionCategory.TransactionType == TransactionEntityType.Main)
