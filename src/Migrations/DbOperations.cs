@@ -560,7 +560,7 @@ namespace Migrations
             // {YEAR}, {YYYY}, {YYYY-YY}, {YY-YY}, {MONTH}, {QUARTER}
             string normalized = template
                 .Replace("{YEAR}", billDate.Year.ToString())
-                .Replace("{YYYY}", (billDate.Year % 100).ToString("D2"))
+                .Replace("{YYYY}", billDate.Year.ToString())
                 .Replace("{MONTH}", billDate.Month.ToString("D2"))
                 .Replace("{YY-YY}", YyDashYy)
                 .Replace("{YYYY-YY}", YyyyDashYy)

@@ -147,13 +147,19 @@ public class DocumentTests
     }
 
     [Fact]
-    public void StockBalanceFollowsPurchasesAndSalesForTheShortfallCheck()
+    public void StockBalanceFollowsPurchasesSalesAndAddStockForTheShortfallCheck()
     {
         var (supplier, customer, material) = (Party(TransactionEntityType.Creditor, ownState), Party(TransactionEntityType.Debitor, ownState), Item());
         Save("PurchaseBill", supplier, false, new[] { Line(material, 10) });
         Assert.Equal(10, LoadCombox.GetStockBalance(material));
         Save("SellBill", customer, true, new[] { Line(material, 4) });
         Assert.Equal(6, LoadCombox.GetStockBalance(material));
+        Save("AddStock", supplier, false, new[] { Line(material, 5) });
+        Assert.Equal(11, LoadCombox.GetStockBalance(material));
+        var work = Save("AddWork", supplier, false, new[] { new TransactionDetails { StockId = material, WorkId = Item(), Quantity = 2, Rate = 50 } });
+        using var db = new AppDbContext();
+        Assert.Single(db.TransactionDetails.Where(d => d.TransactionId == work && d.WorkId != null));
+        Assert.Equal(11, LoadCombox.GetStockBalance(material));
     }
 
     [Fact]
@@ -223,7 +229,7 @@ public class DocumentTests
         using (var db = new AppDbContext())
         {
             var type = db.DocTypes.First(d => d.TypeName == "PurchaseOrder");
-            type.NumberFormat = "PO/{YY-YY}/{X[%04d]X=\"0001\"}";
+            type.NumberFormat = "PO/{YYYY}/{YY-YY}/{X[%04d]X=\"0001\"}";
             type.NumberResetPolicy = DocNumberResetPolicy.FinancialYear;
             db.SaveChanges();
         }
@@ -231,7 +237,7 @@ public class DocumentTests
         var numbers = new[] { new DateTime(2025, 3, 10), new DateTime(2025, 3, 20), new DateTime(2025, 4, 2) }
             .Select(date => Save("PurchaseOrder", supplier, false, new[] { Line(Item(), 1) }, date: date))
             .Select(id => { using var db = new AppDbContext(); return db.Transactions.Find(id).DocId; });
-        Assert.Equal(new[] { "PO/24-25/0001", "PO/24-25/0002", "PO/25-26/0001" }, numbers);
+        Assert.Equal(new[] { "PO/2025/24-25/0001", "PO/2025/24-25/0002", "PO/2025/25-26/0001" }, numbers);
     }
 
     [Fact]

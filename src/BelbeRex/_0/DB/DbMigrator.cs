@@ -161,6 +161,9 @@ WHERE t.IsDeleted = 0 AND d.MaterialMovement IS NOT NULL";
             AddDocType(context, "PurchaseJobMaterialDamage", NoCr, Cr, false, false, null, null);
             AddDocType(context, "SellPayment", Cr, null, false, true, cash, receivable);
             AddDocType(context, "PurchasePayment", Dr, null, false, true, payable, cash);
+            // The masters' Add Stock / Add Work documents bring stock or work in outside the party ledger.
+            AddDocType(context, "AddStock", NoCr, Cr, false, true, null, null);
+            AddDocType(context, "AddWork", NoCr, null, false, true, null, null);
             context.SaveChanges();
         }
 
