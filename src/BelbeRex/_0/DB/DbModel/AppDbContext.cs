@@ -97,6 +97,7 @@ public class AppDbContext : DbContext
         modelBuilder.ApplyConfiguration(new UserConfiguration());
         modelBuilder.ApplyConfiguration(new PermissionConfiguration());
         modelBuilder.ApplyConfiguration(new AppConfigConfiguration());
+        modelBuilder.ApplyConfiguration(new TempDataConfiguration());
         modelBuilder.ApplyConfiguration(new PincodeCacheConfiguration());
         modelBuilder.ApplyConfiguration(new GLAccountTypeConfiguration());
         modelBuilder.ApplyConfiguration(new GLAccountConfiguration());
