@@ -5,6 +5,7 @@ using Data;
 using Microsoft.EntityFrameworkCore;
 using Migrations;
 using Xunit;
+using static BelbeRex.Tests.TestData;
 
 namespace BelbeRex.Tests;
 
@@ -45,37 +46,6 @@ public class DocumentTests
 
     private static string OwnState(AppDbContext db) => db.TransactionEntity.Where(t => t.TransactionCategory.TransactionType == TransactionEntityType.Main)
         .SelectMany(t => t.TransEntityByFirm.Addresses.Where(a => a.DefaultAddress)).Select(a => a.State).FirstOrDefault();
-
-    private static Address Address(string state)
-    {
-        using var db = new AppDbContext();
-        return new() { AddressTypeId = db.AddressTypes.First().AddressTypeId, Address_ = "1 Road", Locality = "Centre", City = "Town", District = "District", State = state, Country = "India", ZipCode = "600001", DefaultAddress = true };
-    }
-
-    private static string Party(TransactionEntityType type, string state)
-    {
-        using var db = new AppDbContext();
-        var firm = new Firm { FirmName = type + " " + Guid.NewGuid().ToString("N")[..6] };
-        firm.Addresses = new List<Address> { Address(state) };
-        var entity = new TransactionEntity
-        {
-            TransEntityName = firm.FirmName, TransEntityDescription = "", TransEntityByFirm = firm, PartyEntityType = TransactionEntityTypes.Firm,
-            TransactionCategory = db.TransactionCategories.FirstOrDefault(c => c.TransactionType == type) ?? new TransactionCategory { Name = type.ToString(), TransactionType = type },
-        };
-        db.TransactionEntity.Add(entity);
-        db.SaveChanges();
-        return entity.TransEntityId;
-    }
-
-    private static string Item()
-    {
-        using var db = new AppDbContext();
-        var code = "M" + Guid.NewGuid().ToString("N")[..6];
-        var stock = new Stock { StockNo = code, Description = "Material", Rate = 100, TaxCategory = new TaxCategory { TaxCode = code, TaxRate = 18 } };
-        db.Stocks.Add(stock);
-        db.SaveChanges();
-        return stock.StockId;
-    }
 
     private static DocTypes Type(string name)
     {

@@ -4,6 +4,7 @@ using Data;
 using Microsoft.EntityFrameworkCore;
 using Migrations;
 using Xunit;
+using static BelbeRex.Tests.TestData;
 
 namespace BelbeRex.Tests;
 
@@ -28,30 +29,6 @@ public class LedgerTests
             db.SaveChanges();
             DbOperations.SaveTempData(new TempData { TempDataName = EncodedStringTable.iuc(), TempDataValue = author.AccountId });
         }
-    }
-
-    private static string Party(TransactionEntityType type)
-    {
-        using var db = new AppDbContext();
-        var firm = new Firm { FirmName = type + " " + Guid.NewGuid().ToString("N")[..6] };
-        var entity = new TransactionEntity
-        {
-            TransEntityName = firm.FirmName, TransEntityDescription = "", TransEntityByFirm = firm, PartyEntityType = TransactionEntityTypes.Firm,
-            TransactionCategory = db.TransactionCategories.FirstOrDefault(c => c.TransactionType == type) ?? new TransactionCategory { Name = type.ToString(), TransactionType = type },
-        };
-        db.TransactionEntity.Add(entity);
-        db.SaveChanges();
-        return entity.TransEntityId;
-    }
-
-    private static string Item()
-    {
-        using var db = new AppDbContext();
-        var code = "L" + Guid.NewGuid().ToString("N")[..6];
-        var stock = new Stock { StockNo = code, Description = "Material", Rate = 100, TaxCategory = new TaxCategory { TaxCode = code, TaxRate = 18 } };
-        db.Stocks.Add(stock);
-        db.SaveChanges();
-        return stock.StockId;
     }
 
     private static string Save(string type, string party, bool partyIsReceiver, string stockId = null, double quantity = 0, double payment = 0)

@@ -31,3 +31,38 @@ public class TestDatabase
         DbMigrator.ApplyMigrations(context);
     }
 }
+
+/// <summary>Parties and items made for the document and ledger tests.</summary>
+public static class TestData
+{
+    public static Address Address(string state)
+    {
+        using var db = new AppDbContext();
+        return new() { AddressTypeId = db.AddressTypes.First().AddressTypeId, Address_ = "1 Road", Locality = "Centre", City = "Town", District = "District", State = state, Country = "India", ZipCode = "600001", DefaultAddress = true };
+    }
+
+    public static string Party(TransactionEntityType type, string state = null)
+    {
+        using var db = new AppDbContext();
+        var firm = new Firm { FirmName = type + " " + Guid.NewGuid().ToString("N")[..6] };
+        if (state != null) firm.Addresses = new List<Address> { Address(state) };
+        var entity = new TransactionEntity
+        {
+            TransEntityName = firm.FirmName, TransEntityDescription = "", TransEntityByFirm = firm, PartyEntityType = TransactionEntityTypes.Firm,
+            TransactionCategory = db.TransactionCategories.FirstOrDefault(c => c.TransactionType == type) ?? new TransactionCategory { Name = type.ToString(), TransactionType = type },
+        };
+        db.TransactionEntity.Add(entity);
+        db.SaveChanges();
+        return entity.TransEntityId;
+    }
+
+    public static string Item()
+    {
+        using var db = new AppDbContext();
+        var code = "I" + Guid.NewGuid().ToString("N")[..6];
+        var stock = new Stock { StockNo = code, Description = "Material", Rate = 100, TaxCategory = new TaxCategory { TaxCode = code, TaxRate = 18 } };
+        db.Stocks.Add(stock);
+        db.SaveChanges();
+        return stock.StockId;
+    }
+}
