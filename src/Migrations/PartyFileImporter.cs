@@ -101,7 +101,7 @@ public static class PartyFileImporter
                 : new List<Contacts> { new Contacts { ContactName = row.ContactName ?? row.Name, PhoneNumber = row.Phone ?? string.Empty, Email = row.Email } };
             var banks = string.IsNullOrWhiteSpace(row.AccountNo)
                 ? new List<BankAccounts>()
-                : new List<BankAccounts> { new BankAccounts { BankName = row.BankName, AccountNo = row.AccountNo, IFSC = row.IFSC, Primary = true } };
+                : new List<BankAccounts> { new BankAccounts { BankName = row.BankName, AccountName = row.Name.Trim(), AccountNo = row.AccountNo, IFSC = row.IFSC, Primary = true } };
             var hasAddress = new[] { row.AddressLine, row.Locality, row.City, row.District, row.State, row.ZipCode }.Any(v => !string.IsNullOrWhiteSpace(v));
 
             object model;

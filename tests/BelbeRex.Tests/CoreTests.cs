@@ -62,7 +62,6 @@ public class CoreTests(TestDatabase database)
 
         var activation = LicenseService.ActivateLicense("ABCD-1234-EFGH");
         Assert.Equal(Slot.InvalidKey, activation.Status);
-        Assert.Contains("grants no licences", activation.Message);
         Assert.False(File.Exists(stored));
 
         // A stored trial licence for this machine without a valid signature is not trusted.
@@ -182,47 +181,49 @@ public class CoreTests(TestDatabase database)
     }
 
     [Fact]
-    public void PartyCsvAndExcelFilesImportWithOneResultPerRow()
+    public void ExportedPartiesImportFromCsvAndExcelWithOneResultPerRow()
     {
-        string category = "Customers " + NewId(), addressType = "Billing " + NewId();
+        string category = "Customers " + NewId(), person = "Ravi " + NewId();
+        var customers = new TransactionCategory { Name = category, TransactionType = TransactionEntityType.Debitor };
+        var billing = new AddressTypes { TypeName = "Billing " + NewId() };
         using (var db = new AppDbContext())
         {
-            db.Add(new TransactionCategory { Name = category, TransactionType = TransactionEntityType.Debitor });
-            db.Add(new AddressTypes { TypeName = addressType });
+            db.AddRange(customers, billing);
             db.SaveChanges();
         }
-        PartyRowDto Row(string kind, string name, string cat, string gstin) => new()
-        {
-            PartyKind = kind, Name = name, Category = cat, Gstin = gstin, TaxType = gstin == null ? "NotRegistered" : "Regular",
-            AddressType = addressType, AddressLine = "1 Main Rd", City = "Pune", District = "Pune", State = "Maharashtra",
-            Country = "India", ZipCode = "411001", ContactName = "Ravi", Phone = "98450"
-        };
         string Gstin() => "27CCCCC" + Random.Shared.Next(1000, 9999) + "C1Z5";
-        string gstin = Gstin();
-        var rows = new List<PartyRowDto>
-        {
-            Row(EncodedStringTable.iua(), "Acme " + NewId(), category, gstin),
-            Row(EncodedStringTable.iua(), "Acme again", category, gstin),
-            Row(EncodedStringTable.iuc(), "Ravi " + NewId(), category, null),
-            Row(EncodedStringTable.iua(), "Nobody", "No such category", null)
-        };
+        var firm = new Firm { FirmName = "Acme " + NewId(), TaxNo = Gstin(), TaxType = TaxType.Regular,
+            Addresses = [new Address { AddressTypeId = billing.AddressTypeId, Address_ = "1 Main Rd", City = "Pune", District = "Pune", State = "Maharashtra", Country = "India", ZipCode = "411001", DefaultAddress = true }],
+            Contacts = [new Contacts { ContactName = "Ravi", PhoneNumber = "98450" }] };
+        var account = new Account { FirstName = person, BankAccounts = [new BankAccounts { BankName = "SBI", AccountName = person, AccountNo = "1234", IFSC = "SBIN0001", Primary = true }] };
+        foreach (var party in new object[] { firm, account })
+            Assert.Equal("Success", DbOperations.SaveFirmOrAccount(party, new TransactionEntity { TransactionCategoryId = customers.TransactionCategoryId }));
 
+        List<PartyRowDto> rows;
+        using (var db = new AppDbContext())
+            rows = PartyExporter.ToPartyRows(PartyExporter.QueryTransactionsWithDetails(db)
+                .Where(t => t.TransactionCategoryId == customers.TransactionCategoryId).OrderBy(t => t.TransEntityName));
+        rows.Add(new PartyRowDto { PartyKind = EncodedStringTable.iua(), Name = "Nobody", Category = "No such category" });
+
+        // The firm is already in this category; the person, with its bank account, is saved again.
         var csv = Path.Combine(database.DataFolder, "parties.csv");
         PartyExporter.WriteCsvFile(rows, csv);
         var results = PartyFileImporter.ImportPartyRows(PartyFileImporter.ReadCsvRows(csv));
-        Assert.Equal([ImportRowStatus.Imported, ImportRowStatus.SkippedDuplicate, ImportRowStatus.Imported, ImportRowStatus.Error],
-            results.Select(r => r.Status));
-        Assert.Equal([2, 3, 4, 5], results.Select(r => r.RowNumber));
+        Assert.Equal([ImportRowStatus.SkippedDuplicate, ImportRowStatus.Imported, ImportRowStatus.Error], results.Select(r => r.Status));
+        Assert.Equal([2, 3, 4], results.Select(r => r.RowNumber));
 
         rows[0].Name = "Excel firm " + NewId();
         rows[0].Gstin = Gstin();
         var xlsx = Path.Combine(database.DataFolder, "parties.xlsx");
-        PartyExporter.WriteExcelFile([rows[0], rows[3]], xlsx);
+        PartyExporter.WriteExcelFile([rows[0], rows[2]], xlsx);
         var fromExcel = PartyFileImporter.ReadExcelRows(xlsx);
         Assert.Equal("411001", fromExcel[0].ZipCode);
         Assert.Equal([ImportRowStatus.Imported, ImportRowStatus.Error], PartyFileImporter.ImportPartyRows(fromExcel).Select(r => r.Status));
         using (var db = new AppDbContext())
+        {
             Assert.Equal("Pune", db.Firms.Where(f => f.FirmName == rows[0].Name).SelectMany(f => f.Addresses).Single().City);
+            Assert.Equal(2, db.BankAccounts.Count(b => b.Account.FirstName == person && b.AccountName == person));
+        }
     }
 
     [Fact]

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
+using BelbeRex._0.DB.DbModel;
 using BelbeRex._0.Model.PartyExchange;
 using Migrations;
 
@@ -35,6 +36,32 @@ namespace BelbeRex._0.UI.Main_UI.Party_UI.PartyExchange
             catch (Exception ex)
             {
                 MessageDialogs.ShowError("Could not save template: " + ex.Message, "Error");
+            }
+        }
+
+        private void ExportButton_Click(object sender, RoutedEventArgs e)
+        {
+            var dialog = new SaveFileDialog
+            {
+                Filter = "Excel Workbook (*.xlsx)|*.xlsx|CSV file (*.csv)|*.csv",
+                FileName = "Parties.xlsx"
+            };
+            if (dialog.ShowDialog() != true) return;
+
+            try
+            {
+                using var dbContext = new AppDbContext();
+                var rows = PartyExporter.ToPartyRows(PartyExporter.QueryTransactionsWithDetails(dbContext));
+                // The writer is picked by the extension, as the import picks its reader.
+                if (Path.GetExtension(dialog.FileName).ToLowerInvariant() == ".csv")
+                    PartyExporter.WriteCsvFile(rows, dialog.FileName);
+                else
+                    PartyExporter.WriteExcelFile(rows, dialog.FileName);
+                ImportStatusText.Text = "Parties exported to " + dialog.FileName;
+            }
+            catch (Exception ex)
+            {
+                MessageDialogs.ShowError("Could not export parties: " + ex.Message, "Error");
             }
         }
 
