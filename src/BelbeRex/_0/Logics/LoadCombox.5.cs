@@ -20,8 +20,8 @@ namespace BelbeRex._0.Logics
             using (var dbContext = new AppDbContext())
             {
                 // Party role 1 matches the document's receiver, any other role matches its
-                // provider. The IDocType filter runs after ToList, in memory, so rows it drops are
-                // still fetched from SQLite.
+                // provider. The IsDeleted filter runs after ToList, in memory, so deleted documents
+                // are still fetched from SQLite.
                 return dbContext.Transactions
                       .Include(t => t.TDetails)
                       .Include(t => t.ChildTransactions)
