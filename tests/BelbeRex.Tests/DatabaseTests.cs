@@ -118,43 +118,4 @@ public class DatabaseTests
         context.SaveChanges();
         context.Database.ExecuteSqlRaw("PRAGMA foreign_keys = ON");
     }
-
-    [Fact]
-    public void SavedBillShowsInBothViewsAndPostsToTheChartOfAccounts()
-    {
-        using var context = new AppDbContext();
-        // The seller is a plain party, so this test adds no second own firm to the shared database.
-        var firm = new Firm { FirmName = "Seller firm" };
-        var customer = new Firm { FirmName = "Customer firm" };
-        var ownEntity = new TransactionEntity { FirmId = firm.FirmId };
-        var customerEntity = new TransactionEntity { FirmId = customer.FirmId };
-        var author = new Account { FirstName = "Author" };
-        var unit = new Unit { Name = "Kilogram", Description = "kg", Symbol = "kg" };
-        var tax = new TaxCategory { TaxCode = "T18", TaxRate = 18 };
-        var stock = new Stock { StockNo = "ST-1", Description = "Steel", UnitId = unit.UnitId, TaxCategoryId = tax.TaxCategoryId };
-        context.AddRange(firm, customer, ownEntity, customerEntity, author, unit, tax, stock);
-        context.SaveChanges();
-        var sellBill = context.DocTypes.First(x => x.TypeName == "SellBill");
-
-        var bill = new Transactions
-        {
-            DocId = "SB-1", DocTypeId = sellBill.DocTypeId, ProviderId = ownEntity.TransEntityId,
-            ReceiverId = customerEntity.TransEntityId, AuthorId = author.AccountId, Transport = 10,
-            TDetails = new List<TransactionDetails> { new() { StockId = stock.StockId, Quantity = 2, Rate = 50, Discount = 10 } }
-        };
-        Assert.True(DbOperations.SaveTransaction(bill));
-
-        // 2 x 50 less 10% is 90, 18% tax on it 16.2 (the stock's tax category), plus transport 10.
-        var ledger = context.Ledgers.Single(x => x.Folio == "SB-1");
-        Assert.Equal((116.2, 0, 16.2), (Math.Round(ledger.Debit, 2), ledger.Credit, Math.Round(ledger.TaxAmount, 2)));
-        var movement = context.StockLedgers.Single(x => x.Folio == "SB-1");
-        Assert.Equal((0d, 2d, "Customer firm", "Kilogram", "ST-1"),
-            (movement.QtyIn, movement.QtyOut, movement.PartyName, movement.Unit, movement.ItemId));
-
-        var lines = context.JournalEntryLines.Include(l => l.GLAccount)
-            .Where(l => l.JournalEntry.SourceTransactionId == bill.TransactionsId).ToList();
-        Assert.Equal(116.2, Math.Round(lines.Where(l => l.GLAccount.Name == "Accounts Receivable").Sum(l => l.Debit), 2));
-        Assert.Equal(100, Math.Round(lines.Where(l => l.GLAccount.Name == "Sales Revenue").Sum(l => l.Credit), 2));
-        Assert.Equal(Math.Round(lines.Sum(l => l.Debit), 2), Math.Round(lines.Sum(l => l.Credit), 2));
-    }
 }

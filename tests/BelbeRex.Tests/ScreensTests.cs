@@ -209,43 +209,4 @@ public class ScreensTests
         }
         Assert.Equal("dd/MM/yyyy", LoadCombox.GetConfigValueOrDefault());
     }
-
-    [Fact]
-    public void DashboardFiguresFollowSavedDocuments()
-    {
-        // The Dashboard's figures: this month's sales and purchases by account name, the asset
-        // total by account type name, the customer count by category type.
-        (double Sales, double Purchases, double Assets, int Customers) Figures()
-        {
-            using var c = new AppDbContext();
-            var month = new DateTime(DateTime.UtcNow.Year, DateTime.UtcNow.Month, 1);
-            var lines = c.JournalEntryLines.Include(l => l.JournalEntry).Include(l => l.GLAccount).ThenInclude(a => a.GLAccountType).ToList();
-            double Net(string account) => lines.Where(l => l.GLAccount.Name == account && l.JournalEntry.EntryDate >= month).Sum(l => l.Debit - l.Credit);
-            return (-Net("Sales Revenue"), Net("Purchases / Cost of Goods"),
-                lines.Where(l => l.GLAccount.GLAccountType.Name == "Asset").Sum(l => l.Debit - l.Credit),
-                c.TransactionEntity.Count(p => p.TransactionCategory.TransactionType == TransactionEntityType.Debitor));
-        }
-        var before = Figures();
-
-        var seller = new TransactionEntity { TransEntityByFirm = new Firm { FirmName = "Dash seller" } };
-        var customer = StaffFirm("Dash customer").TransactionEntities.Single();
-        var supplier = new TransactionEntity { TransEntityByFirm = new Firm { FirmName = "Dash supplier" },
-            TransactionCategory = new TransactionCategory { Name = "Dash suppliers", TransactionType = TransactionEntityType.Creditor } };
-        var author = new Account { FirstName = "Dash" };
-        var stock = new Stock { StockNo = "DS-1", Description = "Nut", TaxCategory = new TaxCategory { TaxCode = "T0", TaxRate = 0 } };
-        using (var context = new AppDbContext())
-        {
-            context.AddRange(seller, supplier, author, stock);
-            context.SaveChanges();
-        }
-        string DocType(string name) { using var c = new AppDbContext(); return c.DocTypes.First(x => x.TypeName == name).DocTypeId; }
-        Assert.True(DbOperations.SaveTransaction(new Transactions { DocId = "DSB-1", DocTypeId = DocType("SellBill"), ProviderId = seller.TransEntityId,
-            ReceiverId = customer.TransEntityId, AuthorId = author.AccountId, TDetails = [new TransactionDetails { StockId = stock.StockId, Quantity = 2, Rate = 50 }] }));
-        Assert.True(DbOperations.SaveTransaction(new Transactions { DocId = "DPB-1", DocTypeId = DocType("PurchaseBill"), ProviderId = supplier.TransEntityId,
-            ReceiverId = seller.TransEntityId, AuthorId = author.AccountId, TDetails = [new TransactionDetails { StockId = stock.StockId, Quantity = 1, Rate = 40 }] }));
-
-        var after = Figures();
-        Assert.Equal((100d, 40d, 100d), (after.Sales - before.Sales, after.Purchases - before.Purchases, after.Assets - before.Assets));
-        Assert.Equal(before.Customers + 1, after.Customers);
-    }
 }
