@@ -1,4 +1,5 @@
 using BelbeRex._0.DB.DbModel;
+using BelbeRex._0.Logics;
 using BelbeRex._0.Model.PartyExchange;
 using ClosedXML.Excel;
 using CsvHelper;
@@ -69,9 +70,7 @@ public static class PartyFileImporter
     public static IList<PartyImportResult> ImportPartyRows(List<PartyRowDto> rows)
     {
         var categories = BillGridBuilders.gcv();
-        List<AddressTypes> addressTypes;
-        using (var db = new AppDbContext())
-            addressTypes = db.AddressTypes.ToList();
+        var addressTypes = LoadCombox.GetAddressTypes();
         var results = new List<PartyImportResult>();
         int line = 1;
         foreach (var row in rows)
