@@ -283,7 +283,7 @@ namespace AppDbMigrations
                 table: "Transaction",
                 column: "IsDeleted");
 
-            // One row per borrow or lend entry, with RepaidAmount as the sum of repayment and
+            // One row per non-deleted borrow or lend entry, with RepaidAmount as the sum of non-deleted repayment and
             // interest_paid rows whose ParentTransactionId equals the entry's ChildTransactionId.
             // The subquery groups by type as well, so repayments and interest arrive as separate
             // rows and the outer SUM adds them. Example: a borrow with ChildTransactionId 7,
@@ -311,10 +311,10 @@ namespace AppDbMigrations
             Type COLLATE NOCASE AS Type, 
             SUM(Amount) AS rep_amt
         FROM vw_AllDebtPayments
-        WHERE LOWER(Type) IN ('repayment', 'interest_paid') COLLATE NOCASE
+        WHERE LOWER(Type) IN ('repayment', 'interest_paid') COLLATE NOCASE AND (IsDeleted = 0 OR IsDeleted IS NULL)
         GROUP BY ParentTransactionId, Type
     ) AS rep ON dp.ChildTransactionId = rep.ParentTransactionId
-    WHERE LOWER(dp.Type) IN ('borrow', 'lend') COLLATE NOCASE
+    WHERE LOWER(dp.Type) IN ('borrow', 'lend') COLLATE NOCASE AND (dp.IsDeleted = 0 OR dp.IsDeleted IS NULL)
     GROUP BY dp.ChildTransactionId, dp.LiabilityId, dp.Type, dp.InterestRate, dp.CreatedAt, dp.ParentTransactionId, dp.GroupId");
 
             // Joins each DebtPayment to its own Transaction row through the shared TransactionId
@@ -328,7 +328,7 @@ namespace AppDbMigrations
                 comment: "Debt/Loan Payments",
                 sql: @"
                 SELECT 
-        t.AccountId,
+        NULL AS AccountId,
         c.CategoryId,t.CreatedAt,
         dp.Type COLLATE NOCASE AS Type,
         t.Amount,t.Note,t.IsDeleted,t.DeletedAt,t.IsSynced,
