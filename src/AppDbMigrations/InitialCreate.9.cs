@@ -22,7 +22,7 @@ namespace AppDbMigrations
                 name: "RECON_TXN",
                 columns: table => new
                 {
-                    TransEntityId = table.Column<decimal>(type: "INTEGER(10,0)", precision: 10, nullable: false)
+                    TransEntityId = table.Column<decimal>(type: "INTEGER", precision: 10, nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
                     AccountId = table.Column<decimal>(type: "REAL(8,0)", precision: 8, nullable: true),
                     AddressId = table.Column<decimal>(type: "REAL(8,0)", precision: 8, nullable: true),
