@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
@@ -35,7 +36,7 @@ namespace AppDbMigrations
             TextBox textBox = (TextBox)sender;
             // Text that does not parse, including an empty box, is reset to "0.00", which raises
             // TextChanged again.
-            if (!double.TryParse(textBox.Text, out double result))
+            if (!double.TryParse(textBox.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double result))
             {
                 textBox.Text = "0.00";
             }
@@ -46,7 +47,7 @@ namespace AppDbMigrations
                 {
                     // Rounds only when there are more than two decimals, e.g. "1.239" becomes
                     // "1.24"; the new text raises this handler again but then passes the check.
-                    textBox.Text = Math.Round(result, 2).ToString();
+                    textBox.Text = Math.Round(result, 2).ToString(CultureInfo.InvariantCulture);
                     textBox.CaretIndex = textBox.Text.Length; // Keep cursor at end
                 }
             }
