@@ -25,15 +25,23 @@ namespace BelbeRex._0.UI.Main_UI.Admintrative_UI
         }
 
         /// <summary>
-        /// async void so it can run from the constructor; an exception here is not caught by any
-        /// caller.
+        /// async void so it can run from the constructor; no caller can catch an exception here,
+        /// so load errors are handled inside and defaults are used.
         /// </summary>
         private async void LoadSettings()
         {
-            using var context = new AppDbContext();
-            // Only the first settings row is used; when none exists an unsaved default object
-            // stands in until Save or sign-in inserts one.
-            _settings = await context.BackupSettings.FirstOrDefaultAsync() ?? new BackupSettings();
+            try
+            {
+                using var context = new AppDbContext();
+                // Only the first settings row is used; when none exists an unsaved default object
+                // stands in until Save or sign-in inserts one.
+                _settings = await context.BackupSettings.FirstOrDefaultAsync() ?? new BackupSettings();
+            }
+            catch (Exception ex)
+            {
+                _settings = new BackupSettings();
+                MessageDialogs.ShowError($"Error loading settings: {ex.Message}", "Error");
+            }
 
             EnableBackupCheckBox.IsChecked = _settings.IsEnabled;
             IntervalTextBox.Text = _settings.IntervalHours.ToString();
