@@ -22,7 +22,7 @@ namespace Migrations
             // ledger rows, or fail where foreign keys are enforced. Matching is on the exact text
             // 'reference', so rows whose SourceType differs in case or has extra spaces stay
             // behind. With no matching rows both deletes do nothing.
-            migrationBuilder.Sql("delete from StockLedgerEntries where SourceType = 'reference';");
+            migrationBuilder.Sql("delete from StockLedgerEntries where StockLotId in (select StockLotId from StockLots where SourceType = 'reference');");
             // Reference-sourced lots are removed before the new column exists, so no surviving lot
             // was created under the old scheme, and the new column starts out null on every
             // remaining row. This step is not undone by Down; the deleted lots and ledger rows are
@@ -43,17 +43,16 @@ namespace Migrations
                 name: "IX_StockLots_ReferenceJobId",
                 table: "StockLots",
                 column: "ReferenceJobId");
-            // Despite the constraint's name, the principal is StockLots.StockLotId, not the
-            // ReferenceJobs table, so a lot's ReferenceJobId must be null or hold the id of an
-            // existing stock lot. Restrict blocks deleting a lot while another lot still points at
-            // it. On SQLite, adding a foreign key to an existing table means the table is rebuilt
-            // rather than altered in place.
+            // The principal is ReferenceJobs.ReferenceJobId, so a lot's ReferenceJobId must be
+            // null or hold the id of an existing reference job. Restrict blocks deleting a
+            // reference job while a lot still points at it. On SQLite, adding a foreign key to an
+            // existing table means the table is rebuilt rather than altered in place.
             migrationBuilder.AddForeignKey(
                 name: "FK_StockLots_ReferenceJobs_ReferenceJobId",
                 table: "StockLots",
                 column: "ReferenceJobId",
-                principalTable: "StockLots",
-                principalColumn: "StockLotId",
+                principalTable: "ReferenceJobs",
+                principalColumn: "ReferenceJobId",
                 onDelete: ReferentialAction.Restrict);
         }
 
@@ -883,7 +882,7 @@ namespace Migrations
                         .HasColumnType("TEXT");
 
                     // New in this snapshot; it matches the column added in Up, and the index and
-                    // self-referencing relationship below are built on it.
+                    // relationship to ReferenceJob below are built on it.
                     b.Property<string>("ReferenceJobId")
                         .HasColumnType("TEXT");
 
@@ -1293,10 +1292,10 @@ namespace Migrations
                         .OnDelete(DeleteBehavior.Restrict)
                         .IsRequired();
 
-                    // Self-reference on StockLot with no inverse collection, matching the foreign
-                    // key added in Up. Restrict means a lot that others point at has to be
+                    // Link to ReferenceJob with no inverse collection, matching the foreign
+                    // key added in Up. Restrict means a reference job that lots point at has to be
                     // unlinked before it can be deleted.
-                    b.HasOne("BelbeRex._0.DB.DbModel.StockLot", "ReferenceJob")
+                    b.HasOne("BelbeRex._0.DB.DbModel.ReferenceJob", "ReferenceJob")
                         .WithMany()
                         .HasForeignKey("ReferenceJobId")
                         .OnDelete(DeleteBehavior.Restrict);
