@@ -50,7 +50,9 @@ namespace Migrations
 
         public static async Task RunBackupAsync(BackupSettings setting)
         {
-            string localDb = BackupPaths.GetBackupFilePath();
+            string liveDb = BackupPaths.GetBackupFilePath();
+            string tempDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string localDb = Path.Combine(tempDir, Path.GetFileName(liveDb));
 
             var driveService = await DriveHelper.CreateDriveServiceAsync();
 
@@ -68,7 +70,26 @@ namespace Migrations
             // uploaded file holds all committed data.
             using (var checkpoint = new AppDbContext())
                 await checkpoint.Database.ExecuteSqlRawAsync("PRAGMA wal_checkpoint(TRUNCATE)");
-            await DriveHelper.UploadFileAsync(driveService, localDb, folderId);
+            try
+            {
+                Directory.CreateDirectory(tempDir);
+                var sourceCs = new Microsoft.Data.Sqlite.SqliteConnectionStringBuilder { DataSource = liveDb, Pooling = false, Password = DatabaseMigrator.ComputeKeyHash() };
+                var destCs = new Microsoft.Data.Sqlite.SqliteConnectionStringBuilder { DataSource = localDb, Pooling = false, Password = DatabaseMigrator.ComputeKeyHash() };
+                using (var source = new Microsoft.Data.Sqlite.SqliteConnection(sourceCs.ToString()))
+                using (var dest = new Microsoft.Data.Sqlite.SqliteConnection(destCs.ToString()))
+                {
+                    source.Open();
+                    dest.Open();
+                    source.BackupDatabase(dest);
+                }
+
+                await DriveHelper.UploadFileAsync(driveService, localDb, folderId);
+            }
+            finally
+            {
+                if (Directory.Exists(tempDir))
+                    Directory.Delete(tempDir, true);
+            }
             // Old copies are removed only after the upload succeeds, so a failed upload keeps
             // them.
             await DriveHelper.DeleteOldFilesAsync(driveService, folderId, setting.RetentionDays);
