@@ -464,7 +464,7 @@ rightSectionHeightTotal + rightSectionPadding);
             Func<string, int> downloadImageDelegate = state.CreateBankDetailDrawer(_iMarginPosition + 30, yPosition);
             // The discount percent is read from the first item only and applied to the whole
             // subtotal. For example, a 1000 subtotal at 10 gives 100.
-            double dblDiscount = ItemTotal * t.TDetails.FirstOrDefault().Discount / 100;
+            double dblDiscount = ItemTotal * (t.TDetails.FirstOrDefault()?.Discount ?? 0) / 100;
             // The discount row appears only when the discount is positive. The pretax row is
             // always drawn.
             if (dblDiscount > 0)
@@ -607,7 +607,7 @@ rightSectionHeightTotal + rightSectionPadding);
             // The viewer is started only after the file is saved, so it opens the complete
             // document.
             if (bOpen)
-                Process.Start(textSet.PDFD_PDF_PROC, originalpath);
+                Process.Start(textSet.PDFD_PDF_PROC, "\"" + originalpath + "\"");
 
             return originalpath;
         }
