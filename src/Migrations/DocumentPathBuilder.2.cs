@@ -546,7 +546,7 @@ namespace Migrations
                 if (shouldOpenPdf) {
                     // Open the PDF file with the default associated application
                     Process.Start(EncodedStringTable.GetCachedString714(),
-                    pathNme);
+                    "\"" + pathNme + "\"");
                  }
 
                 // The TCS branch returns here and never reaches the item-table code below.
@@ -1113,7 +1113,7 @@ namespace Migrations
                if (shouldOpenPdf) {
                 // Open the PDF file with the default associated application
                 Process.Start(EncodedStringTable.GetCachedString714(),
-                    nwPathNme);
+                    "\"" + nwPathNme + "\"");
                }
 
                 // The path is returned even when the file is not opened.

@@ -380,7 +380,7 @@ namespace Migrations
 
             if (open)
             {
-                Process.Start(DefaultViewerPath, path);
+                Process.Start(DefaultViewerPath, "\"" + path + "\"");
             }
             return path;
         }

@@ -348,7 +348,7 @@ namespace Migrations
             {
                 // The file is opened through Constants.OpenWithExplorer only after Save has
                 // completed, so the viewer never sees a half-written file.
-                Process.Start(Constants.OpenWithExplorer, fullPath);
+                Process.Start(Constants.OpenWithExplorer, "\"" + fullPath + "\"");
             }
             
             return fullPath;
@@ -583,7 +583,7 @@ namespace Migrations
             // Open the file if requested
             if (openFile)
             {
-                Process.Start(Constants.OpenWithExplorer, fullPath);
+                Process.Start(Constants.OpenWithExplorer, "\"" + fullPath + "\"");
             }
             
             return fullPath;
