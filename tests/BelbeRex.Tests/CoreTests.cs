@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BelbeRex.Tests;
 
-/// <summary>Start-up and services (issue 4): licence, backup, pincode, GSTR-1, party import, job-material balance.</summary>
+/// <summary>Start-up and services: licence, backup, pincode, GSTR-1, party import, job-material balance.</summary>
 [Collection("Database")]
 public class CoreTests(TestDatabase database)
 {
