@@ -12,7 +12,7 @@ namespace Migrations
         {
             try
             {
-                var customerState = Db.Context.TransactionEntity
+                var firmState = Db.Context.TransactionEntity
                     .Include(a => a.TransactionCategory)
                     .Include(a => a.TransEntityByFirm)
                         .ThenInclude(a => a.Addresses)
@@ -30,16 +30,16 @@ namespace Migrations
                         .ThenInclude(a => a.Addresses)
                     .FirstOrDefault(a => a.TransEntityId == id);
 
-                var companyState = (transaction?.TransEntityByFirm?.Addresses ?? transaction?.TransEntityByPerson?.Addresses)
+                var partyState = (transaction?.TransEntityByFirm?.Addresses ?? transaction?.TransEntityByPerson?.Addresses)
                     ?.FirstOrDefault(a => a.DefaultAddress)?.State;
 
-                if (string.IsNullOrWhiteSpace(customerState) ||
-                    string.IsNullOrWhiteSpace(companyState))
+                if (string.IsNullOrWhiteSpace(firmState) ||
+                    string.IsNullOrWhiteSpace(partyState))
                 {
                     return false;
                 }
 
-                return string.Equals(customerState.Trim(), companyState.Trim(),
+                return string.Equals(firmState.Trim(), partyState.Trim(),
                     StringComparison.OrdinalIgnoreCase);
             }
             catch (Exception ex)
