@@ -1,7 +1,7 @@
 namespace Migrations
 {
     /// <summary>
-    /// Texts, names and formats of the invoice layout in DocumentPathBuilder.4 (GenerateInvoicePdf2).
+    /// Texts, names and formats of the invoice layout in DocumentPathBuilder.InvoicePdf2 (GenerateInvoicePdf2).
     /// </summary>
     public static class textSet
     {

@@ -1,7 +1,7 @@
 namespace BelbeRex._0.Utilities.StringLibrary
 {
     /// <summary>
-    /// Texts, names and formats of the invoice layout in DocumentPathBuilder.3 (GenerateInvoicePdf).
+    /// Texts, names and formats of the invoice layout in DocumentPathBuilder.InvoicePdf (GenerateInvoicePdf).
     /// </summary>
     public static class ResourceFile
     {
