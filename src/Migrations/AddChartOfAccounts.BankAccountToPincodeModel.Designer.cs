@@ -17,7 +17,7 @@ namespace Migrations
 #if ADDCHARTOFACCOUNTS_OTHER_BLOCKS
             // Another schema's blocks under the names BuildTargetModel gives the AdjustmentTaxAllocation,
             // AppConfig and BackupSettings entities: kept out of the build; the built copies are in
-            // AddChartOfAccounts.3.Designer.cs.
+            // AddChartOfAccounts.AccountAndStockToUserModel.Designer.cs.
             internal void ConfigureAccountOpeningBalance(EntityTypeBuilder entity)
             {
                     entity.Property<string>("AccountId")
