@@ -11,7 +11,7 @@ namespace AppDbMigrations
     /// <inheritdoc />
     public partial class InitialCreate : Migration
     {
-#if INITIALCREATE_13_UP_DOWN
+#if INITIALCREATE_ACCOUNTTOLEDGERMODEL_UP_DOWN
         // Duplicate Up/Down of InitialCreate, another schema's tables: kept out of the build.
         // The built Up and Down are in InitialCreate.cs.
         /// <inheritdoc />
