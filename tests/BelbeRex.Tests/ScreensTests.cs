@@ -194,19 +194,19 @@ public class ScreensTests
         Save("TrackStock", "true");
         Save("EnableJobTransaction", "true");
         Save("DateFormat", "MM/dd/yy");
-        Assert.True(LoadCombox.IsConfigEnabled());
-        Assert.True(LoadCombox.IsConfigSet());
-        Assert.Equal("MM/dd/yy", LoadCombox.GetConfigValueOrDefault());
+        Assert.True(LoadCombox.IsTrackStockEnabled());
+        Assert.True(LoadCombox.IsJobTransactionEnabled());
+        Assert.Equal("MM/dd/yy", LoadCombox.GetDateFormat());
 
         Save("TrackStock", "false");
         Save("EnableJobTransaction", "false");
-        Assert.False(LoadCombox.IsConfigEnabled());
-        Assert.False(LoadCombox.IsConfigSet());
+        Assert.False(LoadCombox.IsTrackStockEnabled());
+        Assert.False(LoadCombox.IsJobTransactionEnabled());
         using (var context = new AppDbContext())
         {
             context.AppConfigs.RemoveRange(context.AppConfigs.Where(c => c.Key == "DateFormat"));
             context.SaveChanges();
         }
-        Assert.Equal("dd/MM/yyyy", LoadCombox.GetConfigValueOrDefault());
+        Assert.Equal("dd/MM/yyyy", LoadCombox.GetDateFormat());
     }
 }

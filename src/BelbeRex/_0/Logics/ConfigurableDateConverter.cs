@@ -19,7 +19,7 @@ namespace BelbeRex._0.Logics
         {
             // Safety check: ensure the value is a DateTime before formatting.
             if (value is DateTime)
-                return ((DateTime)value).ToString(LoadCombox.GetConfigValueOrDefault(), System.Globalization.CultureInfo.InvariantCulture);
+                return ((DateTime)value).ToString(LoadCombox.GetDateFormat(), System.Globalization.CultureInfo.InvariantCulture);
 
             return string.Empty;
         }

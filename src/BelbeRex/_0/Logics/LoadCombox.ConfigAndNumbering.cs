@@ -107,61 +107,61 @@ namespace BelbeRex._0.Logics
         //  HELPERS
 
 
-        public static bool IsConfigEnabled()
+        public static bool IsTrackStockEnabled()
         {
             using (AppDbContext context = new AppDbContext())
             {
                 AppConfig? config = context.AppConfigs
-                    .FirstOrDefault(c => c.Key == AppConfigKeys.BookKeepingStatus);
+                    .FirstOrDefault(c => c.Key == AppConfigKeys.TrackStock);
 
-                // True only when a row exists and its value equals DefaultBookKeepingStatus. A
+                // True only when a row exists and its value equals EnabledValue. A
                 // missing row or any other value gives false.
-                return config?.Value == AppConfigKeys.DefaultBookKeepingStatus;
+                return config?.Value == AppConfigKeys.EnabledValue;
             }
         }
 
-        public static string GetConfigValueOrDefault()
+        public static string GetDateFormat()
         {
             using (AppDbContext context = new AppDbContext())
             {
                 AppConfig? config = context.AppConfigs
-                    .FirstOrDefault(c => c.Key == AppConfigKeys.BookKeepingType);
+                    .FirstOrDefault(c => c.Key == AppConfigKeys.DateFormat);
 
-                // A missing row, or a row with a null value, falls back to DefaultBookkeepingType.
-                return config?.Value ?? AppConfigKeys.DefaultBookkeepingType;
+                // A missing row, or a row with a null value, falls back to DefaultDateFormat.
+                return config?.Value ?? AppConfigKeys.DefaultDateFormat;
             }
         }
 
-        public static bool IsConfigSet()
+        public static bool IsJobTransactionEnabled()
         {
             using (AppDbContext context = new AppDbContext())
             {
                 // Uses the same enabled value as the bookkeeping status flag. A missing row means
                 // the flag is off.
                 AppConfig? config = context.AppConfigs
-                    .FirstOrDefault(c => c.Key == AppConfigKeys.DocumentBackupEnabled);
+                    .FirstOrDefault(c => c.Key == AppConfigKeys.EnableJobTransaction);
                 //yedekleme sistemi aktif mi
-                return config?.Value == AppConfigKeys.DefaultBookKeepingStatus;
+                return config?.Value == AppConfigKeys.EnabledValue;
             }
         }
 
-        public static bool IsConfigMatched()
+        public static bool IsCustomItemNumberAllowed()
         {
             using (AppDbContext context = new AppDbContext())
             {
                 AppConfig? config = context.AppConfigs
-                    .FirstOrDefault(c => c.Key == AppConfigKeys.AnnotationSortingByIssueDate);
+                    .FirstOrDefault(c => c.Key == AppConfigKeys.AllowCustomItemNumber);
 
-                return config?.Value == AppConfigKeys.DefaultBookKeepingStatus;
+                return config?.Value == AppConfigKeys.EnabledValue;
             }
         }
 
         /// <summary>
         /// Stok türüne göre anotasyon numarası aktif mi kontrol eder.
         /// </summary>
-        public static bool IsVariantConfigured(StockVariant stockVariant)
+        public static bool IsCategorySegregationEnabled(StockVariant stockVariant)
         {
-            string? anotasyonKey = GetVariantConfigKey(stockVariant);
+            string? anotasyonKey = GetCategorySegregationKey(stockVariant);
 
             // Variants without a mapped key are treated as not configured, and no database query
             // is made.
@@ -173,20 +173,20 @@ namespace BelbeRex._0.Logics
                 AppConfig? config = context.AppConfigs
                     .FirstOrDefault(c => c.Key == anotasyonKey);
 
-                return config?.Value == AppConfigKeys.DefaultBookKeepingStatus;
+                return config?.Value == AppConfigKeys.EnabledValue;
             }
         }
 
         /// <summary>
         /// StockVariant'a göre AppSettings key'ini döndürür.
         /// </summary>
-        public static string? GetVariantConfigKey(StockVariant stockVariant)
+        public static string? GetCategorySegregationKey(StockVariant stockVariant)
         {
             return stockVariant switch
             {
-                StockVariant.Stock => AppConfigKeys.DefaultPreIdAsGood,
-                StockVariant.Job => AppConfigKeys.DefaultPreIdAsJob,
-                StockVariant.Service => AppConfigKeys.DefaultPreIdAsService,
+                StockVariant.Stock => AppConfigKeys.EnableMaterialCategorySegregation,
+                StockVariant.Job => AppConfigKeys.EnableJobCategorySegregation,
+                StockVariant.Service => AppConfigKeys.EnableServiceCategorySegregation,
                 _ => null,
             };
         }
@@ -194,10 +194,10 @@ namespace BelbeRex._0.Logics
         /// <summary>
         /// Stok türüne göre varsayılan anotasyon numarasını döndürür.
         /// </summary>
-        public static string? GetVariantConfigValue(StockVariant stockVariant)
+        public static string? GetDefaultNumberFormat(StockVariant stockVariant)
         {
-            // Uses the default-annotation key, not the pre-id key from GetVariantConfigKey.
-            string? anotasyonKey = GetVariantAltKey(stockVariant);
+            // Uses the default-annotation key, not the pre-id key from GetCategorySegregationKey.
+            string? anotasyonKey = GetDefaultNumberFormatKey(stockVariant);
 
             if (anotasyonKey == null)
                 return null;
@@ -215,13 +215,13 @@ namespace BelbeRex._0.Logics
         /// <summary>
         /// StockVariant'a göre varsayılan anotasyon numarasının AppSettings key'ini döndürür.
         /// </summary>
-        public static string? GetVariantAltKey(StockVariant stockVariant)
+        public static string? GetDefaultNumberFormatKey(StockVariant stockVariant)
         {
             return stockVariant switch
             {
-                StockVariant.Stock => AppConfigKeys.DefaultAnnotationAsGood,
-                StockVariant.Job => AppConfigKeys.DefaultAnnotationAsJob,
-                StockVariant.Service => AppConfigKeys.DefaultAnnotationAsService,
+                StockVariant.Stock => AppConfigKeys.DefaultMaterialNumberFormat,
+                StockVariant.Job => AppConfigKeys.DefaultJobNumberFormat,
+                StockVariant.Service => AppConfigKeys.DefaultServiceNumberFormat,
                 _ => null,
             };
         }
@@ -347,15 +347,15 @@ namespace BelbeRex._0.Logics
         /// Fatura isim suggestion şablonu kontrolü.
         /// </summary>
         /// <returns>Ayar aktif ise true, değilse false</returns>
-        public static bool IsConfigFlagSet()
+        public static bool IsMaterialTransformOnJobEnabled()
         {
             using (AppDbContext context = new AppDbContext())
             {
                 // False unless the row exists and holds the enabled value.
                 AppConfig? config = context.AppConfigs
-                    .FirstOrDefault(c => c.Key == AppConfigKeys.InvoiceAnnotationByIssueId);
+                    .FirstOrDefault(c => c.Key == AppConfigKeys.EnableMaterialTransformOnJob);
 
-                return config?.Value == AppConfigKeys.DefaultBookKeepingStatus;
+                return config?.Value == AppConfigKeys.EnabledValue;
             }
         }
     }

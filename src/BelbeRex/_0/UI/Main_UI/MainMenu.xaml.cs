@@ -110,7 +110,7 @@ namespace BelbeRex._0.UI.Main_UI
             NavReports.Visibility = AnyVis("report.customer_list", "report.supplier_list", "report.trial_balance");
 
             // Hide Job Work section entirely when disabled in configuration
-            var jobEnabled = Logics.LoadCombox.IsConfigSet();
+            var jobEnabled = Logics.LoadCombox.IsJobTransactionEnabled();
             // When the job feature is disabled, every job-related entry is collapsed regardless of
             // permissions. When it is enabled, entry buttons show, and the view buttons still
             // depend on their report keys.

@@ -44,7 +44,7 @@ namespace BelbeRex._0.UI.Main_UI.NewStock_UI
 
             // The consumable-job options apply only to Job categories and only while the config
             // flag is set. Otherwise the panel stays collapsed and the toggle can't be checked.
-            if (variant == StockVariant.Job && Logics.LoadCombox.IsConfigFlagSet())
+            if (variant == StockVariant.Job && Logics.LoadCombox.IsMaterialTransformOnJobEnabled())
                 ConsumableJobPanel.Visibility = Visibility.Visible;
 
             // The window has no title bar, so it is dragged by its body. DragMove throws if the
@@ -80,7 +80,7 @@ namespace BelbeRex._0.UI.Main_UI.NewStock_UI
             // or "1" if none is configured.
             if (string.IsNullOrWhiteSpace(AnnotationBox.Text))
             {
-                var sample = Logics.LoadCombox.GetVariantConfigValue(_variant);
+                var sample = Logics.LoadCombox.GetDefaultNumberFormat(_variant);
                 AnnotationPreview.Text = string.IsNullOrWhiteSpace(sample) ? "1" : Logics.LoadCombox.IncrementNumber(sample, 0L);
             }
             else

@@ -25,7 +25,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
             Rows = new ObservableCollection<GridRowTModel>();
             dataGrid.ItemsSource = Rows;
 
-            WorkNoColumn.Visibility = LoadCombox.IsConfigSet() ? Visibility.Visible : Visibility.Collapsed;
+            WorkNoColumn.Visibility = LoadCombox.IsJobTransactionEnabled() ? Visibility.Visible : Visibility.Collapsed;
 
             dataGrid.Loaded += (_, _) =>
             {
@@ -98,7 +98,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
             {
                 if (e.Row.Item is GridRowTModel row && row.ItemType == StockVariant.Stock
                     && DocTypes?.MaterialMovement == TransactionsType.Debit
-                    && LoadCombox.IsConfigEnabled())
+                    && LoadCombox.IsTrackStockEnabled())
                 {
                     // Calculate total quantity for same stock across all rows (including current)
                     double totalQty = Rows.Where(r => r.StockId == row.StockId && r != row).Sum(r => r.Quantity) + row.Quantity;
@@ -183,7 +183,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
         {
             // Output items are resolved only when the document type has a material movement and
             // the config flag is set.
-            bool canProduceOutput = DocTypes?.MaterialMovement.HasValue == true && LoadCombox.IsConfigFlagSet();
+            bool canProduceOutput = DocTypes?.MaterialMovement.HasValue == true && LoadCombox.IsMaterialTransformOnJobEnabled();
 
             // Get TaxCategory from DB for stock rows that have no TaxRate set in grid
             var stockIdsNeedingTaxRate = Rows

@@ -109,7 +109,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
         {
             // Output stock is resolved only for document types that do not transfer ownership, and
             // only when the config flag is set.
-            bool canProduceOutput = DocTypes is { TransfersOwnership: false } && LoadCombox.IsConfigFlagSet();
+            bool canProduceOutput = DocTypes is { TransfersOwnership: false } && LoadCombox.IsMaterialTransformOnJobEnabled();
             var selected = Rows.Where(x => x.IsSelected && x.Received > 0).ToList();
             // Only rows without a stored tax rate are looked up, and all of them are fetched in
             // one query. A stock missing from the table gets a rate of 0.
@@ -249,7 +249,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                 if (DocTypes?.MaterialMovement == TransactionsType.Debit
                     && grt.ItemType == StockVariant.Stock
                     && !string.IsNullOrEmpty(grt.StockId)
-                    && LoadCombox.IsConfigEnabled())
+                    && LoadCombox.IsTrackStockEnabled())
                 {
                     // An ownership transfer checks the overall stock balance. Otherwise the
                     // balance is taken per party, and only a negative balance counts as available.

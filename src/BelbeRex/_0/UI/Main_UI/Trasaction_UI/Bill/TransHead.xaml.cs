@@ -77,7 +77,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                 if (body.Body is THBody thBody) thBody.DocTypes = docType;
                 ItemKindBox.ItemsSource = body.Body is THBodyJob ? new[] { StockVariant.Job }
                     : masterVariant != null ? new[] { masterVariant.Value }
-                    : LoadCombox.IsConfigSet() ? new[] { StockVariant.Stock, StockVariant.Job, StockVariant.Service }
+                    : LoadCombox.IsJobTransactionEnabled() ? new[] { StockVariant.Stock, StockVariant.Job, StockVariant.Service }
                     : new[] { StockVariant.Stock, StockVariant.Service };
                 ItemKindBox.SelectedIndex = 0;
                 // Orders are loaded into bills and challans; job documents into job bills.

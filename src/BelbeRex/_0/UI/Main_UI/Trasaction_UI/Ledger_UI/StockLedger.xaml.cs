@@ -42,7 +42,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
 
             // When the config is off, the balance panels and quantity columns are hidden. The
             // running Balance column is still shown.
-            if (!LoadCombox.IsConfigEnabled())
+            if (!LoadCombox.IsTrackStockEnabled())
             {
                 PhysicalBalancePanel.Visibility = Visibility.Collapsed;
                 OwnershipBalancePanel.Visibility = Visibility.Collapsed;

@@ -33,7 +33,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
             _variant = variant;
             // Read once at construction; toggling the setting takes effect only when a new page is
             // created.
-            _trackStock = LoadCombox.IsConfigEnabled();
+            _trackStock = LoadCombox.IsTrackStockEnabled();
 
             if (ListHead != null)
             {
