@@ -8,7 +8,7 @@ namespace Migrations
 {
     public static class TransactionStateChecker
     {
-       public static bool MatchesDefaultAddressState(string id)
+       public static bool MatchesDefaultAddressState(string partyId)
         {
             try
             {
@@ -17,20 +17,20 @@ namespace Migrations
                     .Include(a => a.TransEntityByFirm)
                         .ThenInclude(a => a.Addresses)
                     .Where(a => a.TransactionCategory != null &&
-                                a.TransactionCategory.TransactionType == TRANSACTIONCATEGORY.SALES)
+                                a.TransactionCategory.TransactionType == TRANSACTIONCATEGORY.OWN_FIRM)
                     .SelectMany(a => a.TransEntityByFirm.Addresses
                         .Where(tt => tt.DefaultAddress))
                     .Select(a => a.State)
                     .FirstOrDefault();
 
-                var transaction = Db.Context.TransactionEntity
+                var partyEntity = Db.Context.TransactionEntity
                     .Include(a => a.TransEntityByFirm)
                         .ThenInclude(a => a.Addresses)
                     .Include(a => a.TransEntityByPerson)
                         .ThenInclude(a => a.Addresses)
-                    .FirstOrDefault(a => a.TransEntityId == id);
+                    .FirstOrDefault(a => a.TransEntityId == partyId);
 
-                var partyState = (transaction?.TransEntityByFirm?.Addresses ?? transaction?.TransEntityByPerson?.Addresses)
+                var partyState = (partyEntity?.TransEntityByFirm?.Addresses ?? partyEntity?.TransEntityByPerson?.Addresses)
                     ?.FirstOrDefault(a => a.DefaultAddress)?.State;
 
                 if (string.IsNullOrWhiteSpace(firmState) ||

@@ -106,7 +106,7 @@ namespace BelbeRex._0.Core
         public static class TRANSACTIONCATEGORY
         {
             /// <summary>The own firm's category: its default address is the seller's state.</summary>
-            public const TransactionEntityType SALES = TransactionEntityType.Main;
+            public const TransactionEntityType OWN_FIRM = TransactionEntityType.Main;
         }
     }
 }
