@@ -110,7 +110,7 @@ namespace Migrations
             yPt = yPt + 20;
 
             // Line: Firm Name and Address
-            var firm = FindCounterpartyFirm(transaction);
+            var firm = FindOwnFirm(transaction);
             // When the config key is absent a fallback template is used, so the footer file name
             // always has a value.
             var terms = DbOperations.SharedContext.AppConfigs.FirstOrDefault(e =>
@@ -151,8 +151,8 @@ namespace Migrations
             yPt = yPt + 30; // Move to next line
 
             // The billed party. Its details fill the left box, while the firm above comes from
-            // FindCounterpartyFirm.
-            var firm2 = FindPrimaryFirm(transaction);
+            // FindOwnFirm.
+            var firm2 = FindPartyFirm(transaction);
 
             var name = firm2.FirmName;
             // All four address lookups call FirstOrDefault and then read a member without a null

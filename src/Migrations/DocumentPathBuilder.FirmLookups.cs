@@ -10,13 +10,13 @@ namespace Migrations
 
     public partial class DocumentPathBuilder
     {
-        #region /*-- [FindCounterpartyFirm] --*/
+        #region /*-- [FindOwnFirm] --*/
 
         /// <summary>
         /// Both lookups use FirstOrDefault, and the providerEntity and reciverEntity results are
         /// dereferenced without a null check.
         /// </summary>
-        private Firm FindCounterpartyFirm(Transactions newTransaction)
+        private Firm FindOwnFirm(Transactions newTransaction)
         {
 
             var db = DbOperations.SharedContext;
@@ -35,7 +35,7 @@ namespace Migrations
                .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Contacts)
                .FirstOrDefault(t => t.TransEntityId == newTransaction.ProviderId);
 
-            // The counterparty is the firm on the Main side: if the provider's category type is
+            // The own firm is the firm on the Main side: if the provider's category type is
             // Main, the provider's firm is returned, otherwise the receiver's. A provider with no
             // category counts as not Main.
             return providerEntity.TransactionCategory?.TransactionType == TransactionEntityType.Main
@@ -45,9 +45,9 @@ namespace Migrations
 
         #endregion
 
-        #region /*-- [FindPrimaryFirm] --*/
+        #region /*-- [FindPartyFirm] --*/
 
-        private Firm FindPrimaryFirm(Transactions newTransaction)
+        private Firm FindPartyFirm(Transactions newTransaction)
         {
             var db = DbOperations.SharedContext;
 
@@ -63,8 +63,8 @@ namespace Migrations
                .Include(t => t.TransEntityByFirm).ThenInclude(f => f.Contacts)
                 .FirstOrDefault(t => t.TransEntityId == newTransaction.ProviderId);
 
-            // Whichever side is not the Main category is the primary firm, the mirror of
-            // FindCounterpartyFirm: if the provider's category is not Main, the provider's firm is
+            // Whichever side is not the Main category is the party's firm, the mirror of
+            // FindOwnFirm: if the provider's category is not Main, the provider's firm is
             // returned, otherwise the receiver's.
             return providerEntity.TransactionCategory?.TransactionType != TransactionEntityType.Main
                 ? providerEntity.TransEntityByFirm

@@ -46,7 +46,7 @@ namespace Migrations
             currentY += 20;
 
             //Print Firm Details
-            Firm f = FindCounterpartyFirm(s.Transaction);
+            Firm f = FindOwnFirm(s.Transaction);
             // The footer text uses the city of the contact address in upper case, so the
             // counterparty firm needs a contact address for this line to succeed.
             string firmAddrState = FirmAddressState + f.Addresses.FirstOrDefault(n => n.AddressType?.TypeName == AddressTypeContactAddress).City.ToUpper() + NameSeperator;
@@ -64,7 +64,7 @@ namespace Migrations
             currentY += 30;
 
             //Print Client Details
-            Firm c = FindPrimaryFirm(s.Transaction);
+            Firm c = FindPartyFirm(s.Transaction);
             string clientName = c.FirmName;
             string clientAddress = c.Addresses.FirstOrDefault(n => n.AddressType?.TypeName == AddressTypeContactAddress).Address_;
             string clientCity = c.Addresses.FirstOrDefault(n => n.AddressType?.TypeName == AddressTypePermanent).City;

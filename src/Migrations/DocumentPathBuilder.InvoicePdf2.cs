@@ -54,7 +54,7 @@ namespace Migrations
             yPosition += 20;
             // The header shows the counterparty firm's details. The bordered box below shows the
             // primary firm from line 98.
-            var qrySearchResult1 = FindCounterpartyFirm(state.Transaction);
+            var qrySearchResult1 = FindOwnFirm(state.Transaction);
             //Organization details
             string strOrgCity = textSet.PDFD_CITY + qrySearchResult1.Addresses.
                               Where(x => x.AddressType?.TypeName == "work").
@@ -102,7 +102,7 @@ namespace Migrations
             XGraphics gfxhVoc = state.Graphics;
             XGraphics gfxhDat = state.Graphics;
 
-            var qrySearchResult2 = FindPrimaryFirm(state.Transaction);
+            var qrySearchResult2 = FindPartyFirm(state.Transaction);
             //client details
 
             //Client Name
