@@ -159,40 +159,40 @@ namespace Migrations
                 // Addresses, contacts and bank accounts are synced by id: matching rows are updated,
                 // unknown ids inserted, and stored rows whose id is absent from the model are deleted
                 // below.
-                var existingAddress = model is Firm ? firm.Addresses : account.Addresses;
+                var incomingAddresses = model is Firm ? firm.Addresses : account.Addresses;
 
 
-                foreach (var address in existingAddress ?? new List<Address>())
+                foreach (var address in incomingAddresses ?? new List<Address>())
                 {
-                    var existingAddresses = _dbcontext.Addresses.FirstOrDefault(a => a.AddressId == address.AddressId);
-                    if (existingAddresses != null)
+                    var storedAddress = _dbcontext.Addresses.FirstOrDefault(a => a.AddressId == address.AddressId);
+                    if (storedAddress != null)
                     {
-                        existingAddresses.AddressTypeId = address.AddressTypeId;
-                        existingAddresses.Address_ = address.Address_;
-                        existingAddresses.Locality = address.Locality;
-                        existingAddresses.City = address.City;
-                        existingAddresses.District = address.District;
-                        existingAddresses.State = address.State;
-                        existingAddresses.Country = address.Country;
-                        existingAddresses.ZipCode = address.ZipCode;
-                        existingAddresses.DefaultAddress = address.DefaultAddress;
+                        storedAddress.AddressTypeId = address.AddressTypeId;
+                        storedAddress.Address_ = address.Address_;
+                        storedAddress.Locality = address.Locality;
+                        storedAddress.City = address.City;
+                        storedAddress.District = address.District;
+                        storedAddress.State = address.State;
+                        storedAddress.Country = address.Country;
+                        storedAddress.ZipCode = address.ZipCode;
+                        storedAddress.DefaultAddress = address.DefaultAddress;
                     }
                     else
                     {
                         _dbcontext.Add(address);
                     }
                 }
-                var existingContact = model is Firm ? firm.Contacts : account.Contacts;
+                var incomingContacts = model is Firm ? firm.Contacts : account.Contacts;
 
 
-                foreach (var contact in existingContact ?? new List<Contacts>())
+                foreach (var contact in incomingContacts ?? new List<Contacts>())
                 {
-                    var existingContacts = _dbcontext.Contacts.FirstOrDefault(a => a.ContactId == contact.ContactId);
-                    if (existingContacts != null)
+                    var storedContact = _dbcontext.Contacts.FirstOrDefault(a => a.ContactId == contact.ContactId);
+                    if (storedContact != null)
                     {
-                        existingContacts.ContactName = contact.ContactName;
-                        existingContacts.Email = contact.Email;
-                        existingContacts.PhoneNumber = contact.PhoneNumber;
+                        storedContact.ContactName = contact.ContactName;
+                        storedContact.Email = contact.Email;
+                        storedContact.PhoneNumber = contact.PhoneNumber;
                     }
                     else
                     {
@@ -200,17 +200,17 @@ namespace Migrations
                     }
                 }
 
-                var existingBank = model is Firm ? firm.BankAccounts : account.BankAccounts;
-                foreach (var bank in existingBank ?? new List<BankAccounts>())
+                var incomingBanks = model is Firm ? firm.BankAccounts : account.BankAccounts;
+                foreach (var bank in incomingBanks ?? new List<BankAccounts>())
                 {
-                    var existingBanks = _dbcontext.BankAccounts.FirstOrDefault(b => b.BankAccountId == bank.BankAccountId);
-                    if (existingBanks != null)
+                    var storedBank = _dbcontext.BankAccounts.FirstOrDefault(b => b.BankAccountId == bank.BankAccountId);
+                    if (storedBank != null)
                     {
-                        existingBanks.BankName = bank.BankName;
-                        existingBanks.AccountName = bank.AccountName;
-                        existingBanks.AccountNo = bank.AccountNo;
-                        existingBanks.IFSC = bank.IFSC;
-                        existingBanks.Primary = bank.Primary;
+                        storedBank.BankName = bank.BankName;
+                        storedBank.AccountName = bank.AccountName;
+                        storedBank.AccountNo = bank.AccountNo;
+                        storedBank.IFSC = bank.IFSC;
+                        storedBank.Primary = bank.Primary;
                     }
                     else
                     {
@@ -220,17 +220,17 @@ namespace Migrations
 
                 // Remove addresses that were removed in the app (not present in the incoming model)
                 var dbAddresses = _dbcontext.Addresses.Where(a => model is Firm ? a.FirmId == firm.FirmId : a.AccountId == account.AccountId).ToList() ?? new List<Address>();
-                var incomingIds = (existingAddress ?? new List<Address>()).Select(a => a.AddressId).ToHashSet();
+                var incomingIds = (incomingAddresses ?? new List<Address>()).Select(a => a.AddressId).ToHashSet();
                 var toRemove = dbAddresses.Where(a => !incomingIds.Contains(a.AddressId)).ToList();
                 _dbcontext.Addresses.RemoveRange(toRemove);
 
                 var dbContact = _dbcontext.Contacts.Where(a => model is Firm ? a.FirmId == firm.FirmId : a.AccountId == account.AccountId).ToList() ?? new List<Contacts>();
-                var incomingContactId = (existingContact ?? new List<Contacts>()).Select(a => a.ContactId).ToHashSet();
+                var incomingContactId = (incomingContacts ?? new List<Contacts>()).Select(a => a.ContactId).ToHashSet();
                 var toRemoveContact = dbContact.Where(a => !incomingContactId.Contains(a.ContactId)).ToList();
                 _dbcontext.Contacts.RemoveRange(toRemoveContact);
 
                 var dbBank = _dbcontext.BankAccounts.Where(b => model is Firm ? b.FirmId == firm.FirmId : b.AccountId == account.AccountId).ToList();
-                var incomingBankId = (existingBank ?? new List<BankAccounts>()).Select(b => b.BankAccountId).ToHashSet();
+                var incomingBankId = (incomingBanks ?? new List<BankAccounts>()).Select(b => b.BankAccountId).ToHashSet();
                 _dbcontext.BankAccounts.RemoveRange(dbBank.Where(b => !incomingBankId.Contains(b.BankAccountId)));
 
                 _dbcontext.SaveChanges();
@@ -737,21 +737,21 @@ namespace Migrations
                 existingAccount.LastName = account.LastName;
                 existingAccount.FirmId = account.FirmId;
                 //Update address
-                var existingAddress = account.Addresses;
-                foreach (var address in existingAddress ?? new List<Address>())
+                var incomingAddresses = account.Addresses;
+                foreach (var address in incomingAddresses ?? new List<Address>())
                 {
-                    var existingAddresses = _dbcontext.Addresses.FirstOrDefault(a => a.AddressId == address.AddressId);
-                    if (existingAddresses != null)
+                    var storedAddress = _dbcontext.Addresses.FirstOrDefault(a => a.AddressId == address.AddressId);
+                    if (storedAddress != null)
                     {
-                        existingAddresses.AddressTypeId = address.AddressTypeId;
-                        existingAddresses.Address_ = address.Address_;
-                        existingAddresses.Locality = address.Locality;
-                        existingAddresses.City = address.City;
-                        existingAddresses.District = address.District;
-                        existingAddresses.State = address.State;
-                        existingAddresses.Country = address.Country;
-                        existingAddresses.ZipCode = address.ZipCode;
-                        existingAddresses.DefaultAddress = address.DefaultAddress;
+                        storedAddress.AddressTypeId = address.AddressTypeId;
+                        storedAddress.Address_ = address.Address_;
+                        storedAddress.Locality = address.Locality;
+                        storedAddress.City = address.City;
+                        storedAddress.District = address.District;
+                        storedAddress.State = address.State;
+                        storedAddress.Country = address.Country;
+                        storedAddress.ZipCode = address.ZipCode;
+                        storedAddress.DefaultAddress = address.DefaultAddress;
                     }
                     else
                     {
@@ -760,15 +760,15 @@ namespace Migrations
                 }
 
                 // Update contacts
-                var existingContact = account.Contacts;
-                foreach (var contact in existingContact ?? new List<Contacts>())
+                var incomingContacts = account.Contacts;
+                foreach (var contact in incomingContacts ?? new List<Contacts>())
                 {
-                    var existingContacts = _dbcontext.Contacts.FirstOrDefault(a => a.ContactId == contact.ContactId);
-                    if (existingContacts != null)
+                    var storedContact = _dbcontext.Contacts.FirstOrDefault(a => a.ContactId == contact.ContactId);
+                    if (storedContact != null)
                     {
-                        existingContacts.ContactName = contact.ContactName;
-                        existingContacts.Email = contact.Email;
-                        existingContacts.PhoneNumber = contact.PhoneNumber;
+                        storedContact.ContactName = contact.ContactName;
+                        storedContact.Email = contact.Email;
+                        storedContact.PhoneNumber = contact.PhoneNumber;
                     }
                     else
                     {
@@ -778,13 +778,13 @@ namespace Migrations
 
                 // Remove deleted addresses
                 var dbAddresses = _dbcontext.Addresses.Where(a => a.AccountId == account.AccountId).ToList() ?? new List<Address>();
-                var incomingIds = (existingAddress ?? new List<Address>()).Select(a => a.AddressId).ToHashSet();
+                var incomingIds = (incomingAddresses ?? new List<Address>()).Select(a => a.AddressId).ToHashSet();
                 var toRemove = dbAddresses.Where(a => !incomingIds.Contains(a.AddressId)).ToList();
                 _dbcontext.Addresses.RemoveRange(toRemove);
 
                 // Remove deleted contacts
                 var dbContact = _dbcontext.Contacts.Where(a => a.AccountId == account.AccountId).ToList() ?? new List<Contacts>();
-                var incomingContactId = (existingContact ?? new List<Contacts>()).Select(a => a.ContactId).ToHashSet();
+                var incomingContactId = (incomingContacts ?? new List<Contacts>()).Select(a => a.ContactId).ToHashSet();
                 var toRemoveContact = dbContact.Where(a => !incomingContactId.Contains(a.ContactId)).ToList();
                 _dbcontext.Contacts.RemoveRange(toRemoveContact);
 
