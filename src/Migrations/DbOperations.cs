@@ -446,10 +446,10 @@ namespace Migrations
                 var toRemovePayment = dbPayment.Where(a => !incomingPaymentId.Contains(a.PaymentDetailId)).ToList();
                 _dbcontext.PaymentDetails.RemoveRange(toRemovePayment);
 
-                var dbTransaction = _dbcontext.TransactionDetails.Where(a => a.TransactionId == existingTransaction.TransactionsId).ToList() ?? new List<TransactionDetails>();
-                var incomingTransactionId = (updatedTransaction.TDetails ?? new List<TransactionDetails>()).Select(a => a.TransactionDetailId).ToHashSet();
-                var toRemoveTransaction = dbTransaction.Where(a => !incomingTransactionId.Contains(a.TransactionDetailId)).ToList();
-                _dbcontext.TransactionDetails.RemoveRange(toRemoveTransaction);
+                var dbDetails = _dbcontext.TransactionDetails.Where(a => a.TransactionId == existingTransaction.TransactionsId).ToList() ?? new List<TransactionDetails>();
+                var incomingDetailId = (updatedTransaction.TDetails ?? new List<TransactionDetails>()).Select(a => a.TransactionDetailId).ToHashSet();
+                var toRemoveDetails = dbDetails.Where(a => !incomingDetailId.Contains(a.TransactionDetailId)).ToList();
+                _dbcontext.TransactionDetails.RemoveRange(toRemoveDetails);
 
                 //Delete the existing adjustmentTaxAllocations of this transaction
                 var dbAdjustment = _dbcontext.AdjustmentTaxAllocations.Where(a => a.TransactionId == existingTransaction.TransactionsId).ToList();
