@@ -32,7 +32,7 @@ namespace Migrations
               .FirstOrDefault();
 
 
-        public static double CalculateStockBalance(string stockId, string employeeId)
+        public static double CalculateStockBalance(string stockId, string partyId)
         {
             using (var db = new AppDbContext())
             {
@@ -41,7 +41,7 @@ namespace Migrations
                 // against, so the balance is zero.
                 if (ownEntityId is null) return 0;
 
-                // Only rows between the own entity and this employee, in either direction, are
+                // Only rows between the own entity and this party, in either direction, are
                 // loaded. Rows with no material movement are skipped. The list is then split in
                 // memory by which stock column matches.
                 var details = db.TransactionDetails
@@ -52,8 +52,8 @@ namespace Migrations
                         && (!t.Transaction.DocType.TransfersOwnership
                             || PLUS_TYPES.Contains(t.Transaction.DocType.TypeName)
                             || MINUS_TYPES.Contains(t.Transaction.DocType.TypeName))
-                        && ((t.Transaction.ProviderId == ownEntityId && t.Transaction.ReceiverId == employeeId)
-                            || (t.Transaction.ProviderId == employeeId && t.Transaction.ReceiverId == ownEntityId))
+                        && ((t.Transaction.ProviderId == ownEntityId && t.Transaction.ReceiverId == partyId)
+                            || (t.Transaction.ProviderId == partyId && t.Transaction.ReceiverId == ownEntityId))
                     )
                     .ToList();
 
@@ -66,13 +66,13 @@ namespace Migrations
             }
         }
 
-        public static List<(string ItemCode, string StockNo, string Description, double QtyTotal)> GetStockBalances(string employeeId)
+        public static List<(string StockId, string StockNo, string Description, double QtyTotal)> GetStockBalances(string partyId)
         {
             using (var db = new AppDbContext())
             {
                 var ownEntityId = GetOwnEntityId(db);
                 if (ownEntityId is null)
-                    return new List<(string ItemCode, string StockNo, string Description, double QtyTotal)>();
+                    return new List<(string StockId, string StockNo, string Description, double QtyTotal)>();
 
                 var rows = db.TransactionDetails
                     .Include(x => x.Stock)
@@ -84,8 +84,8 @@ namespace Migrations
                         && (!t.Transaction.DocType.TransfersOwnership
                             || PLUS_TYPES.Contains(t.Transaction.DocType.TypeName)
                             || MINUS_TYPES.Contains(t.Transaction.DocType.TypeName))
-                        && ((t.Transaction.ProviderId == ownEntityId && t.Transaction.ReceiverId == employeeId)
-                            || (t.Transaction.ProviderId == employeeId && t.Transaction.ReceiverId == ownEntityId))
+                        && ((t.Transaction.ProviderId == ownEntityId && t.Transaction.ReceiverId == partyId)
+                            || (t.Transaction.ProviderId == partyId && t.Transaction.ReceiverId == ownEntityId))
                     )
                     .ToList();
 
@@ -127,7 +127,7 @@ namespace Migrations
 
         private static double SumStockMovements(IEnumerable<TransactionDetails> details, string ownEntityId)
         {
-            double discount = 0, outFlow = 0;
+            double issuedQty = 0, returnedQty = 0;
             foreach (var x in details)
             {
                 bool plus = PLUS_TYPES.Contains(x.Transaction.DocType.TypeName);
@@ -137,27 +137,27 @@ namespace Migrations
                 // direction rules, so a PLUS_TYPES document received by the own entity adds to the
                 // balance, which the generic rule would subtract. Likewise a MINUS_TYPES document
                 // provided by the own entity subtracts, which the generic rule would add.
-                if (plus && x.Transaction.ReceiverId == ownEntityId) discount += x.Quantity;
-                else if (minus && x.Transaction.ProviderId == ownEntityId) outFlow += x.Quantity;
-                else if (x.Transaction.ProviderId == ownEntityId) discount += x.Quantity;
-                else if (x.Transaction.ReceiverId == ownEntityId) outFlow += x.Quantity;
+                if (plus && x.Transaction.ReceiverId == ownEntityId) issuedQty += x.Quantity;
+                else if (minus && x.Transaction.ProviderId == ownEntityId) returnedQty += x.Quantity;
+                else if (x.Transaction.ProviderId == ownEntityId) issuedQty += x.Quantity;
+                else if (x.Transaction.ReceiverId == ownEntityId) returnedQty += x.Quantity;
             }
             // A positive result means more went out from the own entity than came back. For
             // example, 10 issued and 4 returned gives 6.
-            return discount - outFlow;
+            return issuedQty - returnedQty;
         }
 
         private static double SumOutputStockMovements(IEnumerable<TransactionDetails> details, string ownEntityId)
         {
-            double discount = 0, outFlow = 0;
+            double issuedQty = 0, returnedQty = 0;
             foreach (var x in details)
             {
                 // Output-stock rows use only the direction of the transfer, with no per-type
                 // exception. Whatever the own entity provides counts as plus.
-                if (x.Transaction.ProviderId == ownEntityId) discount += x.Quantity;
-                else if (x.Transaction.ReceiverId == ownEntityId) outFlow += x.Quantity;
+                if (x.Transaction.ProviderId == ownEntityId) issuedQty += x.Quantity;
+                else if (x.Transaction.ReceiverId == ownEntityId) returnedQty += x.Quantity;
             }
-            return discount - outFlow;
+            return issuedQty - returnedQty;
         }
     }
 
