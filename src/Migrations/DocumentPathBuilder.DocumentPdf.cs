@@ -919,7 +919,7 @@ namespace Migrations
                 gfx.DrawString(taxableValue.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, doubleColHeight), XStringFormats.CenterRight);
 
                 // Tax Details: split into central and state tax when the party is in the home state
-                var taxInvolvedTransaction = TransactionStateChecker.MatchesDefaultAddressState(GetCounterpartyId(transaction));
+                var isIntraState = TransactionStateChecker.MatchesDefaultAddressState(GetCounterpartyId(transaction));
                 // A very small 5pt font for the tax table headers.
                 var taxHeaderWithBordersText = new XFont(bodyFont.FontFamily.Name, 5, XFontStyleEx.Regular);
                 double tableWidth = 10;
@@ -928,12 +928,12 @@ namespace Migrations
 
                 // Table height is the base plus one item band per tax column, with one more band
                 // when the tax is split. Example: 10 + 30 × 4 = 130.
-                var taxTableHeight = tableWidth + (itemHeight * (taxInvolvedTransaction ? 4 : 3));
+                var taxTableHeight = tableWidth + (itemHeight * (isIntraState ? 4 : 3));
                 var taxCellPadding = 6d;
 
                 double centralTax = 0, stateTax = 0, integratedTax = 0;
                 double itemsTax;
-                if (taxInvolvedTransaction)
+                if (isIntraState)
                 {
                     // Split in half. Example: 81 of tax gives 40.5 and 40.5.
                     centralTax += totalTaxAmount / 2;
@@ -951,7 +951,7 @@ namespace Migrations
                     // Allocation amounts include tax, so the tax portion is amount / (1 + rate) ×
                     // rate. Example: 118 at 18% holds 18.
                     var allocationRate = allocation.TaxRate / 100;
-                    if (taxInvolvedTransaction)
+                    if (isIntraState)
                     {
                         // In the split case each half receives half of that portion.
                         centralTax += allocation.AllocatedAmount / (1 + allocationRate) * (allocationRate / 2);
@@ -962,7 +962,7 @@ namespace Migrations
                 }
                 // This value also includes the item tax added above, so the line shown is the item
                 // tax plus the allocation tax.
-                var adjustmentTax = taxInvolvedTransaction ? centralTax + stateTax : integratedTax;
+                var adjustmentTax = isIntraState ? centralTax + stateTax : integratedTax;
                 if (adjustmentTax > 0)
                 {
                     yPt += doubleColHeight;
@@ -974,12 +974,12 @@ namespace Migrations
                 var cgstSgstCategories = transaction.TDetails
                                 .GroupBy(item => itemTableHeader.ResolveTaxRate(item))
                                 .Where(group => group.Key > 0)
-                                .Select(group => SummarizeItemTax(group, taxInvolvedTransaction))
+                                .Select(group => SummarizeItemTax(group, isIntraState))
                                 .ToList();
 
                 // group the adjustment allocations by tax rate
                 var additionalDeductions = (transaction.AdjustmentTaxAllocations ?? new List<AdjustmentTaxAllocation>()).GroupBy(e => e.TaxRate)
-                                        .Select(group => SummarizeAdjustmentTax(group, taxInvolvedTransaction))
+                                        .Select(group => SummarizeAdjustmentTax(group, isIntraState))
                                         .ToList();
 
                 // Determine iteration start
@@ -990,8 +990,8 @@ namespace Migrations
                 if (docType.IsTaxed && cgstSgstCategories.Count > 0)
                 {
                     DrawTable(gfx, pen, taxHeaderWithBordersText, tableWidth, itemHeight, titleHeight, EncodedStringTable.GetCachedString721(), cgstSgstCategories,
-                        taxInvolvedTransaction ? EncodedStringTable.GetCachedString723() : EncodedStringTable.GetCachedString722(),
-                        taxInvolvedTransaction ? EncodedStringTable.GetCachedString724() : EncodedStringTable.GetCachedString200(),
+                        isIntraState ? EncodedStringTable.GetCachedString723() : EncodedStringTable.GetCachedString722(),
+                        isIntraState ? EncodedStringTable.GetCachedString724() : EncodedStringTable.GetCachedString200(),
                         startIterationPoint, taxTableTopPt - 15);
                 }
                 // The adjustment tax table is drawn to the right of the item table, one table
@@ -999,8 +999,8 @@ namespace Migrations
                 if (docType.IsTaxed && transaction.Deduction > 0 && additionalDeductions.Count > 0)
                 {
                     DrawTable(gfx, pen, taxHeaderWithBordersText, tableWidth, itemHeight, titleHeight, EncodedStringTable.GetCachedString725(), additionalDeductions,
-                        taxInvolvedTransaction ? EncodedStringTable.GetCachedString723() : EncodedStringTable.GetCachedString722(),
-                        taxInvolvedTransaction ? EncodedStringTable.GetCachedString724() : EncodedStringTable.GetCachedString200(),
+                        isIntraState ? EncodedStringTable.GetCachedString723() : EncodedStringTable.GetCachedString722(),
+                        isIntraState ? EncodedStringTable.GetCachedString724() : EncodedStringTable.GetCachedString200(),
                         startIterationPoint + taxTableHeight + taxCellPadding, taxTableTopPt - 15);
                 }
 

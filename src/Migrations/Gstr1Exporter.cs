@@ -100,7 +100,7 @@ namespace Migrations
                     // When the state name has no code, a fixed fallback code is used so Pos is
                     // never null.
                     stateCode = LicensePlanLookup.GetCodeByName(stateCode) ?? EncodedStringTable.itp();
-                    bool isRetailInvoice = TransactionStateChecker.MatchesDefaultAddressState(tx.ReceiverId);
+                    bool isIntraState = TransactionStateChecker.MatchesDefaultAddressState(tx.ReceiverId);
 
                     // Group items by tax rate
                     List<Gstr1Item> items = new List<Gstr1Item>();
@@ -127,9 +127,9 @@ namespace Migrations
                         double tax = Math.Round(taxable * taxGroup.Key / 100.0, 2);
 
                         // The split into state, central and integrated parts depends on
-                        // isRetailInvoice, which comes from the receiver's address state check and
+                        // isIntraState, which comes from the receiver's address state check and
                         // not from the stateCode computed above.
-                        var (sgst, cgst, igst) = LedgerPoster.SplitTaxAmount(tax, isRetailInvoice);
+                        var (sgst, cgst, igst) = LedgerPoster.SplitTaxAmount(tax, isIntraState);
 
                         items.Add(new Gstr1Item
                         {

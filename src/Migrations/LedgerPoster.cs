@@ -189,16 +189,14 @@ namespace Migrations
 
             // Determine direction: Expense or Revenue
             bool isExpenseBased = !debitAccount.IsControlAccount; // Expense=true, Revenue=false
-            // The tuple is named (AddedTax, CreditTax, NonTaxable) but is read here as (addedTax,
-            // taxable, notTaxable), so "taxable" receives the CreditTax half.
-            var (addedTax, taxable, notTaxable) = SplitTaxAmount(taxAmount, TransactionStateChecker.MatchesDefaultAddressState(partyId ?? string.Empty));
+            var (stateTax, centralTax, integratedTax) = SplitTaxAmount(taxAmount, TransactionStateChecker.MatchesDefaultAddressState(partyId ?? string.Empty));
 
             // Tax lines
-            AddTaxLine(context, journalEntry, entry, Data.EncodedStringTable.ivz(), addedTax, isExpenseBased);
+            AddTaxLine(context, journalEntry, entry, Data.EncodedStringTable.ivz(), stateTax, isExpenseBased);
             // Tax lines fall on the same side as the non-control account: debit for expense-based
             // entries, credit otherwise.
-            AddTaxLine(context, journalEntry, entry, Data.EncodedStringTable.iwa(), taxable, isExpenseBased);
-            AddTaxLine(context, journalEntry, entry, Data.EncodedStringTable.iwb(), notTaxable, isExpenseBased);
+            AddTaxLine(context, journalEntry, entry, Data.EncodedStringTable.iwa(), centralTax, isExpenseBased);
+            AddTaxLine(context, journalEntry, entry, Data.EncodedStringTable.iwb(), integratedTax, isExpenseBased);
         }
 
         // Only add if amount > 0
@@ -228,18 +226,18 @@ namespace Migrations
 
         #region Utility functions
 
-        internal static (double AddedTax, double CreditTax, double NonTaxable)
-               SplitTaxAmount(double taxAmount, bool addTax)
+        internal static (double StateTax, double CentralTax, double IntegratedTax)
+               SplitTaxAmount(double taxAmount, bool isIntraState)
         {
-            if (!addTax)
+            if (!isIntraState)
                 return (0, 0, taxAmount);
 
-            // With tax applied, the first half (rounded to 2 places) is returned as AddedTax and
-            // the remainder as CreditTax, so the two always sum to the rounded tax. Example: 10.01
-            // gives 5.01 and 5.00. Without tax the whole amount goes to NonTaxable.
-            double creditTax = Math.Round(taxAmount / 2, 2);
-            double nonTaxable = Math.Round(taxAmount - creditTax, 2);
-            return (creditTax, nonTaxable, 0);
+            // Within one state, the first half (rounded to 2 places) is returned as StateTax and
+            // the remainder as CentralTax, so the two always sum to the rounded tax. Example: 10.01
+            // gives 5.01 and 5.00. Between states the whole amount goes to IntegratedTax.
+            double stateTax = Math.Round(taxAmount / 2, 2);
+            double centralTax = Math.Round(taxAmount - stateTax, 2);
+            return (stateTax, centralTax, 0);
         }
 
         private static string? GetBranchId(BelbeRex._0.DB.DbModel.AppDbContext context)
