@@ -83,8 +83,8 @@ namespace Migrations
                         EntityName = DelegateCache.SelectorMembers.GetPartyName(e.Item1),
                         RoleName = e.Item1.TransactionCategory?.Name,
                         EntityDescription = e.Item1.TransEntityDescription,
-                        Balance = Math.Round(amounts.Sum(DelegateCache.SelectorMembers.GetFirstAmount)
-                                             - amounts.Sum(DelegateCache.SelectorMembers.GetSecondAmount), 2)
+                        Balance = Math.Round(amounts.Sum(DelegateCache.SelectorMembers.GetCredit)
+                                             - amounts.Sum(DelegateCache.SelectorMembers.GetDebit), 2)
                     };
                 })
                 .Where(DelegateCache.SelectorMembers.HasEntityName)

@@ -45,17 +45,11 @@ namespace Migrations
 
                 return (item, level);
             }
-            /// <summary>
-            /// "Second" means Debit, the second element of the tuple.
-            /// </summary>
-            internal double GetSecondAmount((double Credit, double Debit) amounts)
+            internal double GetDebit((double Credit, double Debit) amounts)
             {
                 return amounts.Debit;
             }
-            /// <summary>
-            /// "First" means Credit, the first element of the tuple.
-            /// </summary>
-            internal double GetFirstAmount((double Credit, double Debit) amounts)
+            internal double GetCredit((double Credit, double Debit) amounts)
             {
                 return amounts.Credit;
             }
