@@ -64,7 +64,7 @@ namespace Migrations
         private static BillDocument NewDocument(string typeName)
         {
             var kind = DocumentKinds[typeName];
-            var docType = LoadTransactions(typeName);
+            var docType = FindDocType(typeName);
             var body = new TransBody(kind.Body switch
             {
                 BodyKind.Returns => new THBodyR(),
@@ -73,7 +73,7 @@ namespace Migrations
                 _ => new THBody(),
             });
             var footer = new TransFooter();
-            var head = new TransHead(docType, kind.Role, body, footer, kind.Source == null ? null : LoadTransactions(kind.Source), kind.Master);
+            var head = new TransHead(docType, kind.Role, body, footer, kind.Source == null ? null : FindDocType(kind.Source), kind.Master);
             return new BillDocument { Title = docType?.DisplayName ?? docType?.TypeName ?? typeName, Head = head, Body = body, Footer = footer };
         }
 
@@ -101,7 +101,7 @@ namespace Migrations
         // ================= LISTS =================
 
         /// <summary>The document type row of that name (the list page's type), or null.</summary>
-        public static DocTypes LoadTransactions(string typeName)
+        public static DocTypes FindDocType(string typeName)
         {
             using var db = new AppDbContext();
             return db.DocTypes.FirstOrDefault(d => d.TypeName == typeName);
@@ -170,7 +170,7 @@ namespace Migrations
         /// </summary>
         private static BillDocument OpenDocument(string docId)
         {
-            var docType = LoadTransactions(resolvingDocType);
+            var docType = FindDocType(resolvingDocType);
             if (docType == null || !DocumentKinds.TryGetValue(docType.TypeName, out var kind)) return null;
             var bills = LoadDocuments(docType.DocTypeId);
             var start = bills.Select((t, i) => new IndexedItem<Transactions, int>(t, i)).FirstOrDefault(x => x.item.DocId == docId);

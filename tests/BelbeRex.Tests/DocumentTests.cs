@@ -252,9 +252,9 @@ public class DocumentTests
         using var db = new AppDbContext();
         string Name(string id) => db.TransactionEntity.Include(t => t.TransEntityByFirm).Single(t => t.TransEntityId == id).TransEntityByFirm.FirmName;
         string Number(string id) => db.Transactions.Find(id).DocId;
-        Assert.Equal(Number(order), BillGridBuilders.SellOrderListFilter(BillGridBuilders.LoadTransactions("SellOrder")).Single(b => b.PartyName == Name(customer)).BillNo);
-        Assert.Equal(Number(bill), BillGridBuilders.SellBillListFilter(BillGridBuilders.LoadTransactions("SellBill")).Single(b => b.PartyName == Name(customer)).BillNo);
-        Assert.Equal(Number(purchase), BillGridBuilders.PurchaseBillListFilter(BillGridBuilders.LoadTransactions("PurchaseBill")).Single(b => b.PartyName == Name(supplier)).BillNo);
-        Assert.DoesNotContain(BillGridBuilders.PurchaseOrderListFilter(BillGridBuilders.LoadTransactions("PurchaseOrder")), b => b.PartyName == Name(customer) || b.PartyName == Name(supplier));
+        Assert.Equal(Number(order), BillGridBuilders.SellOrderListFilter(BillGridBuilders.FindDocType("SellOrder")).Single(b => b.PartyName == Name(customer)).BillNo);
+        Assert.Equal(Number(bill), BillGridBuilders.SellBillListFilter(BillGridBuilders.FindDocType("SellBill")).Single(b => b.PartyName == Name(customer)).BillNo);
+        Assert.Equal(Number(purchase), BillGridBuilders.PurchaseBillListFilter(BillGridBuilders.FindDocType("PurchaseBill")).Single(b => b.PartyName == Name(supplier)).BillNo);
+        Assert.DoesNotContain(BillGridBuilders.PurchaseOrderListFilter(BillGridBuilders.FindDocType("PurchaseOrder")), b => b.PartyName == Name(customer) || b.PartyName == Name(supplier));
     }
 }

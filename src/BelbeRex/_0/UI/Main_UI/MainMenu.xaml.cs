@@ -267,34 +267,34 @@ namespace BelbeRex._0.UI.Main_UI
         // ================= LIST VIEWS =================
 
         private void View_SellBill_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellBillListFilter, BillGridBuilders.LoadTransactions("SellBill")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellBillListFilter, BillGridBuilders.FindDocType("SellBill")), sender);
 
         private void View_SellBillR_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellCreditNoteListFilter, BillGridBuilders.LoadTransactions("SellCreditNote")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellCreditNoteListFilter, BillGridBuilders.FindDocType("SellCreditNote")), sender);
 
         private void View_SellChallan_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellChallanListFilter, BillGridBuilders.LoadTransactions("SellChallan")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellChallanListFilter, BillGridBuilders.FindDocType("SellChallan")), sender);
 
         private void View_SellChallanR_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellChallanReturnListFilter, BillGridBuilders.LoadTransactions("SellChallanReturn")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellChallanReturnListFilter, BillGridBuilders.FindDocType("SellChallanReturn")), sender);
 
         private void View_SellOrder_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellOrderListFilter, BillGridBuilders.LoadTransactions("SellOrder")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellOrderListFilter, BillGridBuilders.FindDocType("SellOrder")), sender);
 
         private void View_PurOrder_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseOrderListFilter, BillGridBuilders.LoadTransactions("PurchaseOrder")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseOrderListFilter, BillGridBuilders.FindDocType("PurchaseOrder")), sender);
 
         private void View_PurBill_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseBillListFilter, BillGridBuilders.LoadTransactions("PurchaseBill")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseBillListFilter, BillGridBuilders.FindDocType("PurchaseBill")), sender);
 
         private void View_PurBillR_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseDebitNoteListFilter, BillGridBuilders.LoadTransactions("PurchaseDebitNote")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseDebitNoteListFilter, BillGridBuilders.FindDocType("PurchaseDebitNote")), sender);
 
         private void View_PurChallan_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseChallanListFilter, BillGridBuilders.LoadTransactions("PurchaseChallan")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseChallanListFilter, BillGridBuilders.FindDocType("PurchaseChallan")), sender);
 
         private void View_PurChallanR_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseChallanReturnListFilter, BillGridBuilders.LoadTransactions("PurchaseChallanReturn")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseChallanReturnListFilter, BillGridBuilders.FindDocType("PurchaseChallanReturn")), sender);
 
         private void Add_Sell_Payment_Click(object sender, RoutedEventArgs e)
             => NavigateTo(new Trasaction_UI.Bill.Bill_UI(BillGridBuilders.NewSellPayment()), sender);
@@ -303,28 +303,28 @@ namespace BelbeRex._0.UI.Main_UI
             => NavigateTo(new Trasaction_UI.Bill.Bill_UI(BillGridBuilders.NewPurchasePayment()), sender);
 
         private void View_SellJobMaterialIn_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellJobMaterialInListFilter, BillGridBuilders.LoadTransactions("SellJobMaterialIn")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellJobMaterialInListFilter, BillGridBuilders.FindDocType("SellJobMaterialIn")), sender);
 
         private void View_SellJobMaterialOut_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellJobMaterialOutListFilter, BillGridBuilders.LoadTransactions("SellJobMaterialOut")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellJobMaterialOutListFilter, BillGridBuilders.FindDocType("SellJobMaterialOut")), sender);
 
         private void View_PurJobMaterialOut_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseJobMaterialOutListFilter, BillGridBuilders.LoadTransactions("PurchaseJobMaterialOut")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseJobMaterialOutListFilter, BillGridBuilders.FindDocType("PurchaseJobMaterialOut")), sender);
 
         private void View_PurJobMaterialIn_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseJobMaterialInListFilter, BillGridBuilders.LoadTransactions("PurchaseJobMaterialIn")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseJobMaterialInListFilter, BillGridBuilders.FindDocType("PurchaseJobMaterialIn")), sender);
 
         private void View_SellJobMaterialDamage_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellJobMaterialDamageListFilter, BillGridBuilders.LoadTransactions("SellJobMaterialDamage")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellJobMaterialDamageListFilter, BillGridBuilders.FindDocType("SellJobMaterialDamage")), sender);
 
         private void View_PurJobMaterialDamage_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseJobMaterialDamageListFilter, BillGridBuilders.LoadTransactions("PurchaseJobMaterialDamage")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseJobMaterialDamageListFilter, BillGridBuilders.FindDocType("PurchaseJobMaterialDamage")), sender);
 
         private void View_SellPayment_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellPaymentListFilter, BillGridBuilders.LoadTransactions("SellPayment")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellPaymentListFilter, BillGridBuilders.FindDocType("SellPayment")), sender);
 
         private void View_PurPayment_List(object sender, RoutedEventArgs e)
-            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchasePaymentListFilter, BillGridBuilders.LoadTransactions("PurchasePayment")), sender);
+            => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchasePaymentListFilter, BillGridBuilders.FindDocType("PurchasePayment")), sender);
 
 
         // ================= HELPERS =================
