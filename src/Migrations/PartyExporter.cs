@@ -31,16 +31,16 @@ public static class PartyExporter
     };
 
     /// <summary>
-    /// Produces exactly one row per transaction, in input order; duplicates are not merged, so a
-    /// party used by several transactions appears several times.
+    /// Produces exactly one row per party entity, in input order; duplicates are not merged, so a
+    /// firm held under several categories appears several times.
     /// </summary>
-    public static List<PartyRowDto> ToPartyRows(IEnumerable<TransactionEntity> txns)
+    public static List<PartyRowDto> ToPartyRows(IEnumerable<TransactionEntity> parties)
     {
         var rows = new List<PartyRowDto>();
-        foreach (var txn in txns)
+        foreach (var party in parties)
         {
-            var firm = txn.TransEntityByFirm;
-            var acc = txn.TransEntityByPerson;
+            var firm = party.TransEntityByFirm;
+            var acc = party.TransEntityByPerson;
             // Address preference: the firm's default address, then any firm address, then the
             // person's default, then any person address. A firm with addresses always wins over
             // the person.
@@ -59,7 +59,7 @@ public static class PartyExporter
                 PartyKind = firm != null ? EncodedStringTable.iua() : EncodedStringTable.iuc(),
                 Name = firm != null ? firm.FirmName : acc?.FirstName ?? "",
                 Alias = firm != null ? firm.Alias : acc?.LastName,
-                Category = txn.TransactionCategory?.Name ?? "",
+                Category = party.TransactionCategory?.Name ?? "",
                 Gstin = firm?.TaxNo,
                 TaxType = (firm?.TaxType ?? TaxType.NotRegistered).ToString(),
                 AddressType = addr?.AddressType?.TypeName,
@@ -81,8 +81,8 @@ public static class PartyExporter
         return rows;
     }
 
-    /// <summary>Transactions eager-loaded exactly as the export needs them — no more.</summary>
-    public static IQueryable<TransactionEntity> QueryTransactionsWithDetails(AppDbContext dbContext) =>
+    /// <summary>Parties eager-loaded exactly as the export needs them — no more.</summary>
+    public static IQueryable<TransactionEntity> QueryPartiesWithDetails(AppDbContext dbContext) =>
         dbContext.TransactionEntity
             .Include(o => o.TransactionCategory)
             .Include(o => o.TransEntityByFirm)

@@ -201,7 +201,7 @@ public class CoreTests(TestDatabase database)
 
         List<PartyRowDto> rows;
         using (var db = new AppDbContext())
-            rows = PartyExporter.ToPartyRows(PartyExporter.QueryTransactionsWithDetails(db)
+            rows = PartyExporter.ToPartyRows(PartyExporter.QueryPartiesWithDetails(db)
                 .Where(t => t.TransactionCategoryId == customers.TransactionCategoryId).OrderBy(t => t.TransEntityName));
         rows.Add(new PartyRowDto { PartyKind = EncodedStringTable.iua(), Name = "Nobody", Category = "No such category" });
 

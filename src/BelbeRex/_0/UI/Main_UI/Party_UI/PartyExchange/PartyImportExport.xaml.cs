@@ -51,7 +51,7 @@ namespace BelbeRex._0.UI.Main_UI.Party_UI.PartyExchange
             try
             {
                 using var dbContext = new AppDbContext();
-                var rows = PartyExporter.ToPartyRows(PartyExporter.QueryTransactionsWithDetails(dbContext));
+                var rows = PartyExporter.ToPartyRows(PartyExporter.QueryPartiesWithDetails(dbContext));
                 // The writer is picked by the extension, as the import picks its reader.
                 if (Path.GetExtension(dialog.FileName).ToLowerInvariant() == ".csv")
                     PartyExporter.WriteCsvFile(rows, dialog.FileName);
