@@ -13,7 +13,7 @@ using System.Linq;
 namespace Migrations;
 
 /// <summary>
-/// Export helpers for the party exchange: one party row per transaction.
+/// Export helpers for the party exchange: one row per party entity.
 /// </summary>
 public static class PartyExporter
 {
