@@ -86,13 +86,13 @@ namespace Migrations
                 return DocumentMainOption.TaxItemInvoiceShortName;
             if (docName.Contains(DocumentMainOption.TaxServicesInvoice))
                 return DocumentMainOption.TaxServicesInvoiceShortName;
-            if (docName.Contains(DocumentMainOption.NonTaxiteItemsInvoice))
-                return DocumentMainOption.NonTaxiteItemsInvoiceShortName;
+            if (docName.Contains(DocumentMainOption.NonTaxItemsInvoice))
+                return DocumentMainOption.NonTaxItemsInvoiceShortName;
             if (docName.Contains(DocumentMainOption.NonTaxableServicesInvoice))
                 return DocumentMainOption.NonTaxableServicesInvoiceShortName;
-            if (docName.Contains(DocumentMainOption.RateDescrepancyInvoice) ||
-                docName.Contains(DocumentMainOption.RateDescrepancyDCCum))
-                return DocumentMainOption.RateDescrepancyInvoiceDCCumShortName;
+            if (docName.Contains(DocumentMainOption.RateDiscrepancyInvoice) ||
+                docName.Contains(DocumentMainOption.RateDiscrepancyDCCum))
+                return DocumentMainOption.RateDiscrepancyInvoiceDCCumShortName;
             if (docName.Contains(DocumentMainOption.TypeInvoice))
                 return DocumentMainOption.TypeInvoice;
             // Push payments split by tax status rather than by name: taxed types map to the
