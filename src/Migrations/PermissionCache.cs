@@ -209,7 +209,7 @@ namespace Migrations
                 .ToDictionary(g => g.Key, g => g.ToList());
         }        // Retrieves the IDs of all permissions assigned to a specific user type.
 
-        public static HashSet<string> GetUserTypePermissionKeys(string userTypeId)
+        public static HashSet<string> GetUserTypePermissionIds(string userTypeId)
         {
             using var context = new AppDbContext();
             var userType = context.UserTypes

@@ -138,9 +138,9 @@ public class ScreensTests
         Assert.Equal(MenuDefinitions.BuildMenuItems().Count, ids.Count);
 
         Assert.True(PermissionCache.ReplaceUserTypePermissions(cashier.UserTypeId, ids.Take(3)));
-        Assert.Equal(ids.Take(3).ToHashSet(), PermissionCache.GetUserTypePermissionKeys(cashier.UserTypeId));
+        Assert.Equal(ids.Take(3).ToHashSet(), PermissionCache.GetUserTypePermissionIds(cashier.UserTypeId));
         Assert.True(PermissionCache.ReplaceUserTypePermissions(cashier.UserTypeId, ids.Skip(5).Take(1)));
-        Assert.Equal([ids[5]], PermissionCache.GetUserTypePermissionKeys(cashier.UserTypeId));
+        Assert.Equal([ids[5]], PermissionCache.GetUserTypePermissionIds(cashier.UserTypeId));
 
         // The earliest user's role cannot be changed.
         Assert.False(PermissionCache.ReplaceUserTypePermissions(admin.UserTypeId, ids.Take(1)));
@@ -172,7 +172,7 @@ public class ScreensTests
             PermissionCache.SeedPermissions(context);
             PermissionCache.AddMissingPermissionsToUserType(context, adminRole.UserTypeId);
             PermissionCache.AssignDefaultPermissions(context, userRole.UserTypeId);
-            Assert.Equal(context.Permissions.Count(), PermissionCache.GetUserTypePermissionKeys(adminRole.UserTypeId).Count);
+            Assert.Equal(context.Permissions.Count(), PermissionCache.GetUserTypePermissionIds(adminRole.UserTypeId).Count);
         }
 
         var login = new UserAuthenticator();

@@ -122,7 +122,7 @@ namespace BelbeRex._0.UI.Main_UI.Admintrative_UI
             PermissionsScroll.Visibility = Visibility.Visible;
 
             // Load current permissions for this role
-            var currentPerms = PermissionCache.GetUserTypePermissionKeys(role.UserTypeId);
+            var currentPerms = PermissionCache.GetUserTypePermissionIds(role.UserTypeId);
 
             // Every checkbox is set, so ticks left over from the previously selected role are
             // cleared.
