@@ -25,7 +25,7 @@ namespace Migrations
         public static string HashPassword(string password, string salt) => Cryption(password, salt);
 
         /// <summary>All transaction categories (party types).</summary>
-        public static List<TransactionCategory> gcv()
+        public static List<TransactionCategory> GetTransactionCategories()
         {
             using (var _Db = new AppDbContext())
             {

@@ -19,7 +19,7 @@ namespace Migrations
         /// Builds the ledger for one party id: its header, every entry it sends or receives with a
         /// running balance, and the final balance.
         /// </summary>
-        public static BelbeRex._0.Model.Ledgar GetLedger(string id, Level PType)
+        public static BelbeRex._0.Model.Ledgar GetLedger(string id, Level partyRole)
         {
             using (var _Db = new AppDbContext())
             {
@@ -28,41 +28,41 @@ namespace Migrations
                 {
                     Name = (x.TransEntityByFirm != null) ? x.TransEntityByFirm.FirmName : x.TransEntityByPerson.FullName,
                     EntityId = id,
-                    PartyType = PType,
+                    PartyType = partyRole,
                     Description = id
                 }).FirstOrDefault();
 
                 // An id with no TransactionEntity row yields null, and no ledger rows are read.
                 if (Ledgar == null) return null;
 
-                var FristLedgar = _Db.Ledgers
+                var ledgerRows = _Db.Ledgers
                     .Where(x => x.ReceiverId == id || x.ProviderId == id)
                     .OrderBy(t => t.TransactionNumber)
                     .ToList();
 
-                Dictionary<string, string> Preson = null;
+                Dictionary<string, string> partyNames = null;
 
                 // Other-party names are loaded in one query for all distinct non-empty counterpart
                 // ids, avoiding a query per entry.
-                if (PType == Level.Person)
+                if (partyRole == Level.Person)
                 {
-                    var PartyIds = FristLedgar.Select(y => (y.ReceiverId == id) ? y.ProviderId : y.ReceiverId)
+                    var PartyIds = ledgerRows.Select(y => (y.ReceiverId == id) ? y.ProviderId : y.ReceiverId)
                         .Where(y => !string.IsNullOrEmpty(y)).Distinct().ToList();
 
-                    Preson = _Db.TransactionEntity.Include(t => t.TransEntityByFirm).Include(t => t.TransEntityByPerson)
+                    partyNames = _Db.TransactionEntity.Include(t => t.TransEntityByFirm).Include(t => t.TransEntityByPerson)
                         .Where(t => PartyIds.Contains(t.TransEntityId)).ToDictionary(
                         k=>k.TransEntityId,k=>(k.TransEntityByPerson==null) ? k.TransEntityByFirm.FirmName : k.TransEntityByPerson.FullName);
                 }
 
                 var Statement = new LedgerContext
                 {
-                    PartyNames = Preson,
-                    Context = new LedgerFilter { PartyId = id, PartyRole = PType }
+                    PartyNames = partyNames,
+                    Context = new LedgerFilter { PartyId = id, PartyRole = partyRole }
                 };
 
                 // Lines are built in TransactionNumber order, so each carries the running balance
                 // as of its own position; Ledgar.Balance is the last one, 0 with no entries.
-                Ledgar.Transaction = FristLedgar.Select(Statement.BuildLedgerTransaction).ToList();
+                Ledgar.Transaction = ledgerRows.Select(Statement.BuildLedgerTransaction).ToList();
                 Ledgar.Balance = Statement.RunningBalance;
 
                 // The newest-first reordering happens only after balances are fixed.

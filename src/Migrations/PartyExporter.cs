@@ -155,7 +155,7 @@ public static class PartyExporter
     /// </summary>
     private static void AddDropdowns(XLWorkbook wb, IXLWorksheet ws, int lastRow)
     {
-        var categories = BillGridBuilders.gcv()
+        var categories = BillGridBuilders.GetTransactionCategories()
             .Where(c => !string.IsNullOrEmpty(c.TransactionCategoryId))
             .Select(c => c.Name).ToList();
         var addressTypes = LoadCombox.GetAddressTypes().Select(a => a.TypeName).ToList();

@@ -69,7 +69,7 @@ public static class PartyFileImporter
     /// </summary>
     public static IList<PartyImportResult> ImportPartyRows(List<PartyRowDto> rows)
     {
-        var categories = BillGridBuilders.gcv();
+        var categories = BillGridBuilders.GetTransactionCategories();
         var addressTypes = LoadCombox.GetAddressTypes();
         var results = new List<PartyImportResult>();
         int line = 1;
