@@ -592,14 +592,13 @@ namespace Migrations
                 var remainingWidthPt = widthObjPt - columnWidthPt - amountColWidthPt;
                 // item index column width
                 double iPt = 22;
-                // Despite its name this is the width of each equal column. The 22pt index column
-                // is removed and the rest is split among the other columns. Example: (285 - 22) /
-                // 6 ≈ 43.8pt.
-                var lineHeightPt = (remainingWidthPt - iPt) / (totalColumns - 1);
+                // The width of each equal column. The 22pt index column is removed and the rest is
+                // split among the other columns. Example: (285 - 22) / 6 ≈ 43.8pt.
+                var equalColumnWidthPt = (remainingWidthPt - iPt) / (totalColumns - 1);
 
                 // Left edge of the description column: the index column, then every leading column
                 // except the index.
-                var subColLeftPt = marginXPt + iPt + (leadingColumns - 1) * lineHeightPt;
+                var subColLeftPt = marginXPt + iPt + (leadingColumns - 1) * equalColumnWidthPt;
                 // Smaller body font for large total columns
                 var compactColumnBodyFont = totalColumns > 5 ? new XFont(bodyFont.FontFamily.Name, 7, XFontStyleEx.Regular) : bodyFont;
                 var itemIndex = 0;
@@ -696,49 +695,49 @@ namespace Migrations
                     // A previous transaction id that is null or missing from the lookup prints the
                     // fallback text.
                     var preRefDocValue = (model.PreTransactionId != null && assetServiceMappingResult.TryGetValue(model.PreTransactionId, out var value)) ? value : EncodedStringTable.GetCachedString200();
-                    gfx.DrawString(preRefDocValue, compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, lineHeightPt, rowLineHeightPt), XStringFormats.Center);
-                    subColLeftPtMark += lineHeightPt;
+                    gfx.DrawString(preRefDocValue, compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, equalColumnWidthPt, rowLineHeightPt), XStringFormats.Center);
+                    subColLeftPtMark += equalColumnWidthPt;
               }
 
                // Stock number is preferred, then service number. When both are missing null is
                // drawn.
-               gfx.DrawString(model.Stock?.StockNo ?? model.Service?.ServiceNo, compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, lineHeightPt, rowLineHeightPt), XStringFormats.Center);
+               gfx.DrawString(model.Stock?.StockNo ?? model.Service?.ServiceNo, compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, equalColumnWidthPt, rowLineHeightPt), XStringFormats.Center);
 
                     // increament...
-                    subColLeftPtMark += lineHeightPt;
+                    subColLeftPtMark += equalColumnWidthPt;
 
                     // check work no
                 if (isWorkBased)
                    {
                      // Work rows print their work number. Other rows print the fallback text so
                      // the columns stay aligned.
-                     gfx.DrawString(model.Work?.WorkNo ?? EncodedStringTable.GetCachedString200(), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, lineHeightPt, rowLineHeightPt), XStringFormats.Center);
+                     gfx.DrawString(model.Work?.WorkNo ?? EncodedStringTable.GetCachedString200(), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, equalColumnWidthPt, rowLineHeightPt), XStringFormats.Center);
 
                     // increament...
-                    subColLeftPtMark += lineHeightPt;
+                    subColLeftPtMark += equalColumnWidthPt;
                    }
 
                       // left pt add with column....
                 subColLeftPtMark += columnWidthPt;
 
                 // tax code
-                 gfx.DrawString(model.Stock?.TaxCategory?.TaxCode ?? model.Work?.TaxCategory?.TaxCode ?? model.Service?.TaxCategory?.TaxCode ?? EncodedStringTable.GetCachedString200(), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, lineHeightPt, rowLineHeightPt), XStringFormats.Center);
+                 gfx.DrawString(model.Stock?.TaxCategory?.TaxCode ?? model.Work?.TaxCategory?.TaxCode ?? model.Service?.TaxCategory?.TaxCode ?? EncodedStringTable.GetCachedString200(), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, equalColumnWidthPt, rowLineHeightPt), XStringFormats.Center);
 
                     // increament...
-                    subColLeftPtMark += lineHeightPt;
+                    subColLeftPtMark += equalColumnWidthPt;
                 // qty
-                 gfx.DrawString(model.Quantity.ToString(EncodedStringTable.GetCachedString331()), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, lineHeightPt, rowLineHeightPt), XStringFormats.Center);
+                 gfx.DrawString(model.Quantity.ToString(EncodedStringTable.GetCachedString331()), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, equalColumnWidthPt, rowLineHeightPt), XStringFormats.Center);
 
                 //  increamenbt
-                subColLeftPtMark += lineHeightPt;
+                subColLeftPtMark += equalColumnWidthPt;
                // skip if its booking doc
                if (!isBookingDoc)
                {
                 // The rate column exists only for documents that are not bookings. This must match
                 // the column count, which drops by one for bookings.
-                gfx.DrawString(model.Rate.ToString(EncodedStringTable.GetCachedString711()), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, lineHeightPt, rowLineHeightPt), XStringFormats.Center);
+                gfx.DrawString(model.Rate.ToString(EncodedStringTable.GetCachedString711()), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, equalColumnWidthPt, rowLineHeightPt), XStringFormats.Center);
                 // After rate, the edge sits at the start of the amount column.
-                subColLeftPtMark += lineHeightPt;
+                subColLeftPtMark += equalColumnWidthPt;
                }
                 // amount column
                 if (isServiceBased)
@@ -776,7 +775,7 @@ namespace Migrations
 
                         // Widths follow the column order: index first, the description at position
                         // leadingColumns, the shared width everywhere else.
-                        currentPoint += counter == 0 ? iPt : counter == leadingColumns ? columnWidthPt : lineHeightPt;
+                        currentPoint += counter == 0 ? iPt : counter == leadingColumns ? columnWidthPt : equalColumnWidthPt;
                     }
 
                     // last line
@@ -822,7 +821,7 @@ namespace Migrations
                                             currentPoint,
                                             yPt + rowLineHeightPt); // bottom cell pt
                                         // add next column width
-                                        currentPoint += colCounter == 0 ? iPt : colCounter == leadingColumns ? columnWidthPt : lineHeightPt;
+                                        currentPoint += colCounter == 0 ? iPt : colCounter == leadingColumns ? columnWidthPt : equalColumnWidthPt;
                                     }
                                     // draw vertical line at right
                                     gfx.DrawLine(XPens.Black,
@@ -875,16 +874,16 @@ namespace Migrations
                 yPt += doubleColHeight;
 
                 // draw qty count only
-                gfx.DrawRectangle(pen, subColLeftPt + columnWidthPt, yPt + 5, lineHeightPt, doubleColHeight - 5);
+                gfx.DrawRectangle(pen, subColLeftPt + columnWidthPt, yPt + 5, equalColumnWidthPt, doubleColHeight - 5);
                 // The quantity caption sits under the tax-code column and the total under the
                 // quantity column, both measured from the description's right edge. When the rate
                 // column is present, the tax-code cell is not the first cell after the
                 // description.
-                gfx.DrawString(EncodedStringTable.GetCachedString715(), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPt + columnWidthPt, yPt + 2.5, lineHeightPt, doubleColHeight), XStringFormats.Center);
+                gfx.DrawString(EncodedStringTable.GetCachedString715(), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPt + columnWidthPt, yPt + 2.5, equalColumnWidthPt, doubleColHeight), XStringFormats.Center);
                  // Draw total Qty
-                gfx.DrawRectangle(pen, subColLeftPt + columnWidthPt + lineHeightPt, yPt + 5, lineHeightPt, doubleColHeight - 5);
+                gfx.DrawRectangle(pen, subColLeftPt + columnWidthPt + equalColumnWidthPt, yPt + 5, equalColumnWidthPt, doubleColHeight - 5);
                 // Printed with the same format as each row's quantity.
-                gfx.DrawString(totalQuantity.ToString(EncodedStringTable.GetCachedString331()), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPt + columnWidthPt + lineHeightPt, yPt + 2.5, lineHeightPt, doubleColHeight), XStringFormats.Center);
+                gfx.DrawString(totalQuantity.ToString(EncodedStringTable.GetCachedString331()), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPt + columnWidthPt + equalColumnWidthPt, yPt + 2.5, equalColumnWidthPt, doubleColHeight), XStringFormats.Center);
                 // top of the tax tables
                 var taxTableTopPt = yPt + doubleColHeight;
 
