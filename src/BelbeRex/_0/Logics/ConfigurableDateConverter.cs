@@ -18,8 +18,8 @@ namespace BelbeRex._0.Logics
                       System.Globalization.CultureInfo culture)
         {
             // Safety check: ensure the value is a DateTime before formatting.
-            if (value is DateTime)
-                return ((DateTime)value).ToString(LoadCombox.GetDateFormat(), System.Globalization.CultureInfo.InvariantCulture);
+            if (value is DateTime date)
+                return date.ToString(LoadCombox.GetDateFormat(), System.Globalization.CultureInfo.InvariantCulture);
 
             return string.Empty;
         }

@@ -22,10 +22,10 @@ namespace BelbeRex._0.Logics
             using (var db = new AppDbContext())
             {
                 // The blank entry takes its ids from the first transaction entity whose category
-                // has TransactionType 1. If none exists this is null, and the blank entry then has
+                // has TransactionType Main. If none exists this is null, and the blank entry then has
                 // a null StockId and StockCategoryId. The query runs once before the switch, even
                 // though only the blank entry uses it.
-                string idObject = db.TransactionEntity.Include(id => id.TransactionCategory).Where(tr => tr.TransactionCategory != null && (int)tr.TransactionCategory.TransactionType == 1).Select(id => id.TransEntityId).FirstOrDefault();
+                string idObject = db.TransactionEntity.Include(id => id.TransactionCategory).Where(tr => tr.TransactionCategory != null && tr.TransactionCategory.TransactionType == TransactionEntityType.Main).Select(id => id.TransEntityId).FirstOrDefault();
                 switch (variant)
                 {
                     case StockVariant.Stock:

@@ -19,7 +19,7 @@ namespace BelbeRex._0.Logics
             // need.
             using (var dbContext = new AppDbContext())
             {
-                // Party role 1 matches the document's receiver, any other role matches its
+                // Party role Debitor matches the document's receiver, any other role matches its
                 // provider. The IsDeleted filter runs after ToList, in memory, so deleted documents
                 // are still fetched from SQLite.
                 return dbContext.Transactions
@@ -38,7 +38,7 @@ namespace BelbeRex._0.Logics
                       .Include(t => t.Receiver)
                             .ThenInclude(t => t.TransEntityByPerson)
                             .ThenInclude(t => t.Addresses)
-                      .Where(t => t.DocType == type && ((int)personType == 1 ? t.ReceiverId : t.ProviderId) == unID)
+                      .Where(t => t.DocType == type && (personType == Level.Debitor ? t.ReceiverId : t.ProviderId) == unID)
                       .ToList()
                       .Where(t => !t.IsDeleted)
                       .OrderByDescending(t => t.BillDate)

@@ -26,7 +26,7 @@ namespace BelbeRex._0.Logics
                         .ThenInclude(a => a.Addresses).ThenInclude(a => a.AddressType)
                     .Include(t => t.TransEntityByPerson)
                         .ThenInclude(a => a.Contacts)
-                   .Where(x => x.TransactionCategory != null && (int)x.TransactionCategory.TransactionType == (int)transactionType)
+                   .Where(x => x.TransactionCategory != null && x.TransactionCategory.TransactionType == transactionType)
                     .AsSplitQuery()
                     .ToList();
 

@@ -30,8 +30,7 @@ namespace BelbeRex._0.UI.Main_UI.Admintrative_UI
 
             // Main is excluded, so a category cannot be created with that type; index 0 therefore
             // selects the first non-Main value.
-            var types = System.Enum.GetValues(typeof(TransactionEntityType))
-                .Cast<TransactionEntityType>()
+            var types = Enum.GetValues<TransactionEntityType>()
                 .Where(t => t != TransactionEntityType.Main)
                 .ToList();
             TransactionTypeBox.ItemsSource = types;
