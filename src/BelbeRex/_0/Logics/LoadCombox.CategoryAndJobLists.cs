@@ -22,7 +22,7 @@ namespace BelbeRex._0.Logics
             {
                 // Builds one "all stock" entry per category of the given kind rather than per
                 // stock item; an empty list comes back when no category has that kind.
-                var data = con.StockCategories.Where(x => x.StockCategoryType == variant).Select(x => new SelectStockModel
+                return con.StockCategories.Where(x => x.StockCategoryType == variant).Select(x => new SelectStockModel
                 {
                     StockId = EncodedStringTable.GetAllStockId(),
                     StockNo = string.Format(EncodedStringTable.GetAllStockNoFormat(), x.Name),
@@ -36,8 +36,6 @@ namespace BelbeRex._0.Logics
                     Category = null,
                     Provider = null,
                 }).ToList();
-
-                return data;
             }
         }
 
@@ -45,9 +43,7 @@ namespace BelbeRex._0.Logics
         {
             using (var con = new AppDbContext())
             {
-                var data = con.AddressTypes.ToList();
-
-                return data;
+                return con.AddressTypes.ToList();
             }
         }
 
@@ -71,7 +67,7 @@ namespace BelbeRex._0.Logics
                 // Only the DocType test runs in SQLite; IsUnbalanced and ToRJobComboModel are
                 // plain delegates, so every matching transaction is loaded before they are
                 // applied.
-                var data = con.Transactions
+                return con.Transactions
                     .Include(x => x.ChildTransactions)
                     .Include(x => x.Provider).ThenInclude(x => x.TransEntityByFirm).ThenInclude(x => x.Addresses)
                     .Include(x => x.Provider).ThenInclude(x => x.TransEntityByPerson).ThenInclude(x => x.Addresses)
@@ -84,8 +80,6 @@ namespace BelbeRex._0.Logics
                     .ToList()
                     .OrderBy(x => x.BillNo)
                     .ToList();
-
-                return data;
             }
         }
     }

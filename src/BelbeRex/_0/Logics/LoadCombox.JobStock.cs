@@ -54,7 +54,7 @@ namespace BelbeRex._0.Logics
                 // isActive is true, the party provides and the firm receives; otherwise the firm
                 // provides and the party receives. AsSplitQuery keeps the many includes from
                 // multiplying rows in one joined result.
-                var assets = db.Transactions
+                return db.Transactions
                     .Include(t => t.DocType)
                     .Include(t => t.TDetails)
                         .ThenInclude(td => td.Work)
@@ -86,8 +86,6 @@ namespace BelbeRex._0.Logics
                         StockId = g.Key
                     })
                     .ToList();
-
-                return assets;
             }
         }
 

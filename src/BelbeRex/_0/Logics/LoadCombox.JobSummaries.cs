@@ -114,20 +114,16 @@ namespace BelbeRex._0.Logics
             // whose unit is not MT, and 0 when none matches.
             decimal GetTotalBags(ICollection<TransactionDetails> TDetails)
             {
-                var totalBags = TDetails.Where(_ => _.WorkId != null
+                return TDetails.Where(_ => _.WorkId != null
                 && _.Work?.Unit?.Name != "MT")
                                     .Select(_ => (decimal)_.Quantity).FirstOrDefault();
-
-                return totalBags;
             }
             // Also not a sum: the quantity of the first work line whatever its unit, so for
             // a non-MT first work row it equals GetTotalBags.
             decimal GetTotalQty(ICollection<TransactionDetails> TDetails)
             {
-                var totalQty = TDetails.Where(_ => _.WorkId != null)
+                return TDetails.Where(_ => _.WorkId != null)
                                     .Select(_ => (decimal)_.Quantity).FirstOrDefault();
-
-                return totalQty;
             }
         }
     }

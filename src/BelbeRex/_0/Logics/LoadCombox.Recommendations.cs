@@ -30,7 +30,9 @@ namespace BelbeRex._0.Logics
                 // transaction with its children, parties and addresses, and the child-type and
                 // AdditionalCondition checks run in memory. AdditionalCondition is invoked for
                 // each row, so a null delegate throws once any row has a matching child.
-                var data = db.Transactions.Include(a => a.TDetails)
+                // Firm addresses win over person addresses; with neither, the side is null, and
+                // with no address it is also null. Entries are newest first.
+                return db.Transactions.Include(a => a.TDetails)
                     .Include(a => a.ChildTransactions).ThenInclude(a => a.TDetails)
                     .Include(a => a.Provider)
                     .ThenInclude(a => a.TransEntityByFirm).ThenInclude(a => a.Addresses)
@@ -52,9 +54,6 @@ namespace BelbeRex._0.Logics
                         a.Receiver.TransEntityByFirm.Addresses.Select(a => a.State + " , " + a.City).FirstOrDefault(),
 
                     }).ToList();
-                // Firm addresses win over person addresses; with neither, the side is null, and
-                // with no address it is also null. Entries are newest first.
-                return data;
             }
         }
         #endregion

@@ -32,7 +32,7 @@ namespace BelbeRex._0.Logics
 
                 // Mapping runs in memory over the loaded list, so GetPrimaryCity is a plain method
                 // call, not translated to SQL.
-                var result = transactions.Select(t => new SelectPartyModel
+                return transactions.Select(t => new SelectPartyModel
                 {
                     id = t.TransEntityId,
                     name = t.TransEntityByFirm?.FirmName ?? t.TransEntityByPerson?.FullName,
@@ -44,8 +44,6 @@ namespace BelbeRex._0.Logics
                     addressnew = GetPrimaryCity(t)
 
                 }).ToList();
-
-                return result;
             }
         }
 

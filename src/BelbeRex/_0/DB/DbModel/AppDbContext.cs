@@ -62,8 +62,7 @@ public class AppDbContext : DbContext
         // Foreign Keys=True turns on SQLite foreign key enforcement for each connection. The
         // password comes from the computed key hash, so the database file only opens with a
         // matching hash.
-        var temp = $"Data Source={BackupPaths.GetBackupFilePath()};Foreign Keys=True;Password={DatabaseMigrator.ComputeKeyHash()};";
-        optionsBuilder.UseSqlite(temp);
+        optionsBuilder.UseSqlite($"Data Source={BackupPaths.GetBackupFilePath()};Foreign Keys=True;Password={DatabaseMigrator.ComputeKeyHash()};");
     }
 
     /// <summary>

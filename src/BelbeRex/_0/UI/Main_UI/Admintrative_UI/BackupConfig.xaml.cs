@@ -151,13 +151,10 @@ namespace BelbeRex._0.UI.Main_UI.Admintrative_UI
                 await DriveHelper.AuthorizeUserAsync();
                 var service = await DriveHelper.CreateDriveServiceAsync();
 
-                // This is the same object as _settings, not a copy, so the email and folder id are
-                // set on the cached settings even if the save below fails.
-                var settingsToSave = _settings;
-                settingsToSave.GoogleEmail = await DriveHelper.GetUserEmailAsync(service);
+                _settings.GoogleEmail = await DriveHelper.GetUserEmailAsync(service);
                 // The folder is looked up or created by the name in the box at sign-in time, and
                 // its id stored with the account.
-                settingsToSave.GoogleDriveFolderId = await DriveHelper.GetOrCreateFolderIdAsync(service, FolderNameTextBox.Text);
+                _settings.GoogleDriveFolderId = await DriveHelper.GetOrCreateFolderIdAsync(service, FolderNameTextBox.Text);
 
                 // Explicitly save to DB right after successful sign-in
                 using (var context = new AppDbContext())

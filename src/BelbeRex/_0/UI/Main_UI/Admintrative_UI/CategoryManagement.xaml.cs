@@ -114,8 +114,7 @@ namespace BelbeRex._0.UI.Main_UI.Admintrative_UI
 
                 // The lambda captures this row's category, so each Delete button acts on its own
                 // row.
-                var cat_local = cat;
-                var deleteBtn = CreateActionButton("Delete", "#E74C3C", () => OnDeleteClick(cat_local));
+                var deleteBtn = CreateActionButton("Delete", "#E74C3C", () => OnDeleteClick(cat));
                 actions.Children.Add(deleteBtn);
 
                 rowIndex++;

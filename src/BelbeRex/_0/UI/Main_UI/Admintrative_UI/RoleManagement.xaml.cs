@@ -36,8 +36,7 @@ namespace BelbeRex._0.UI.Main_UI.Admintrative_UI
             {
                 // ToList materialises the roles before the context is disposed, so the list box
                 // binds to plain objects.
-                var roles = db.UserTypes.OrderBy(r => r.Name).ToList();
-                RoleListBox.ItemsSource = roles;
+                RoleListBox.ItemsSource = db.UserTypes.OrderBy(r => r.Name).ToList();
             }
         }
 

@@ -331,7 +331,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                     var rate = g.Key;
                     var taxableAmount = g.Sum(r => r.Amount);
                     var firstStockId = g.FirstOrDefault(r => !string.IsNullOrEmpty(r.StockId) && stockTaxMap.ContainsKey(r.StockId))?.StockId;
-                    var option = new TaxRateOption
+                    return new TaxRateOption
                     {
                         TaxRate = rate,
                         TaxableAmount = taxableAmount,
@@ -339,7 +339,6 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                             ? $"{stockTaxMap[firstStockId].TaxName ?? stockTaxMap[firstStockId].TaxCode} @ {rate}%"
                             : "No Tax / 0%"
                     };
-                    return option;
                 })
                 .OrderBy(x => x.TaxRate)
                 .ToList();
