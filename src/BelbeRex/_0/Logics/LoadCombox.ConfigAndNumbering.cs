@@ -70,14 +70,14 @@ namespace BelbeRex._0.Logics
         /// <summary>
         /// Transaction detaylarından stok bakiyesini hesaplar. (Giriş - Çıkış)
         /// </summary>
-        private static double SumNetQuantity(ICollection<TransactionDetails> details, string? ETNoPre)
+        private static double SumNetQuantity(ICollection<TransactionDetails> details, string? ownEntityId)
         {
-            // With no outgoing entity id there is nothing to compare against, so the balance is 0
+            // With no own entity id there is nothing to compare against, so the balance is 0
             // rather than a sum of all movements.
-            if (details == null || ETNoPre == null) return 0;
+            if (details == null || ownEntityId == null) return 0;
 
-            double receiverId = 0;
-            double providerId = 0;
+            double receivedQty = 0;
+            double providedQty = 0;
 
             foreach (TransactionDetails td in details)
             {
@@ -93,14 +93,14 @@ namespace BelbeRex._0.Logics
                 // Receiver is checked first, so a detail where the entity is both receiver and
                 // provider counts only as incoming. Example: received 12.5 and 3.25, provided 4,
                 // gives 11.75.
-                if (td.Transaction.ReceiverId == ETNoPre)
-                    receiverId += td.Quantity;
-                else if (td.Transaction.ProviderId == ETNoPre)
-                    providerId += td.Quantity;
+                if (td.Transaction.ReceiverId == ownEntityId)
+                    receivedQty += td.Quantity;
+                else if (td.Transaction.ProviderId == ownEntityId)
+                    providedQty += td.Quantity;
             }
 
             // Rounded to 2 decimals so summed double quantities do not show floating-point noise.
-            return System.Math.Round(receiverId - providerId, 2);
+            return System.Math.Round(receivedQty - providedQty, 2);
         }
 
         //====================================================
@@ -161,17 +161,17 @@ namespace BelbeRex._0.Logics
         /// </summary>
         public static bool IsCategorySegregationEnabled(StockVariant stockVariant)
         {
-            string? anotasyonKey = GetCategorySegregationKey(stockVariant);
+            string? configKey = GetCategorySegregationKey(stockVariant);
 
             // Variants without a mapped key are treated as not configured, and no database query
             // is made.
-            if (anotasyonKey == null)
+            if (configKey == null)
                 return false;
 
             using (AppDbContext context = new AppDbContext())
             {
                 AppConfig? config = context.AppConfigs
-                    .FirstOrDefault(c => c.Key == anotasyonKey);
+                    .FirstOrDefault(c => c.Key == configKey);
 
                 return config?.Value == AppConfigKeys.EnabledValue;
             }
@@ -197,15 +197,15 @@ namespace BelbeRex._0.Logics
         public static string? GetDefaultNumberFormat(StockVariant stockVariant)
         {
             // Uses the default-annotation key, not the pre-id key from GetCategorySegregationKey.
-            string? anotasyonKey = GetDefaultNumberFormatKey(stockVariant);
+            string? configKey = GetDefaultNumberFormatKey(stockVariant);
 
-            if (anotasyonKey == null)
+            if (configKey == null)
                 return null;
 
             using (AppDbContext context = new AppDbContext())
             {
                 AppConfig? config = context.AppConfigs
-                    .FirstOrDefault(c => c.Key == anotasyonKey);
+                    .FirstOrDefault(c => c.Key == configKey);
 
                 // Null when the variant is unmapped, the row is missing, or its value is null.
                 return config?.Value;
@@ -240,25 +240,25 @@ namespace BelbeRex._0.Logics
         /// Belge notu sayısal mı ve boş mu kontrol eder.
         /// </summary>
         /// <param name="annotation">Kontrol edilecek belge notu</param>
-        /// <param name="valid">Belge notu geçerli ise true, değilse false</param>
+        /// <param name="error">Belge notu geçerli ise true, değilse false</param>
         /// <returns>Belge notu geçerli ise true, değilse false</returns>
-        public static bool ValidateCode(string annotation, out string? valid)
+        public static bool ValidateCode(string annotation, out string? error)
         {
-            // valid stays null whenever the method returns true. It only carries a message on
+            // error stays null whenever the method returns true. It only carries a message on
             // failure.
-            valid = null;
+            error = null;
             //=> boş veya sadece whitespace ise geçerli
             if (string.IsNullOrWhiteSpace(annotation)) return true;
 
             // After the empty check, the whole annotation must be digits only.
-            if (!codeRegex.IsMatch(annotation)) { valid = "Belge notu sadece numerik karakter"; return false; }
+            if (!codeRegex.IsMatch(annotation)) { error = "Belge notu sadece numerik karakter"; return false; }
 
 
             foreach (System.Text.RegularExpressions.Match match in tokenRegex.Matches(annotation))
             {
                 if (!codeRegex.IsMatch(match.Value))
                 {
-                    valid = "Belge notu sadece numerik karakter: "+match.Value+" karakter sadece numerik olmalı";
+                    error = "Belge notu sadece numerik karakter: "+match.Value+" karakter sadece numerik olmalı";
                     return false;
                 }
             }
@@ -302,11 +302,11 @@ namespace BelbeRex._0.Logics
         /// Belge notu geçerli mi ve genişleyebilir mi kontrol eder.
         /// </summary>
         /// <param name="annotation">Kontrol edilecek belge notu</param>
-        /// <param name="valid">Eğer işlemde patlama olursa sebebini valid nullable string içine atar</param>
+        /// <param name="error">Eğer işlemde patlama olursa sebebini error nullable string içine atar</param>
         /// <returns>Belge notu geçerli ise true, değilse false</returns>
-        public static bool ValidateCodeParts(string annotation, out string? valid)
+        public static bool ValidateCodeParts(string annotation, out string? error)
         {
-            valid = null;
+            error = null;
 
             // Empty or whitespace-only annotations are accepted, the same as in ValidateCode.
             if (string.IsNullOrWhiteSpace(annotation)) return true;
@@ -314,7 +314,7 @@ namespace BelbeRex._0.Logics
             {
                 if (!codeRegex.IsMatch(match.Value))
                 {
-                    valid = "Belge notu sadece numerik karakter: " + match.Value + " karakter sadece numerik olmalı";
+                    error = "Belge notu sadece numerik karakter: " + match.Value + " karakter sadece numerik olmalı";
                     return false;
                 }
             }

@@ -26,7 +26,7 @@ namespace BelbeRex._0.Logics
             {
                 // Only the first entity whose category is of type Main (the own firm) is used as the firm's id.
                 // If there are several, the rest are ignored.
-                var transactionIds = db.TransactionEntity
+                var ownEntityId = db.TransactionEntity
                     .Include(b => b.TransactionCategory)
                     .Where(b => b.TransactionCategory != null &&
                                 b.TransactionCategory.TransactionType == TransactionEntityType.Main)
@@ -35,7 +35,7 @@ namespace BelbeRex._0.Logics
 
                 // With no firm entity there is no counterpart to match against, so the result is
                 // empty.
-                if (transactionIds == null)
+                if (ownEntityId == null)
                 {
                     return new List<SelectStockModel>();
                 }
@@ -46,7 +46,7 @@ namespace BelbeRex._0.Logics
 
                 // These two document types are passed to HasShortfallForTypes along with each
                 // document.
-                var ProviderAndReceiverType = isActive
+                var followUpDocTypeNames = isActive
                     ? new[] { EncodedStringTable.GetCachedString299(), EncodedStringTable.GetCachedString300() }
                     : new[] { EncodedStringTable.GetCachedString304(), EncodedStringTable.GetCachedString305() };
 
@@ -72,12 +72,12 @@ namespace BelbeRex._0.Logics
                     .Where(t => t.DocType != null &&
                                 t.DocType.TypeName == docTypeName &&
                                 (isActive
-                                    ? t.ProviderId == partyId && t.ReceiverId == transactionIds
-                                    : t.ProviderId == transactionIds && t.ReceiverId == partyId))
+                                    ? t.ProviderId == partyId && t.ReceiverId == ownEntityId
+                                    : t.ProviderId == ownEntityId && t.ReceiverId == partyId))
                     .AsSplitQuery()
                     .ToList()
 
-                    .Where(t => HasShortfallForTypes(t, ProviderAndReceiverType))
+                    .Where(t => HasShortfallForTypes(t, followUpDocTypeNames))
                     .SelectMany(t => t.TDetails)
                     .Where(td => td.Work != null)
                     .GroupBy(td => td.Work.StockId)

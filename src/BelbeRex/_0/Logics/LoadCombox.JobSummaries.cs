@@ -34,7 +34,7 @@ namespace BelbeRex._0.Logics
             string expectedDocType = partyIsReceiver ? "SellJobMaterialOut" : "PurchaseJobMaterialIn";
 
             // 2. Fetch the entity Id of the first entity whose category is of type Main (the own firm)
-            var usedTransactionIds = context.TransactionEntity
+            var ownEntityId = context.TransactionEntity
                 .Include(t => t.TransactionCategory)
                 .Where(t => t.TransactionCategory != null
                       && t.TransactionCategory.TransactionType == TransactionEntityType.Main)
@@ -43,7 +43,7 @@ namespace BelbeRex._0.Logics
 
             // FirstOrDefault on a projected id gives null when no Main category entity exists;
             // with no counterparty there is nothing to match, so the result is empty.
-            if (usedTransactionIds == null)
+            if (ownEntityId == null)
             {
                 return new List<JobMMNSummary>();
             }
@@ -57,8 +57,8 @@ namespace BelbeRex._0.Logics
                     .Include(_ => _.TDetails).ThenInclude(_ => _.Work).ThenInclude(_ => _.Unit)
                     .Include(_ => _.TDetails).ThenInclude(_ => _.Service)
                     .Where(_ => _.DocType != null && _.DocType.TypeName == expectedDocType && !_.IsDeleted
-                           && (partyIsReceiver == true ? (_.ProviderId == usedTransactionIds && _.ReceiverId == partyId)
-                           : (_.ProviderId == partyId && _.ReceiverId == usedTransactionIds))
+                           && (partyIsReceiver == true ? (_.ProviderId == ownEntityId && _.ReceiverId == partyId)
+                           : (_.ProviderId == partyId && _.ReceiverId == ownEntityId))
                            ).AsSplitQuery()
                     .OrderByDescending(t => t.BillDate)
                     .ToList();

@@ -25,7 +25,7 @@ namespace BelbeRex._0.Logics
                 // has TransactionType Main. If none exists this is null, and the blank entry then has
                 // a null StockId and StockCategoryId. The query runs once before the switch, even
                 // though only the blank entry uses it.
-                string idObject = db.TransactionEntity.Include(id => id.TransactionCategory).Where(tr => tr.TransactionCategory != null && tr.TransactionCategory.TransactionType == TransactionEntityType.Main).Select(id => id.TransEntityId).FirstOrDefault();
+                string ownEntityId = db.TransactionEntity.Include(id => id.TransactionCategory).Where(tr => tr.TransactionCategory != null && tr.TransactionCategory.TransactionType == TransactionEntityType.Main).Select(id => id.TransEntityId).FirstOrDefault();
                 switch (variant)
                 {
                     case StockVariant.Stock:
@@ -64,9 +64,9 @@ namespace BelbeRex._0.Logics
                         // StockNo.
                         var emptyStock = new SelectStockModel
                         {
-                            StockId = idObject,
+                            StockId = ownEntityId,
                             StockNo = $"Stock{variant}",
-                            StockCategoryId = idObject,
+                            StockCategoryId = ownEntityId,
                             SerialNo = null,
                             Description = null,
                             Rate = 0,
@@ -107,9 +107,9 @@ namespace BelbeRex._0.Logics
 
                         var emptyStock_2 = new SelectStockModel
                         {
-                            StockId = idObject,
+                            StockId = ownEntityId,
                             StockNo = $"Stock{variant}",
-                            StockCategoryId = idObject,
+                            StockCategoryId = ownEntityId,
                             SerialNo = null,
                             Description = null,
                             Rate = 0,
@@ -150,9 +150,9 @@ namespace BelbeRex._0.Logics
                         // ids as the other blank entries.
                         var emptyStock_3 = new SelectStockModel
                         {
-                            StockId = idObject,
+                            StockId = ownEntityId,
                             StockNo = $"Stock{variant}",
-                            StockCategoryId = idObject,
+                            StockCategoryId = ownEntityId,
                             SerialNo = null,
                             Description = null,
                             Rate = 0,

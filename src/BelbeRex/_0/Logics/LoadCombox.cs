@@ -16,7 +16,7 @@ namespace BelbeRex._0.Logics
                 // Addresses are eager-loaded here because GetPrimaryCity reads them after the
                 // query, and the context is disposed once this method returns. AsSplitQuery runs
                 // each included collection as its own query instead of one wide join.
-                var transactions = _dbContext.TransactionEntity
+                var parties = _dbContext.TransactionEntity
                     .Include(t => t.TransactionCategory)
                     .Include(t => t.TransEntityByFirm)
                         .ThenInclude(f => f.Addresses).ThenInclude(a => a.AddressType)
@@ -32,7 +32,7 @@ namespace BelbeRex._0.Logics
 
                 // Mapping runs in memory over the loaded list, so GetPrimaryCity is a plain method
                 // call, not translated to SQL.
-                return transactions.Select(t => new SelectPartyModel
+                return parties.Select(t => new SelectPartyModel
                 {
                     id = t.TransEntityId,
                     name = t.TransEntityByFirm?.FirmName ?? t.TransEntityByPerson?.FullName,
