@@ -104,7 +104,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                     double totalQty = Rows.Where(r => r.StockId == row.StockId && r != row).Sum(r => r.Quantity) + row.Quantity;
 
                     using var context = new AppDbContext();
-                    string warehouseGroupId = context.TransactionEntity
+                    string ownEntityId = context.TransactionEntity
                         .Include(x => x.TransactionCategory)
                         .Where(x => x.TransactionCategory != null
                                  && x.TransactionCategory.TransactionType == TransactionEntityType.Main)
@@ -112,7 +112,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                         .FirstOrDefault();
                     // The check runs only when a Main-type transaction entity exists. Without one,
                     // the quantity is accepted unchecked.
-                    if (warehouseGroupId != null)
+                    if (ownEntityId != null)
                     {
                         var details = context.TransactionDetails
                             .Include(d => d.Transaction).ThenInclude(t => t.DocType)
@@ -128,11 +128,11 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                         {
                             // Only ownership-transferring documents that have a material movement
                             // count toward the balance. Received quantities add to it and issued
-                            // quantities subtract from it. A detail that names the warehouse in
+                            // quantities subtract from it. A detail that names the own entity in
                             // neither role is ignored.
-                            if (detail.Transaction.ReceiverId == warehouseGroupId)
+                            if (detail.Transaction.ReceiverId == ownEntityId)
                                 receivedQty += detail.Quantity;
-                            else if (detail.Transaction.ProviderId == warehouseGroupId)
+                            else if (detail.Transaction.ProviderId == ownEntityId)
                                 issuedQty += detail.Quantity;
                         }
 
@@ -265,11 +265,11 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                 UpdateSubtotal?.Invoke(this, Rows);
             }
         }
-        public void ToggleRemoveColumnVisibility(Visibility isVisible = Visibility.Visible)
+        public void ToggleRemoveColumnVisibility(Visibility visibility = Visibility.Visible)
         {
             // The Remove column is found by index 7, so reordering the XAML columns changes which
             // column this toggles.
-            dataGrid.Columns[7].Visibility = isVisible;
+            dataGrid.Columns[7].Visibility = visibility;
         }
 
 

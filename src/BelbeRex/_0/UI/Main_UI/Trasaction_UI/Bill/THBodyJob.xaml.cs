@@ -38,11 +38,11 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
             return Rows.Where(x => !string.IsNullOrEmpty(x.WorkId)).Select(x => x.WorkId!).ToHashSet();
         }
 
-        public void ToggleRemoveColumnVisibility(Visibility isVisible = Visibility.Visible)
+        public void ToggleRemoveColumnVisibility(Visibility visibility = Visibility.Visible)
         {
             // Relies on the remove column being the eighth column (index 7) in the XAML;
             // reordering columns changes which one is hidden.
-            dataGrid.Columns[7].Visibility = isVisible;
+            dataGrid.Columns[7].Visibility = visibility;
         }
 
         public ICollection<TransactionDetails> GetDetails(string TransactionId)

@@ -88,10 +88,10 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
             }
         }
 
-        public void ToggleRemoveColumnVisibility(Visibility isVisible = Visibility.Visible)
+        public void ToggleRemoveColumnVisibility(Visibility visibility = Visibility.Visible)
         {
             // Assumes the remove column is the seventh column (index 6) in the XAML.
-            dataGrid.Columns[6].Visibility = isVisible;
+            dataGrid.Columns[6].Visibility = visibility;
         }
 
         public void OnUpdateTHBodyViewUI(ObservableCollection<GridRowPModel> gridRowModels)

@@ -62,11 +62,11 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
 
         public event UpdateSubtotalHandler? UpdateSubtotal;
 
-        public void ToggleColumnVisibility(Visibility isVisible = Visibility.Visible)
+        public void ToggleColumnVisibility(Visibility visibility = Visibility.Visible)
         {
             // Column 0 is Select and column 7 is the received quantity column. These indexes
             // follow the column order in the XAML.
-            dataGrid.Columns[7].Visibility = dataGrid.Columns[0].Visibility = isVisible; // Hide or Show
+            dataGrid.Columns[7].Visibility = dataGrid.Columns[0].Visibility = visibility; // Hide or Show
         }
 
         /// <summary>
@@ -179,17 +179,17 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
         {
             // Rows are removed one at a time and the subtotal is raised after each removal. The
             // final update uses the incoming collection, not Rows.
-            foreach (var details in Rows.ToList())
+            foreach (var row in Rows.ToList())
             {
-                Rows.Remove(details);
+                Rows.Remove(row);
                 UpdateSubtotal?.Invoke(this, Rows);
             }
-            foreach (var rows in gridRowModels)
+            foreach (var row in gridRowModels)
             {
                 // Incoming rows are given a delete command that points at this control's
                 // collection.
-                rows.DeleteCommand = new RelayCommand(DeleteRow);
-                Rows.Add(rows);
+                row.DeleteCommand = new RelayCommand(DeleteRow);
+                Rows.Add(row);
             }
             UpdateSubtotal?.Invoke(this, gridRowModels);
             ToggleColumnVisibility(Visibility.Collapsed);
@@ -202,14 +202,14 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
 
         private void SelectCheckBox_Click(object sender, RoutedEventArgs e)
         {
-            if (sender is CheckBox checkBox && checkBox.DataContext is GridRowTModel btModel)
+            if (sender is CheckBox checkBox && checkBox.DataContext is GridRowTModel row)
             {
                 // Unticking a row clears its quantity and amount, so a deselected row does not add
                 // to the subtotal.
-                if (!btModel.IsSelected)
+                if (!row.IsSelected)
                 {
-                    btModel.Received = 0;
-                    btModel.Amount = 0;
+                    row.Received = 0;
+                    row.Amount = 0;
                 }
             }
             // Resetting ItemsSource makes the grid pick up the changed Received and Amount values.
@@ -238,7 +238,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
         private void ReturnQtyBox_LostFocus(object sender, RoutedEventArgs e)
         {
             if (sender is not TextBox textBox) return;
-            if (textBox.DataContext is not GridRowTModel grt) return;
+            if (textBox.DataContext is not GridRowTModel row) return;
 
             if (double.TryParse(textBox.Text, out double rejectedQty))
             {
@@ -247,8 +247,8 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                 // StockId, and only when the config is enabled. In every other case availableStock
                 // stays null and the quantity is limited only by Given.
                 if (DocTypes?.MaterialMovement == TransactionsType.Debit
-                    && grt.ItemType == StockVariant.Stock
-                    && !string.IsNullOrEmpty(grt.StockId)
+                    && row.ItemType == StockVariant.Stock
+                    && !string.IsNullOrEmpty(row.StockId)
                     && LoadCombox.IsTrackStockEnabled())
                 {
                     // An ownership transfer checks the overall stock balance. Otherwise the
@@ -256,10 +256,10 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                     // For example, a balance of -5 allows 5, while a balance of 3 allows 0. With
                     // no party selected there is no limit.
                     if (DocTypes.TransfersOwnership)
-                        availableStock = LoadCombox.GetStockBalance(grt.StockId);
+                        availableStock = LoadCombox.GetStockBalance(row.StockId);
                     else if (!string.IsNullOrEmpty(_partyId))
                     {
-                        double balance = StockBalanceQueries.CalculateStockBalance(grt.StockId, _partyId);
+                        double balance = StockBalanceQueries.CalculateStockBalance(row.StockId, _partyId);
                         availableStock = balance < 0 ? -balance : 0;
                     }
                 }
@@ -267,25 +267,25 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
                 // The check against the given quantity runs before the stock check, so a quantity
                 // above Given shows only the first warning. Failing either check resets the row to
                 // 0 and clears Amount.
-                if (rejectedQty > grt.Quantity)
+                if (rejectedQty > row.Quantity)
                 {
                     MessageDialogs.ShowWarning($"Return Quantity can't be larger than Given.", "Validation");
                     textBox.Text = "0";
-                    grt.Received = 0;
-                    grt.Amount = 0;
+                    row.Received = 0;
+                    row.Amount = 0;
                 }
                 else if (availableStock.HasValue && rejectedQty > availableStock)
                 {
                     MessageDialogs.ShowWarning($"Insufficient stock.\nAvailable: {availableStock}, Requested: {rejectedQty}", "Stock Alert");
                     textBox.Text = "0";
-                    grt.Received = 0;
-                    grt.Amount = 0;
+                    row.Received = 0;
+                    row.Amount = 0;
                 }
                 else
                 {
                     // Amount is Received times Rate. For example, 4 at a rate of 12.5 gives 50.
-                    grt.Received = rejectedQty;
-                    grt.Amount = grt.Received * grt.Rate;
+                    row.Received = rejectedQty;
+                    row.Amount = row.Received * row.Rate;
                 }
                 // Subscribers get copies of the rows in which Quantity holds the received amount
                 // and RQuantity holds the given amount. This lets subtotals be computed from
@@ -311,7 +311,7 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill
             else
             {
                 textBox.Text = "0";
-                grt.Received = 0;
+                row.Received = 0;
             }
         }
 

@@ -219,46 +219,46 @@ namespace BelbeRex._0.UI.Main_UI.Trasaction_UI.Ledger_UI
                     StockGrid.Children.Add(bg);
                 }
 
-                var t1 = CreateTextBlock(stock.StockName, HorizontalAlignment.Left);
-                t1.FontWeight = FontWeights.SemiBold;
-                t1.Margin = new Thickness(15, 10, 5, 10);
-                Grid.SetRow(t1, rowIndex);
-                Grid.SetColumn(t1, 0);
-                StockGrid.Children.Add(t1);
+                var nameText = CreateTextBlock(stock.StockName, HorizontalAlignment.Left);
+                nameText.FontWeight = FontWeights.SemiBold;
+                nameText.Margin = new Thickness(15, 10, 5, 10);
+                Grid.SetRow(nameText, rowIndex);
+                Grid.SetColumn(nameText, 0);
+                StockGrid.Children.Add(nameText);
 
-                var t2 = CreateTextBlock(stock.Description ?? "", HorizontalAlignment.Left);
-                t2.Foreground = new SolidColorBrush(Color.FromRgb(127, 140, 141));
-                t2.TextTrimming = TextTrimming.CharacterEllipsis;
-                Grid.SetRow(t2, rowIndex);
-                Grid.SetColumn(t2, 1);
-                StockGrid.Children.Add(t2);
+                var descriptionText = CreateTextBlock(stock.Description ?? "", HorizontalAlignment.Left);
+                descriptionText.Foreground = new SolidColorBrush(Color.FromRgb(127, 140, 141));
+                descriptionText.TextTrimming = TextTrimming.CharacterEllipsis;
+                Grid.SetRow(descriptionText, rowIndex);
+                Grid.SetColumn(descriptionText, 1);
+                StockGrid.Children.Add(descriptionText);
 
                 if (_trackStock)
                 {
-                    var t3 = CreateTextBlock(stock.Inward.ToString("N2"), HorizontalAlignment.Right);
-                    t3.Foreground = new SolidColorBrush(Color.FromRgb(39, 174, 96));
-                    Grid.SetRow(t3, rowIndex);
-                    Grid.SetColumn(t3, 2);
-                    StockGrid.Children.Add(t3);
+                    var inwardText = CreateTextBlock(stock.Inward.ToString("N2"), HorizontalAlignment.Right);
+                    inwardText.Foreground = new SolidColorBrush(Color.FromRgb(39, 174, 96));
+                    Grid.SetRow(inwardText, rowIndex);
+                    Grid.SetColumn(inwardText, 2);
+                    StockGrid.Children.Add(inwardText);
 
-                    var t4 = CreateTextBlock(stock.Outward.ToString("N2"), HorizontalAlignment.Right);
-                    t4.Foreground = new SolidColorBrush(Color.FromRgb(192, 57, 43));
-                    Grid.SetRow(t4, rowIndex);
-                    Grid.SetColumn(t4, 3);
-                    StockGrid.Children.Add(t4);
+                    var outwardText = CreateTextBlock(stock.Outward.ToString("N2"), HorizontalAlignment.Right);
+                    outwardText.Foreground = new SolidColorBrush(Color.FromRgb(192, 57, 43));
+                    Grid.SetRow(outwardText, rowIndex);
+                    Grid.SetColumn(outwardText, 3);
+                    StockGrid.Children.Add(outwardText);
 
-                    var t5 = CreateTextBlock(stock.Balance.ToString("N2"), HorizontalAlignment.Right);
-                    t5.FontWeight = FontWeights.Bold;
-                    Grid.SetRow(t5, rowIndex);
-                    Grid.SetColumn(t5, 4);
-                    StockGrid.Children.Add(t5);
+                    var balanceText = CreateTextBlock(stock.Balance.ToString("N2"), HorizontalAlignment.Right);
+                    balanceText.FontWeight = FontWeights.Bold;
+                    Grid.SetRow(balanceText, rowIndex);
+                    Grid.SetColumn(balanceText, 4);
+                    StockGrid.Children.Add(balanceText);
                 }
 
-                var t6 = CreateTextBlock(stock.Unit, HorizontalAlignment.Center);
-                t6.Foreground = new SolidColorBrush(Color.FromRgb(127, 140, 141));
-                Grid.SetRow(t6, rowIndex);
-                Grid.SetColumn(t6, 5);
-                StockGrid.Children.Add(t6);
+                var unitText = CreateTextBlock(stock.Unit, HorizontalAlignment.Center);
+                unitText.Foreground = new SolidColorBrush(Color.FromRgb(127, 140, 141));
+                Grid.SetRow(unitText, rowIndex);
+                Grid.SetColumn(unitText, 5);
+                StockGrid.Children.Add(unitText);
 
                 var actionPanel = new StackPanel
                 {
