@@ -78,7 +78,7 @@ public partial class StartWindow
             : Visibility.Visible;
     }
     #region UI_COMPS
-    private void MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
+    private void Window_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
     {
         if (e.ChangedButton == System.Windows.Input.MouseButton.Left)
             this.DragMove();

@@ -140,7 +140,7 @@ namespace BelbeRex._0.UI.Main_UI.Admintrative_UI
             }
         }
 
-        private async void TestConnection_Click(object sender, RoutedEventArgs e)
+        private async void SignIn_Click(object sender, RoutedEventArgs e)
         {
             try
             {
