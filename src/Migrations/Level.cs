@@ -2,7 +2,7 @@ namespace Migrations
 {
     /// <summary>
     /// Party role of a ledger or document side, and the display mode a loader hands to the head.
-    /// Debitor is 1: LoadCombox reads (int)role == 1 as "the party is the receiver".
+    /// LoadCombox reads Debitor as "the party is the receiver".
     /// </summary>
     public enum Level
     {
