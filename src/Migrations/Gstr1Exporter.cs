@@ -24,7 +24,7 @@ namespace Migrations
         {
             using var context = new AppDbContext();
             var firm = (from t in context.TransactionEntity.Include(te => te.TransactionCategory).Include(te => te.TransEntityByFirm)
-                        where t.TransactionCategory != null && ((int?)t.TransactionCategory.TransactionType == 1)
+                        where t.TransactionCategory != null && (t.TransactionCategory.TransactionType == TransactionEntityType.Main)
                         select t.TransEntityByFirm).FirstOrDefault();
             // Null, empty and whitespace tax numbers are all reported as not configured.
             if (string.IsNullOrWhiteSpace(firm?.TaxNo))
@@ -45,10 +45,10 @@ namespace Migrations
 
             using var context = new AppDbContext();
 
-            // The owner firm is taken from the first transaction of type 1. If none exists, Gstin
-            // is written as an empty string.
+            // The owner firm is taken from the first entity whose type is TransactionEntityType.Main.
+            // If none exists, Gstin is written as an empty string.
             var ownerFirm = (from t in context.TransactionEntity.Include(te => te.TransactionCategory).Include(te => te.TransEntityByFirm)
-                             where t.TransactionCategory != null && ((int?)t.TransactionCategory.TransactionType == 1)
+                             where t.TransactionCategory != null && (t.TransactionCategory.TransactionType == TransactionEntityType.Main)
                              select t.TransEntityByFirm).FirstOrDefault();
 
             List<string> docTypeIds = (from d in context.DocTypes

@@ -15,7 +15,7 @@ namespace Migrations
         public static void PostPaymentLedgers(
            BelbeRex._0.DB.DbModel.AppDbContext context, string transactionId)
         {
-            string? branchId = GetBranchId(context);
+            string? branchId = GetOwnEntityId(context);
 
             // 1. Get initial transaction
             var firstEntry = context.Ledgers.FirstOrDefault(t =>
@@ -240,15 +240,14 @@ namespace Migrations
             return (stateTax, centralTax, 0);
         }
 
-        private static string? GetBranchId(BelbeRex._0.DB.DbModel.AppDbContext context)
+        private static string? GetOwnEntityId(BelbeRex._0.DB.DbModel.AppDbContext context)
         {
-            // The branch is the first entity whose category has transaction type 1; it is null
-            // when none exists.
-            var branchId = context.TransactionEntity.Include(x => x.TransactionCategory)
-                            .Where(x => x.TransactionCategory != null && (int)x.TransactionCategory.TransactionType == 1)
+            // The own firm is the first entity whose category has transaction type
+            // TransactionEntityType.Main; it is null when none exists.
+            return context.TransactionEntity.Include(x => x.TransactionCategory)
+                            .Where(x => x.TransactionCategory != null && x.TransactionCategory.TransactionType == TransactionEntityType.Main)
                             .Select(x => x.TransEntityId)
                             .FirstOrDefault();
-            return branchId;
         }
 
         #endregion

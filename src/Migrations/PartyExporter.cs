@@ -100,7 +100,7 @@ public static class PartyExporter
             .Include(o => o.TransEntityByPerson)
                 .ThenInclude(o => o.BankAccounts)
             .Where(o => o.TransactionCategory == null ||
-                        (int)o.TransactionCategory.TransactionType != 1);
+                        o.TransactionCategory.TransactionType != TransactionEntityType.Main);
 
     public static void WriteExcelFile(IEnumerable<PartyRowDto> rows, string path)
     {
