@@ -18,8 +18,8 @@ namespace Migrations
         private static readonly Regex tokenPattern = new(@"{X\[(?:(?<length>%-\d+d|%\d+d|{%\d+d}|%\d+%d))\]X}");
         /// <summary>
         /// Matches a complete token with a quoted numeric value, e.g. {X[%-5d]X="001"}; the same
-        /// shape is repeated inline in TemplateEngine and TryParseToken, so a change here must be
-        /// made there too.
+        /// shape, with a named group added, is repeated inline in TryParseToken, so a change here
+        /// must be made there too.
         /// </summary>
         private static readonly Regex numberTokenRegex = new(@"\{X\[(?:.*?)\]X=""\d+""\}");
         /// <summary>
@@ -576,7 +576,7 @@ namespace Migrations
             string Num = width > 0 ? number.ToString(new string('0', width)) : number.ToString();
 
             // Replace numeric token
-            return System.Text.RegularExpressions.Regex.Replace(normalized, @"\{X\[(?:.*?)\]X=""\d+""\}", Num);
+            return numberTokenRegex.Replace(normalized, Num);
         }
 
 
@@ -621,23 +621,19 @@ namespace Migrations
 
         public static TempData? FindFirstTempData()
         {
-            var query = Tempdata;
-            return query.FirstOrDefault(td => td.TempDataName == "GST_CALC");
+            return Tempdata.FirstOrDefault(td => td.TempDataName == "GST_CALC");
         }
         public static TempData? FindSecondTempData()
         {
-            var query = Tempdata;
-            return query.FirstOrDefault(td => td.TempDataName == "TAX_COMPRIHENSIVE");
+            return Tempdata.FirstOrDefault(td => td.TempDataName == "TAX_COMPRIHENSIVE");
         }
         public static TempData? FindThirdTempData()
         {
-            var query = Tempdata;
-            return query.FirstOrDefault(td => td.TempDataName == "FirstFirmName");
+            return Tempdata.FirstOrDefault(td => td.TempDataName == "FirstFirmName");
         }
         public static TempData? FindFourthTempData()
         {
-            var query = Tempdata;
-            return query.FirstOrDefault(td => td.TempDataName == "SHPP_SAME_AS_BILLING");
+            return Tempdata.FirstOrDefault(td => td.TempDataName == "SHPP_SAME_AS_BILLING");
         }
 
 
