@@ -18,8 +18,7 @@ namespace Migrations
 			/// </summary>
 			internal void StepBack()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex - 1;
+				CurrentIndex--;
 
 				if (CurrentIndex < 0)
 					CurrentIndex = 0;
@@ -105,8 +104,7 @@ namespace Migrations
 
 			internal void StepForward()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex + 1;
+				CurrentIndex++;
 
 				// Clamping to the last position makes a step past the end re-render the same bill
 				// instead of indexing past the list. With 3 bills at index 2, the index goes to 3
@@ -120,8 +118,7 @@ namespace Migrations
 
 			internal void StepBack()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex - 1;
+				CurrentIndex--;
 
 				// A step before the first bill stays on index 0 and re-renders it. So StepBack
 				// always repaints, even when the position does not change.
@@ -188,8 +185,7 @@ namespace Migrations
 
 			internal void StepForward()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex + 1;
+				CurrentIndex++;
 
 				if (CurrentIndex >= Presenter.Transactions.Count)
 					CurrentIndex = Presenter.Transactions.Count - 1;
@@ -199,8 +195,7 @@ namespace Migrations
 
 			internal void StepBack()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex - 1;
+				CurrentIndex--;
 
 				if (CurrentIndex < 0)
 					CurrentIndex = 0;
@@ -264,8 +259,7 @@ namespace Migrations
 
 			internal void StepForward()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex + 1;
+				CurrentIndex++;
 
 				if (CurrentIndex >= Presenter.Transactions.Count)
 					CurrentIndex = Presenter.Transactions.Count - 1;
@@ -275,8 +269,7 @@ namespace Migrations
 
 			internal void StepBack()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex - 1;
+				CurrentIndex--;
 
 				if (CurrentIndex < 0)
 					CurrentIndex = 0;
@@ -334,8 +327,7 @@ namespace Migrations
 
 			internal void StepForward()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex + 1;
+				CurrentIndex++;
 
 				if (CurrentIndex >= Presenter.Transactions.Count)
 					CurrentIndex = Presenter.Transactions.Count - 1;
@@ -347,8 +339,7 @@ namespace Migrations
 
 			internal void StepBack()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex - 1;
+				CurrentIndex--;
 
 				if (CurrentIndex < 0)
 					CurrentIndex = 0;
@@ -412,8 +403,7 @@ namespace Migrations
 
 			internal void StepForward()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex + 1;
+				CurrentIndex++;
 
 				if (CurrentIndex >= Presenter.Transactions.Count)
 					CurrentIndex = Presenter.Transactions.Count - 1;
@@ -423,8 +413,7 @@ namespace Migrations
 
 			internal void StepBack()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex - 1;
+				CurrentIndex--;
 
 				if (CurrentIndex < 0)
 					CurrentIndex = 0;
@@ -477,8 +466,7 @@ namespace Migrations
 
 			internal void StepForward()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex + 1;
+				CurrentIndex++;
 
 				if (CurrentIndex >= Presenter.Transactions.Count)
 					CurrentIndex = Presenter.Transactions.Count - 1;
@@ -488,8 +476,7 @@ namespace Migrations
 
 			internal void StepBack()
 			{
-				var txIndex = CurrentIndex;
-				CurrentIndex = txIndex - 1;
+				CurrentIndex--;
 
 				if (CurrentIndex < 0)
 					CurrentIndex = 0;

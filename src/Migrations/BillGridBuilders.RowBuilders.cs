@@ -160,7 +160,7 @@ namespace Migrations
                 // other side shows the receiver.
                 var entity = Side == Level.Purchase ? item.Provider : item.Receiver;
 
-                var models = new BillListModel()
+                return new BillListModel()
                 {
                     BillNo = item.DocId,
                     DateTime = item.CreatedDateTime,
@@ -173,8 +173,6 @@ namespace Migrations
                     Amount = Math.Round(item.TDetails?.Sum(a => a.Quantity * a.Rate) ?? 0, 2),
                     OldId = item.OldId ?? string.Empty
                 };
-
-                return models;
             }
         }
 
@@ -207,7 +205,7 @@ namespace Migrations
             {
                 var capture = new DetailCapture { Detail = a };
 
-                var bodyRow = new GridRowTModel()
+                return new GridRowTModel()
                 {
                     SNo = i + 1,
                     RBillNo = a.PreTransaction?.DocId ?? a.Transaction?.DocId,
@@ -226,8 +224,6 @@ namespace Migrations
                     UnitId = a.Stock.UnitId,
                     TaxRate = a.TaxRate,
                 };
-
-                return bodyRow;
             }
         }
 
@@ -358,7 +354,7 @@ namespace Migrations
                     }
                 }
 
-                var bodyRow = new GridRowTModel()
+                return new GridRowTModel()
                 {
                     DetailsId = a.TransactionDetailId,
                     SNo = i + 1,
@@ -382,8 +378,6 @@ namespace Migrations
                     ItemType = variant,
                     TaxRate = a.TaxRate,
                 };
-
-                return bodyRow;
             }
         }
 
@@ -544,7 +538,7 @@ namespace Migrations
                 if (availableQuantity <= 0)
                     return null;
 
-                var bodyRow = new GridRowTModel()
+                return new GridRowTModel()
                 {
                     SNo = i + 1,
                     RBillNo = a.Transaction?.DocId,
@@ -565,8 +559,6 @@ namespace Migrations
                     IsLoaded = true,
                     PreTransactionId = Holder.PreTransactionId,
                 };
-
-                return bodyRow;
             }
         }
 

@@ -26,7 +26,6 @@ namespace Migrations
             /// </summary>
             internal (global::BelbeRex._0.DB.DbModel.TransactionEntity, Level) ClassifyTransactionEntity(global::BelbeRex._0.DB.DbModel.TransactionEntity entity)
             {
-                global::BelbeRex._0.DB.DbModel.TransactionEntity item = entity;
                 Level level;
 
                 // Any type other than Debitor or Creditor, or no category, is classed as Level.Other.
@@ -43,7 +42,7 @@ namespace Migrations
                         break;
                 }
 
-                return (item, level);
+                return (entity, level);
             }
             internal double GetDebit((double Credit, double Debit) amounts)
             {
@@ -289,8 +288,7 @@ namespace Migrations
                 // receives a list and never null.
                 if (taxAllocations == null)
                 {
-                    global::System.Collections.Generic.List<global::BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill.TaxRateAllocation> list = new global::System.Collections.Generic.List<global::BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill.TaxRateAllocation>();
-                    taxAllocations = list;
+                    taxAllocations = new global::System.Collections.Generic.List<global::BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill.TaxRateAllocation>();
                 }
                 footer.SetAdjustmentAllocations(taxAllocations);
                 Presenter.Footer.SetTaxIncluded(Bills[index].TaxIncluded);
@@ -316,8 +314,7 @@ namespace Migrations
 
             internal void MoveNextBillRow()
             {
-                int current = Index;
-                Index = current + 1;
+                Index++;
                 // Clamps at the last bill, so stepping past the end loads the last bill again.
                 // Bills must hold at least one entry because the load indexes into it.
                 if (Index >= Loader.Bills.Count)
@@ -330,8 +327,7 @@ namespace Migrations
 
             internal void MovePreviousBillRow()
             {
-                int current = Index;
-                Index = current - 1;
+                Index--;
                 // Clamps at the first bill, so stepping back from 0 loads bill 0 again.
                 if (Index < 0)
                 {
@@ -394,8 +390,7 @@ namespace Migrations
                 // footer.
                 if (taxAllocations == null)
                 {
-                    global::System.Collections.Generic.List<global::BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill.TaxRateAllocation> list = new global::System.Collections.Generic.List<global::BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill.TaxRateAllocation>();
-                    taxAllocations = list;
+                    taxAllocations = new global::System.Collections.Generic.List<global::BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill.TaxRateAllocation>();
                 }
                 footer.SetAdjustmentAllocations(taxAllocations);
                 Presenter.Footer.SetTaxIncluded(Bills[index].TaxIncluded);
@@ -415,8 +410,7 @@ namespace Migrations
 
             internal void MoveNextReceivedBillRow()
             {
-                int current = Index;
-                Index = current + 1;
+                Index++;
                 // Clamps at the last received bill; this stepper also needs a non-empty Bills.
                 if (Index >= Loader.Bills.Count)
                 {
@@ -428,8 +422,7 @@ namespace Migrations
 
             internal void MovePreviousReceivedBillRow()
             {
-                int current = Index;
-                Index = current - 1;
+                Index--;
                 // Clamps at index 0, which is reloaded when stepping back from the start.
                 if (Index < 0)
                 {
@@ -610,8 +603,7 @@ namespace Migrations
 
             internal void MoveNextPaymentRow()
             {
-                int current = Index;
-                Index = current + 1;
+                Index++;
                 // Clamps at the last payment; Bills must not be empty.
                 if (Index >= Loader.Bills.Count)
                 {
@@ -623,8 +615,7 @@ namespace Migrations
 
             internal void MovePreviousPaymentRow()
             {
-                int current = Index;
-                Index = current - 1;
+                Index--;
                 // Clamps at index 0.
                 if (Index < 0)
                 {
@@ -693,8 +684,7 @@ namespace Migrations
 
             internal void MoveNextCreditRow()
             {
-                int current = CurrentIndex;
-                CurrentIndex = current + 1;
+                CurrentIndex++;
                 // Clamps at the last credit, so CurrentIndex never passes Count - 1; Bills must
                 // not be empty.
                 if (CurrentIndex >= Host.Bills.Count)

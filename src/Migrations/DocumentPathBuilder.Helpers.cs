@@ -22,7 +22,7 @@ namespace Migrations {
         /// </summary>
         private BelbeRex._0.DB.DbModel.Firm? GetOwnFirm()
         {
-            var selectComp = DbOperations.SharedContext.TransactionEntity
+            return DbOperations.SharedContext.TransactionEntity
                 .Include(t_ => t_.TransactionCategory)
                 .Include(t_ => t_.TransEntityByFirm)
                 .ThenInclude(f_ => f_!.Addresses)
@@ -30,8 +30,6 @@ namespace Migrations {
                 .ThenInclude(f_ => f_!.Contacts)
                 .FirstOrDefault(t_ =>
                     t_.TransactionCategory != null && t_.TransactionCategory.TransactionType == BelbeRex._0.DB.DbModel.TransactionEntityType.Main)?.TransEntityByFirm;
-
-            return selectComp;
         }
         /// <summary>
         /// Both branches must be included because an entity may be backed by a firm or by a person.

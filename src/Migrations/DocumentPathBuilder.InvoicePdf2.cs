@@ -98,10 +98,6 @@ namespace Migrations
 
             // Invoice details
 
-            XGraphics gfxhQuo = state.Graphics;
-            XGraphics gfxhVoc = state.Graphics;
-            XGraphics gfxhDat = state.Graphics;
-
             var qrySearchResult2 = FindPartyFirm(state.Transaction);
             //client details
 
@@ -142,14 +138,14 @@ namespace Migrations
 
 
 
-            gfxhQuo.DrawString(textSet.PDFD_BILLED_BY, fontCorpName, XBrushes.Black, // section caption
+            state.Graphics.DrawString(textSet.PDFD_BILLED_BY, fontCorpName, XBrushes.Black, // section caption
                   new XRect(_iMarginPosition + leftSectionPadding, yPosition + leftSectionPadding,
                   leftSectionWidth - (2 * leftSectionPadding), cellHeight), XStringFormats.TopLeft);
             //
             //  Full client details lines below
             //
             //Client Name text box
-            gfxhQuo.DrawString(strClientName, fontCorpName, XBrushes.Black, // first corporate name,
+            state.Graphics.DrawString(strClientName, fontCorpName, XBrushes.Black, // first corporate name,
                   new XRect(_iMarginPosition + leftSectionPadding, yPosition + leftSectionPadding,
                   leftSectionWidth - (2 * leftSectionPadding), cellHeight), XStringFormats.TopRight);
             // yPosition is an int, so each cell step is cast. The pairs of strings drawn at the
@@ -158,31 +154,31 @@ namespace Migrations
             leftSectionHeightTotal += cellHeight;
 
             //Client address text box
-            gfxhQuo.DrawString(strClientAdd, fontNormal, XBrushes.Black, // second Corporation address
+            state.Graphics.DrawString(strClientAdd, fontNormal, XBrushes.Black, // second Corporation address
                     new XRect(_iMarginPosition + leftSectionPadding, yPosition + leftSectionPadding,
                             leftSectionWidth - (2 * leftSectionPadding), cellHeight), XStringFormats.TopRight);
             yPosition += (int)cellHeight;
             leftSectionHeightTotal += cellHeight;
 
             //Client city text box
-            gfxhQuo.DrawString(strClientCity, fontNormal, XBrushes.Black, // third corporate city
+            state.Graphics.DrawString(strClientCity, fontNormal, XBrushes.Black, // third corporate city
                  new XRect(_iMarginPosition + leftSectionPadding, yPosition + leftSectionPadding,
                          leftSectionWidth - (2 * leftSectionPadding), cellHeight), XStringFormats.TopRight);
 
             //Client phone number text box
-            gfxhQuo.DrawString(textSet.PDFD_MOB_NO + strClientPhn_no, fontNormal, XBrushes.Black, // phone number
+            state.Graphics.DrawString(textSet.PDFD_MOB_NO + strClientPhn_no, fontNormal, XBrushes.Black, // phone number
                 new XRect(_iMarginPosition + leftSectionPadding, yPosition + leftSectionPadding,
                         leftSectionWidth - (2 * leftSectionPadding), cellHeight), XStringFormats.TopLeft);
             yPosition += (int)cellHeight;
             leftSectionHeightTotal += cellHeight;
 
             //Client State and ZIP text box
-            gfxhQuo.DrawString(strClientState + textSet.PDFD_STATE + strClientZip, fontNormal, XBrushes.Black, // ZIP
+            state.Graphics.DrawString(strClientState + textSet.PDFD_STATE + strClientZip, fontNormal, XBrushes.Black, // ZIP
                     new XRect(_iMarginPosition + leftSectionPadding, yPosition + leftSectionPadding,
                             leftSectionWidth - (2 * leftSectionPadding), cellHeight), XStringFormats.TopRight);
 
             //Client Reg Number text box
-            gfxhQuo.DrawString(textSet.PDFD_GST_NO + strClientTaxno, fontNormal, XBrushes.Black, // registration number
+            state.Graphics.DrawString(textSet.PDFD_GST_NO + strClientTaxno, fontNormal, XBrushes.Black, // registration number
                     new XRect(_iMarginPosition + leftSectionPadding, yPosition + leftSectionPadding,
                             leftSectionWidth - (2 * leftSectionPadding), cellHeight), XStringFormats.TopLeft);
             // The fourth row adds to the box height without moving yPosition, so the box is 4 × 20
@@ -190,7 +186,7 @@ namespace Migrations
             leftSectionHeightTotal += cellHeight;
 
             state.Pen = new XPen(XColors.Black, 1);
-            gfxhQuo.DrawRectangle(state.Pen, leftSectionx, leftSectiony, leftSectionWidth,
+            state.Graphics.DrawRectangle(state.Pen, leftSectionx, leftSectiony, leftSectionWidth,
 leftSectionHeightTotal + leftSectionPadding);
 
             // The invoice-number box starts 20 points to the right of the client box's right edge
@@ -201,11 +197,11 @@ leftSectionHeightTotal + leftSectionPadding);
             double rightSectionHeightTotal = 0;
             double rightSectionPadding = 7;
 
-            gfxhQuo.DrawString(textSet.PDFD_INV_NO, fontNormal, XBrushes.Black, // "Invoce Number"
+            state.Graphics.DrawString(textSet.PDFD_INV_NO, fontNormal, XBrushes.Black, // "Invoce Number"
                     new XRect(rightSectionx + rightSectionPadding, rightSectiony + rightSectionPadding,
                                             rightSectionWidth - (2 * rightSectionPadding), cellHeight), XStringFormats.TopLeft);
 
-            gfxhQuo.DrawString(state.Transaction.DocId ?? textSet.PDFD_NA, fontNormal, XBrushes.Black, // Invoice Number
+            state.Graphics.DrawString(state.Transaction.DocId ?? textSet.PDFD_NA, fontNormal, XBrushes.Black, // Invoice Number
                     new XRect(rightSectionx + rightSectionPadding, rightSectiony + rightSectionPadding,
                                             rightSectionWidth - (2 * rightSectionPadding), cellHeight), XStringFormats.TopRight);
             rightSectionHeightTotal += cellHeight;
@@ -213,16 +209,16 @@ leftSectionHeightTotal + leftSectionPadding);
             // top, leftSectiony.
             rightSectiony += (int)cellHeight;
 
-            gfxhVoc.DrawString(textSet.PDFD_INV_DATE, fontNormal, XBrushes.Black, // "Invoice date"
+            state.Graphics.DrawString(textSet.PDFD_INV_DATE, fontNormal, XBrushes.Black, // "Invoice date"
                     new XRect(rightSectionx + rightSectionPadding, rightSectiony + rightSectionPadding,
                                     rightSectionWidth - (2 * rightSectionPadding), cellHeight), XStringFormats.TopLeft);
 
-            gfxhVoc.DrawString(state.Transaction.BillDate.Date.ToString(textSet.PDFDG_DATE_FORMAT), fontNormal, XBrushes.Black, // Invoice date
+            state.Graphics.DrawString(state.Transaction.BillDate.Date.ToString(textSet.PDFDG_DATE_FORMAT), fontNormal, XBrushes.Black, // Invoice date
                     new XRect(rightSectionx + rightSectionPadding, rightSectiony + rightSectionPadding,
                                     rightSectionWidth - (2 * rightSectionPadding), cellHeight), XStringFormats.TopRight);
             rightSectionHeightTotal += cellHeight;
 
-            gfxhDat.DrawRectangle(state.Pen, rightSectionx, leftSectiony, rightSectionWidth,
+            state.Graphics.DrawRectangle(state.Pen, rightSectionx, leftSectiony, rightSectionWidth,
 rightSectionHeightTotal + rightSectionPadding);
             // yPosition has moved only 60 inside the box, so this 40 clears the 87-point box and
             // leaves a small gap.
@@ -602,14 +598,12 @@ rightSectionHeightTotal + rightSectionPadding);
             pdfDocument.Save(invoiceFilePath);
 
 
-            string originalpath = invoiceFilePath;
-
             // The viewer is started only after the file is saved, so it opens the complete
             // document.
             if (bOpen)
-                Process.Start(textSet.PDFD_PDF_PROC, "\"" + originalpath + "\"");
+                Process.Start(textSet.PDFD_PDF_PROC, "\"" + invoiceFilePath + "\"");
 
-            return originalpath;
+            return invoiceFilePath;
         }
 
         //-------------

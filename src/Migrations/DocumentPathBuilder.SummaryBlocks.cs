@@ -123,8 +123,7 @@ namespace Migrations
                 while (column < columnCount)
                 {
                     Canvas.Graphics.DrawLine(Canvas.BorderPen, firstColumnX + (double)column * columnWidth, currentY, firstColumnX + (double)column * columnWidth, currentY + totalHeight);
-                    int next = column + 1;
-                    column = next;
+                    column++;
                 }
                 // Only the header gets a horizontal rule. Data rows are separated by spacing
                 // alone, and the label strip has no rule at all.

@@ -12,11 +12,8 @@ namespace Migrations
         private string BuildDocumentPath(Transactions transaction)
 
         {
-            string desktopPath;
-
-
             // The root is under MyDocuments, not the desktop, despite the variable name.
-            desktopPath = Path.Combine(
+            string desktopPath = Path.Combine(
                 Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments),
                 EncodedStringTable.GetDocumentsRootFolder());
 
@@ -33,8 +30,7 @@ namespace Migrations
 
             // Create the file name based on the DocId
             string fileName = $"{transaction.DocId}{EncodedStringTable.GetPdfExtension()}";
-            string fileFullName = Path.Combine(transactionFolderPath, fileName);
-            return fileFullName;
+            return Path.Combine(transactionFolderPath, fileName);
 
         }
         /// <summary>
