@@ -61,7 +61,7 @@ namespace Migrations
                 if (row != null)
                 {
                     View.Head.OnUpdateBill(row, Level.ByReceipt);
-                    View.Body.ViewBodyTUI(new ObservableCollection<GridRowTModel>((IEnumerable<GridRowTModel>)row.Rows));
+                    View.Body.ViewBodyTUI(new ObservableCollection<GridRowTModel>(row.Rows));
                     // The footer discount comes from the first detail line only. With no details
                     // it falls back to 0. Packaging, transport and deduction come straight from
                     // the transaction.
@@ -215,9 +215,7 @@ namespace Migrations
                 // The header must be updated before the body and footer, in the same order used by
                 // every loader here.
                 View.Head.OnUpdateBill(row, Level.ByProvider);
-                // The cast assumes Rows holds GridRowTModel items. Anything else fails at run
-                // time.
-                View.Body.ViewBodyTUI(new ObservableCollection<GridRowTModel>((IEnumerable<GridRowTModel>)row.Rows));
+                View.Body.ViewBodyTUI(new ObservableCollection<GridRowTModel>(row.Rows));
                 View.Footer.UpdateInputTextVariable(trans.TDetails.FirstOrDefault()?.Discount ?? 0d, trans.Packaging, trans.Transport, trans.Deduction);
 
                 var allocations = trans.AdjustmentTaxAllocations?.Select(q => new TaxRateAllocation(q)).ToList() ?? [];
@@ -291,7 +289,7 @@ namespace Migrations
                 };
 
                 View.Head.OnUpdateBill(row, Level.ByReceipt);
-                View.Body.ViewBodyTUI(new ObservableCollection<GridRowTModel>((IEnumerable<GridRowTModel>)row.Rows));
+                View.Body.ViewBodyTUI(new ObservableCollection<GridRowTModel>(row.Rows));
                 View.Footer.UpdateInputTextVariable(trans.TDetails.FirstOrDefault()?.Discount ?? 0d, trans.Packaging, trans.Transport, trans.Deduction);
 
                 var allocations = trans.AdjustmentTaxAllocations?.Select(q => new TaxRateAllocation(q)).ToList() ?? [];
@@ -364,7 +362,7 @@ namespace Migrations
                 };
 
                 View.Head.OnUpdateBill(row, Level.ByProvider);
-                View.Body.ViewBodyTUI(new ObservableCollection<GridRowTModel>((IEnumerable<GridRowTModel>)row.Rows));
+                View.Body.ViewBodyTUI(new ObservableCollection<GridRowTModel>(row.Rows));
                 View.Footer.UpdateInputTextVariable(trans.TDetails.FirstOrDefault()?.Discount ?? 0d, trans.Packaging, trans.Transport, trans.Deduction);
 
                 var allocations = trans.AdjustmentTaxAllocations?.Select(q => new TaxRateAllocation(q)).ToList() ?? [];
@@ -438,7 +436,7 @@ namespace Migrations
                 };
 
                 View.Head.OnUpdateBill(row, Level.ByReceipt);
-                View.Body.ViewBodyTUI(new ObservableCollection<GridRowTModel>((IEnumerable<GridRowTModel>)row.Rows));
+                View.Body.ViewBodyTUI(new ObservableCollection<GridRowTModel>(row.Rows));
                 View.Footer.UpdateInputTextVariable(trans.TDetails.FirstOrDefault()?.Discount ?? 0d, trans.Packaging, trans.Transport, trans.Deduction);
 
                 var allocations = trans.AdjustmentTaxAllocations?.Select(q => new TaxRateAllocation(q)).ToList() ?? [];

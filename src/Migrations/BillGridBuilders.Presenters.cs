@@ -61,7 +61,7 @@ namespace Migrations
 					Given = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate),
 					Received = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[a].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
 					DeleteCommand = default,
-					Rows = BillGridBuilders.gbz(Transactions[a].TransactionsId, false).Select(a => a).ToList(),
+					Rows = BillGridBuilders.gbz(Transactions[a].TransactionsId, false).ToList(),
 				};
 
 				// The Received value is the sum of the line amounts minus what the child bills
@@ -159,7 +159,7 @@ namespace Migrations
 					Given = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate),
 					Received = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[a].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
 					DeleteCommand = default,
-					Rows = BillGridBuilders.gbz(Transactions[a].TransactionsId, true).Select(a => a).ToList(),
+					Rows = BillGridBuilders.gbz(Transactions[a].TransactionsId, true).ToList(),
 				};
 
 				View.Head.OnUpdateBill(hTo, Level.Primary);
@@ -233,7 +233,7 @@ namespace Migrations
 					Given = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate),
 					Received = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[a].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
 					DeleteCommand = default,
-					Rows = BillGridBuilders.gdm(Transactions[a].TransactionsId).Select(a => a).ToList(),
+					Rows = BillGridBuilders.gdm(Transactions[a].TransactionsId).ToList(),
 				};
 
 				View.Head.OnUpdateBill(hTo, Level.Primary);
@@ -377,7 +377,7 @@ namespace Migrations
 					Given = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate),
 					Received = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[a].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
 					DeleteCommand = default,
-					Rows = BillGridBuilders.gdm(Transactions[a].TransactionsId).Select(a => a).ToList(),
+					Rows = BillGridBuilders.gdm(Transactions[a].TransactionsId).ToList(),
 				};
 
 				View.Head.OnUpdateBill(hTo, Level.Secondary);

@@ -111,7 +111,7 @@ namespace Migrations
                     BillNo = Transactions[currentID].DocId,
                     Description = Transactions[currentID]?.Description,
                     Author = Transactions[currentID].Author.FirstName,
-                    Rows = Get_BodyModels_T(Transactions[currentID].TransactionsId, false).Select(a => a).ToList()
+                    Rows = Get_BodyModels_T(Transactions[currentID].TransactionsId, false).ToList()
                 };
                 // The same fields as ShowBillAt, but the rows come from Get_BodyModels_T and the
                 // header uses the Transfar level.
@@ -424,7 +424,7 @@ namespace Migrations
                     BillNo = Transactions[currentId].DocId,
                     Description = Transactions[currentId]?.Description,
                     Author = Transactions[currentId].Author.FirstName,
-                    Rows = Get_BodyModels_T(Transactions[currentId].TransactionsId, false).Select(a => a).ToList()
+                    Rows = Get_BodyModels_T(Transactions[currentId].TransactionsId, false).ToList()
                 };
                 // Fills the header at the Purchase level but uses transfer-style rows. This is the
                 // only difference from ShowBillDetails.

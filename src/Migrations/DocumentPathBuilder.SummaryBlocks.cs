@@ -95,7 +95,7 @@ namespace Migrations
                 // formatted row use the same flag, so their cell counts always match columnCount.
                 formatter.HasExtraColumn = !string.IsNullOrEmpty(e2eTitle);
                 int columnCount = (formatter.HasExtraColumn ? 4 : 3);
-                double tableWidth = columnWidth * (double)columnCount;
+                double tableWidth = columnWidth * columnCount;
                 double rowHeight = RowHeight;
                 List<string> header = ((!formatter.HasExtraColumn) ? new List<string>
 			{
@@ -113,7 +113,7 @@ namespace Migrations
                 tableRows.AddRange(rows.Select(formatter.FormatRow));
                 // Every row, header included, has the same height. For example, with a row height
                 // of 15, a header and two rates give 3 * 15 = 45.
-                double totalHeight = rowHeight * (double)tableRows.Count;
+                double totalHeight = rowHeight * tableRows.Count;
                 double totalWidth = labelWidth + tableWidth;
                 double firstColumnX = x + labelWidth;
                 Canvas.Graphics.DrawRectangle(new XSolidBrush(XColors.LightGray), x, currentY, labelWidth, totalHeight);
@@ -122,7 +122,7 @@ namespace Migrations
                 int column = 1;
                 while (column < columnCount)
                 {
-                    Canvas.Graphics.DrawLine(Canvas.BorderPen, firstColumnX + (double)column * columnWidth, currentY, firstColumnX + (double)column * columnWidth, currentY + totalHeight);
+                    Canvas.Graphics.DrawLine(Canvas.BorderPen, firstColumnX + column * columnWidth, currentY, firstColumnX + column * columnWidth, currentY + totalHeight);
                     column++;
                 }
                 // Only the header gets a horizontal rule. Data rows are separated by spacing
@@ -143,7 +143,7 @@ namespace Migrations
                 {
                     for (int i = 0; i < item.Count; i++)
                     {
-                        Canvas.Graphics.DrawString(item[i], TextFont, XBrushes.Black, new XRect(firstColumnX + (double)i * columnWidth, rowY, columnWidth, rowHeight), XStringFormats.Center);
+                        Canvas.Graphics.DrawString(item[i], TextFont, XBrushes.Black, new XRect(firstColumnX + i * columnWidth, rowY, columnWidth, rowHeight), XStringFormats.Center);
                     }
                     rowY += rowHeight;
                 }
@@ -240,7 +240,7 @@ namespace Migrations
                 // below it, whatever the three 15-unit steps add up to, so this output lines up
                 // with DrawSummaryHeader for the same Height.
                 int startY = Y;
-                double blockHeight = (double)Height * 3.5;
+                double blockHeight = Height * 3.5;
                 Canvas.Graphics.DrawString(EncodedStringTable.juu() + bankAccounts?.BankName, Canvas.SecondaryFont, XBrushes.Black, new XRect(X + 5, Y + 3, Width - 10, Height), XStringFormats.CenterLeft);
                 Y += 15;
                 Canvas.Graphics.DrawString(EncodedStringTable.juv() + bankAccounts?.AccountNo, Canvas.SecondaryFont, XBrushes.Black, new XRect(X + 5, Y + 3, Width - 10, Height), XStringFormats.CenterLeft);
@@ -279,8 +279,8 @@ namespace Migrations
                 Canvas.Graphics.DrawRectangle(Canvas.BorderPen, new XSolidBrush(XColors.LightGray), X, Y, Width, Height);
                 Canvas.Graphics.DrawString(EncodedStringTable.jux(), Canvas.HeaderFont, XBrushes.Black, new XRect(X, Y, Width, Height), XStringFormats.Center);
                 Y += 15;
-                Canvas.Graphics.DrawRectangle(Canvas.BorderPen, X, Y, Width, (double)Height * 3.5);
-                Y += (int)((double)Height * 3.5);
+                Canvas.Graphics.DrawRectangle(Canvas.BorderPen, X, Y, Width, Height * 3.5);
+                Y += (int)(Height * 3.5);
                 return Y;
             }
         }
@@ -382,8 +382,8 @@ namespace Migrations
                 Owner.Graphics.DrawRectangle(Owner.Pen, new XSolidBrush(XColors.LightGray), X, Y, Width, Height);
                 Owner.Graphics.DrawString(EncodedStringTable.juz(), Owner.TextFont, XBrushes.Black, new XRect(X, Y, Width, Height), XStringFormats.Center);
                 Y += 15;
-                Owner.Graphics.DrawRectangle(Owner.Pen, X, Y, Width, (double)Height * 3.5);
-                Y += (int)((double)Height * 3.5);
+                Owner.Graphics.DrawRectangle(Owner.Pen, X, Y, Width, Height * 3.5);
+                Y += (int)(Height * 3.5);
                 return Y;
             }
         }
@@ -476,8 +476,8 @@ namespace Migrations
                 Owner.Graphics.DrawRectangle(Owner.Pen, new XSolidBrush(XColors.LightGray), X, Y, Width, Height);
                 Owner.Graphics.DrawString(EncodedStringTable.juz(), Owner.TextFont, XBrushes.Black, new XRect(X, Y, Width, Height), XStringFormats.Center);
                 Y += 15;
-                Owner.Graphics.DrawRectangle(Owner.Pen, X, Y, Width, (double)Height * 3.5);
-                Y += (int)((double)Height * 3.5);
+                Owner.Graphics.DrawRectangle(Owner.Pen, X, Y, Width, Height * 3.5);
+                Y += (int)(Height * 3.5);
                 return Y;
             }
         }

@@ -23,7 +23,7 @@ namespace Migrations
         /// </summary>
         internal static void DrawHeaderRow(XGraphics XGraphics, XFont font, int x, ref int y, PdfPage page)
         {
-            double num = (double)(page.Width - 2 * x);
+            double num = page.Width - 2 * x;
             double num2 = num * 0.5;
             // Column widths: num2 is half the table. num3 is 1.3 times a sixth of the rest. num4
             // is a fifth of what remains after that. Five num4 columns plus num2 plus num3 add up
@@ -60,7 +60,7 @@ namespace Migrations
             // Moves y past the row plus a 2pt gap, then rules a line across the full width at the
             // new y. Callers continue drawing below that line.
             y += (int)num5 + 2;
-            XGraphics.DrawLine(XPens.Black, x, y, (double)(page.Width - x), y);
+            XGraphics.DrawLine(XPens.Black, x, y, page.Width - x, y);
         }
 
 
@@ -468,7 +468,7 @@ namespace Migrations
 
             internal void DrawDetailRow(XGraphics gfx, XFont font, int x, ref int y, PdfPage page)
             {
-                double width = (double)(page.Width - 2 * x);
+                double width = page.Width - 2 * x;
                 // With more than five columns the description shrinks from half the width to 32%
                 // so the extra narrow columns fit.
                 double descriptionWidth = width * (ColumnCount > 5 ? 0.32 : 0.5);
@@ -540,7 +540,7 @@ namespace Migrations
                         new XRect(left, y, amountWidth, rowHeight), XStringFormats.Center);
                 }
                 y += (int)rowHeight + 2;
-                gfx.DrawLine(XPens.Black, x, y, (double)(page.Width - x), y);
+                gfx.DrawLine(XPens.Black, x, y, page.Width - x, y);
             }
 
             internal Func<string, int> CreateTextMeasure(int x, int y)
