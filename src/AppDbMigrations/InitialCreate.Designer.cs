@@ -4,13 +4,13 @@ using System.Linq.Expressions;
 using Data;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations.Builders;
-using ColumnOp = Microsoft.EntityFrameworkCore.Migrations.Operations.Builders.OperationBuilder<Microsoft.EntityFrameworkCore.Migrations.Operations.AddColumnOperation>;
+using Microsoft.EntityFrameworkCore.Migrations.Operations;
 
 namespace AppDbMigrations
 {
-    using TaxCategoryColumns = TaxCategoryRecord<ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp>;
-    using TempDataColumns = ColumnChain8<ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp>;
-    using TransactionCategoryColumns = ColumnChain9<ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp, ColumnOp>;
+    using TaxCategoryColumns = TaxCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>;
+    using TempDataColumns = ColumnChain8<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>;
+    using TransactionCategoryColumns = ColumnChain9<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>;
 
     public partial class InitialCreate : Migration
     {
@@ -46,19 +46,19 @@ namespace AppDbMigrations
 
             internal TransactionCategoryColumns DefineTransactionCategoryColumns(ColumnsBuilder table)
             {
-                ColumnOp column1 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false);
+                OperationBuilder<AddColumnOperation> column1 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false);
 
-                ColumnOp column2 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 50, nullable: false);
+                OperationBuilder<AddColumnOperation> column2 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 50, nullable: false);
 
-                ColumnOp column3 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 200, nullable: true);
+                OperationBuilder<AddColumnOperation> column3 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 200, nullable: true);
 
-                ColumnOp column4 = table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: false);
+                OperationBuilder<AddColumnOperation> column4 = table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: false);
 
-                ColumnOp column5 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true);
+                OperationBuilder<AddColumnOperation> column5 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true);
 
-                ColumnOp column6 = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false);
+                OperationBuilder<AddColumnOperation> column6 = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false);
 
-                ColumnOp column7 = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false);
+                OperationBuilder<AddColumnOperation> column7 = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false);
 
                 return new TransactionCategoryColumns(column1, column2, column3, column4, column5, column6, column7);
             }

@@ -2,7 +2,7 @@ using System;
 using Data;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations.Builders;
-using ColumnBuilder = Microsoft.EntityFrameworkCore.Migrations.Operations.Builders.OperationBuilder<Microsoft.EntityFrameworkCore.Migrations.Operations.AddColumnOperation>;
+using Microsoft.EntityFrameworkCore.Migrations.Operations;
 
 #nullable disable
 
@@ -17,11 +17,11 @@ namespace AppDbMigrations
             /// Builds the first table's eight columns; only the third text column has a length
             /// limit, 100.
             /// </summary>
-            internal StockCategoryRecord<ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder> DefineTableColumns(ColumnsBuilder table)
+            internal StockCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> DefineTableColumns(ColumnsBuilder table)
             {
                 // Arguments are positional: each builder binds to the record property in the same
                 // slot, so reordering them moves lengths and nullability onto other columns.
-                return new StockCategoryRecord<ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder>(
+                return new StockCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
                     table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: false),
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 100, nullable: false),
@@ -32,7 +32,7 @@ namespace AppDbMigrations
                     table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false));
             }
 
-            internal void DefinePrimaryKey(CreateTableBuilder<StockCategoryRecord<ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder>> table)
+            internal void DefinePrimaryKey(CreateTableBuilder<StockCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 // The key name comes from the string table, and the lambda picks the record's
                 // StockCategoryId builder, so the key lands on whichever column was passed for
@@ -43,11 +43,11 @@ namespace AppDbMigrations
             /// <summary>
             /// Builds the second table's seven columns, with text limits of 50, 200 and 1000.
             /// </summary>
-            internal TaxCategoryRecord<ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder> DefineSecondTableColumns(ColumnsBuilder table)
+            internal TaxCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> DefineSecondTableColumns(ColumnsBuilder table)
             {
                 // The same positional rule applies here; only the first two text columns, the
                 // double and both timestamps are non-null.
-                return new TaxCategoryRecord<ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder>(
+                return new TaxCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 50, nullable: false),
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 200, nullable: true),

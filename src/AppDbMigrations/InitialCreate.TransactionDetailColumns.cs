@@ -2,7 +2,7 @@ using System;
 using Data;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations.Builders;
-using ColumnOperation = Microsoft.EntityFrameworkCore.Migrations.Operations.Builders.OperationBuilder<Microsoft.EntityFrameworkCore.Migrations.Operations.AddColumnOperation>;
+using Microsoft.EntityFrameworkCore.Migrations.Operations;
 
 #nullable disable
 
@@ -19,63 +19,63 @@ namespace AppDbMigrations
             /// them in a fixed order; the receiver of the tuple depends on that position, so
             /// reordering the arguments below maps columns to the wrong names.
             /// </summary>
-            internal ColumnBuilders2<ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation> BuildColumns3(ColumnsBuilder table)
+            internal ColumnBuilders2<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> BuildColumns3(ColumnsBuilder table)
             {
-                ColumnOperation accountIdField = table.Column<string>(
+                OperationBuilder<AddColumnOperation> accountIdField = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),
                     nullable: false);
 
-                ColumnOperation cvmDescriptionField = table.Column<string>(
+                OperationBuilder<AddColumnOperation> cvmDescriptionField = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),
                     nullable: false);
 
                 // Error message, status, VM name and nature are nullable, so rows can exist before
                 // those details are known; the account ID and description are required.
-                ColumnOperation cvmInfoFieldErrorMessageField = table.Column<string>(
+                OperationBuilder<AddColumnOperation> cvmInfoFieldErrorMessageField = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),
                     nullable: true);
 
                 // maxLength 50 is a model-level limit; SQLite does not enforce text length, so
                 // longer values are only rejected where the application validates them.
-                ColumnOperation cvmInfoFieldStatusField = table.Column<string>(
+                OperationBuilder<AddColumnOperation> cvmInfoFieldStatusField = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),
                     maxLength: 50,
                     nullable: true);
 
-                ColumnOperation cvmInfoFieldVmNameField = table.Column<string>(
+                OperationBuilder<AddColumnOperation> cvmInfoFieldVmNameField = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),
                     maxLength: 50,
                     nullable: true);
 
-                ColumnOperation cvmInfoFieldVmNatureField = table.Column<string>(
+                OperationBuilder<AddColumnOperation> cvmInfoFieldVmNatureField = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),
                     nullable: true);
 
                 // The three coordinates share one store type distinct from the text columns and
                 // are non-nullable, so every row needs a value for each.
-                ColumnOperation xuRegionX = table.Column<double>(
+                OperationBuilder<AddColumnOperation> xuRegionX = table.Column<double>(
                     type: EncodedStringTable.GetCachedString234(),
                     nullable: false);
 
-                ColumnOperation xuRegionY = table.Column<double>(
+                OperationBuilder<AddColumnOperation> xuRegionY = table.Column<double>(
                     type: EncodedStringTable.GetCachedString234(),
                     nullable: false);
 
-                ColumnOperation xRegionX = table.Column<double>(
+                OperationBuilder<AddColumnOperation> xRegionX = table.Column<double>(
                     type: EncodedStringTable.GetCachedString234(),
                     nullable: false);
 
                 // Timestamps use the same store type as the string columns, so DateTime values are
                 // stored as text and their ordering follows the string format EF Core writes.
-                ColumnOperation createdAt = table.Column<DateTime>(
+                OperationBuilder<AddColumnOperation> createdAt = table.Column<DateTime>(
                     type: EncodedStringTable.GetCachedString197(),
                     nullable: false);
 
-                ColumnOperation updatedAt = table.Column<DateTime>(
+                OperationBuilder<AddColumnOperation> updatedAt = table.Column<DateTime>(
                     type: EncodedStringTable.GetCachedString197(),
                     nullable: false);
 
-                return new ColumnBuilders2<ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation>(
+                return new ColumnBuilders2<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     accountIdField,
                     cvmDescriptionField,
                     cvmInfoFieldErrorMessageField,

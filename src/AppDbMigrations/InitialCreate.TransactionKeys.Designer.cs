@@ -2,7 +2,6 @@ using Data;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations.Builders;
-using ColumnBuilder = Microsoft.EntityFrameworkCore.Migrations.Operations.Builders.OperationBuilder<Microsoft.EntityFrameworkCore.Migrations.Operations.AddColumnOperation>;
 
 #nullable disable
 
@@ -14,10 +13,10 @@ namespace AppDbMigrations
         {
             internal void ConfigureTable(
                 CreateTableBuilder<ColumnChain23<
-                    ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder,
-                    ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder,
-                    ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder,
-                    ColumnBuilder, ColumnBuilder, ColumnBuilder, ColumnBuilder>> table)
+                    OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>,
+                    OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>,
+                    OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>,
+                    OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 table.PrimaryKey("PK_Transaction", x => x.TransactionsId);
                 table.ForeignKey(

@@ -4,7 +4,6 @@ using Data;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations.Builders;
-using AddColumnBuilder = Microsoft.EntityFrameworkCore.Migrations.Operations.Builders.OperationBuilder<Microsoft.EntityFrameworkCore.Migrations.Operations.AddColumnOperation>;
 
 #pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
 
@@ -15,7 +14,7 @@ namespace AppDbMigrations
     {
         private sealed partial class ColumnDefinitions
         {
-            internal void AddConstraints(CreateTableBuilder<ColumnChain13<AddColumnBuilder, AddColumnBuilder, AddColumnBuilder, AddColumnBuilder, AddColumnBuilder, AddColumnBuilder, AddColumnBuilder, AddColumnBuilder, AddColumnBuilder>> table)
+            internal void AddConstraints(CreateTableBuilder<ColumnChain13<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 // The primary key is UserId alone, so each user can appear in only one row of this
                 // table and be linked to a single firm and a single user type.
@@ -38,11 +37,11 @@ namespace AppDbMigrations
                     onDelete: ReferentialAction.Cascade);
             }
 
-            internal ColumnChain14<AddColumnBuilder, AddColumnBuilder> CreateColumns(ColumnsBuilder table)
+            internal ColumnChain14<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateColumns(ColumnsBuilder table)
             {
                 // Both columns use the same store type and reject null, so every row must supply
                 // both values.
-                return new ColumnChain14<AddColumnBuilder, AddColumnBuilder>(
+                return new ColumnChain14<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false));
             }

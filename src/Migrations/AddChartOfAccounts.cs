@@ -5,7 +5,7 @@ using AppDbMigrations;
 using Data;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations.Builders;
-using ColumnOperation = Microsoft.EntityFrameworkCore.Migrations.Operations.Builders.OperationBuilder<Microsoft.EntityFrameworkCore.Migrations.Operations.AddColumnOperation>;
+using Microsoft.EntityFrameworkCore.Migrations.Operations;
 
 namespace Migrations
 {
@@ -66,7 +66,7 @@ namespace Migrations
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString249(),
-                columns: table => new ColumnBuilderSet<ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation>(
+                columns: table => new ColumnBuilderSet<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: "TEXT", nullable: false),
                     table.Column<DateTime>(type: "TEXT", nullable: false),
                     table.Column<string>(type: "TEXT", nullable: true),
@@ -176,7 +176,7 @@ namespace Migrations
             /// This sets the key and both restricted links on a table whose builder carries seven
             /// column operations.
             /// </summary>
-            internal void ConfigureKeys(CreateTableBuilder<ColumnBuilderSet<ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation>> table)
+            internal void ConfigureKeys(CreateTableBuilder<ColumnBuilderSet<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 // The primary key is the single column JournalEntryId, so two rows can never share
                 // that id.
@@ -206,12 +206,12 @@ namespace Migrations
             /// must match this count exactly, so adding or dropping a column means changing both
             /// this signature and the constructor call.
             /// </summary>
-            internal ColumnBuilderTuple<ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation> DefineColumns(ColumnsBuilder table)
+            internal ColumnBuilderTuple<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> DefineColumns(ColumnsBuilder table)
             {
                 // Each column's position in the tuple is fixed. Only the fifth text column accepts
                 // null. The two flags and the two dates are required, so inserts must always
                 // supply them.
-                return new ColumnBuilderTuple<ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation, ColumnOperation>(
+                return new ColumnBuilderTuple<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 20, nullable: false),
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 100, nullable: false),
