@@ -9,9 +9,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Brush = PdfSharp.Drawing.XBrush;
-using Color = PdfSharp.Drawing.XColors;
-using Pdf = PdfSharp.Pdf;
 
 namespace Migrations
 {
@@ -21,7 +18,7 @@ namespace Migrations
         /// Draws the shaded header of a seven-column table spanning the page between equal left and
         /// right margins of x. The header is 20pt tall.
         /// </summary>
-        internal static void DrawHeaderRow(XGraphics XGraphics, XFont font, int x, ref int y, PdfPage page)
+        internal static void DrawHeaderRow(XGraphics gfx, XFont font, int x, ref int y, PdfPage page)
         {
             double num = page.Width - 2 * x;
             double num2 = num * 0.5;
@@ -32,35 +29,35 @@ namespace Migrations
             double num3 = (num - num2) / 6.0 * 1.3;
             double num4 = (num - num2 - num3) / 5.0;
             double num5 = 20.0;
-            Brush brush = new XSolidBrush(Color.LightGray);
-            var pen = new XPen(Color.Black, 0.5);
+            XBrush brush = new XSolidBrush(XColors.LightGray);
+            var pen = new XPen(XColors.Black, 0.5);
             // Fill before outline, so the gray does not paint over the border.
-            XGraphics.DrawRectangle(brush, x, y, num, num5);
-            XGraphics.DrawRectangle(pen, x, y, num, num5);
+            gfx.DrawRectangle(brush, x, y, num, num5);
+            gfx.DrawRectangle(pen, x, y, num, num5);
             // Drawn left to right as num4, num4, num2, num4, num4, num4, num3. Each X offset is
             // the sum of the widths before it, so resizing one column means updating every later
             // offset.
-            XGraphics.DrawString(Data.EncodedStringTable.GetCachedString758(), font, XBrushes.Black,
+            gfx.DrawString(Data.EncodedStringTable.GetCachedString758(), font, XBrushes.Black,
 
                 new XRect(x, y, num4, num5), XStringFormats.Center);
-            XGraphics.DrawString(Data.EncodedStringTable.GetCachedString759(), font, XBrushes.Black,
+            gfx.DrawString(Data.EncodedStringTable.GetCachedString759(), font, XBrushes.Black,
                 new XRect(x + num4, y, num4, num5), XStringFormats.Center);
-            XGraphics.DrawString(Data.EncodedStringTable.GetCachedString760(), font, XBrushes.Black,
+            gfx.DrawString(Data.EncodedStringTable.GetCachedString760(), font, XBrushes.Black,
                 new XRect(x + 2 * num4, y, num2, num5), XStringFormats.Center);
-            XGraphics.DrawString(Data.EncodedStringTable.GetCachedString761(), font, XBrushes.Black,
+            gfx.DrawString(Data.EncodedStringTable.GetCachedString761(), font, XBrushes.Black,
                 new XRect(x + 2 * num4 + num2, y, num4, num5), XStringFormats.Center);
-            XGraphics.DrawString(Data.EncodedStringTable.GetCachedString762(), font, XBrushes.Black,
+            gfx.DrawString(Data.EncodedStringTable.GetCachedString762(), font, XBrushes.Black,
                 new XRect(x + 3 * num4 + num2, y, num4, num5), XStringFormats.Center);
 
-            XGraphics.DrawString(Data.EncodedStringTable.GetCachedString763(), font, XBrushes.Black,
+            gfx.DrawString(Data.EncodedStringTable.GetCachedString763(), font, XBrushes.Black,
                           new XRect(x + 4 * num4 + num2, y, num4, num5), XStringFormats.Center);
 
-            XGraphics.DrawString(Data.EncodedStringTable.GetCachedString764(), font, XBrushes.Black,
+            gfx.DrawString(Data.EncodedStringTable.GetCachedString764(), font, XBrushes.Black,
                 new XRect(x + 5 * num4 + num2, y, num3, num5), XStringFormats.Center);
             // Moves y past the row plus a 2pt gap, then rules a line across the full width at the
             // new y. Callers continue drawing below that line.
             y += (int)num5 + 2;
-            XGraphics.DrawLine(XPens.Black, x, y, page.Width - x, y);
+            gfx.DrawLine(XPens.Black, x, y, page.Width - x, y);
         }
 
 
@@ -84,7 +81,7 @@ namespace Migrations
         private void DrawLedgerTableHeader(ref LedgerDrawState state)
         {
             double num = state.PageX;
-            Brush brush = new XSolidBrush(Color.LightGray);
+            XBrush brush = new XSolidBrush(XColors.LightGray);
             state.Graphics.DrawRectangle(brush, state.PageX, state.PageY, state.ColumnWidth, state.RowHeight);
             state.Graphics.DrawRectangle(state.Pen, state.PageX, state.PageY, state.ColumnWidth, state.RowHeight);
             state.Graphics.DrawString(Data.EncodedStringTable.GetCachedString709(), state.TextFont, XBrushes.Black,
@@ -115,7 +112,7 @@ namespace Migrations
         private static void DrawSummaryTableHeader(ref SummaryContext2 context)
         {
             double num = context.PageX;
-            Brush brush = new XSolidBrush(Color.LightGray);
+            XBrush brush = new XSolidBrush(XColors.LightGray);
             context.Graphics.DrawRectangle(brush, context.PageX, context.PageY, context.ColumnWidth, context.RowHeight);
             context.Graphics.DrawRectangle(context.Pen, context.PageX, context.PageY, context.ColumnWidth, context.RowHeight);
             context.Graphics.DrawString(Data.EncodedStringTable.GetCachedString770(), context.TextFont, XBrushes.Black,
@@ -421,7 +418,7 @@ namespace Migrations
             /// </summary>
             internal void DrawSummaryRow(ref TableLayout layout)
             {
-                Graphics.DrawRectangle(new XSolidBrush(Color.LightGray), Left, Top, layout.Left, layout.Top);
+                Graphics.DrawRectangle(new XSolidBrush(XColors.LightGray), Left, Top, layout.Left, layout.Top);
                 Graphics.DrawRectangle(BorderPen, Left, Top, layout.Left, layout.Top);
                 double num = Left;
                 Graphics.DrawString(Data.EncodedStringTable.GetCachedString709(), HeaderFont, XBrushes.Black,
@@ -488,8 +485,8 @@ namespace Migrations
                 // so the description and amount headings, which use font, match the rest.
                 XFont rowFont = ColumnCount > 5 ? new XFont(font.FontFamily.Name, 7.0, XFontStyleEx.Bold) : font;
                 font = rowFont;
-                Brush brush = new XSolidBrush(Color.LightGray);
-                var pen = new XPen(Color.Black, 0.5);
+                XBrush brush = new XSolidBrush(XColors.LightGray);
+                var pen = new XPen(XColors.Black, 0.5);
                 gfx.DrawRectangle(brush, x, y, width, rowHeight);
                 gfx.DrawRectangle(pen, x, y, width, rowHeight);
                 double left = x;
