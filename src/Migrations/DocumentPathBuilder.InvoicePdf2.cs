@@ -52,8 +52,8 @@ namespace Migrations
                     new XRect(0, yPosition, page.Width, 40), XStringFormats.TopCenter);
 
             yPosition += 20;
-            // The header shows the counterparty firm's details. The bordered box below shows the
-            // primary firm from line 98.
+            // The header shows the own firm's details. The bordered box below shows the
+            // party's firm returned by the FindPartyFirm call further down.
             var qrySearchResult1 = FindOwnFirm(state.Transaction);
             //Organization details
             string strOrgCity = textSet.PDFD_CITY + qrySearchResult1.Addresses.
@@ -409,8 +409,8 @@ rightSectionHeightTotal + rightSectionPadding);
                     state.Graphics.DrawLine(XPens.Black, _iMarginPosition, yPosition + singleLinerHeight, page.Width - _iMarginPosition, yPosition + singleLinerHeight);
                 }
 
-                // After padding, this adds one more row height past the last blank row. Line 370
-                // takes 20 back off before the totals.
+                // After padding, this adds one more row height past the last blank row. The
+                // "yPosition = yPosition - 20" after the loop takes 20 back off before the totals.
                 yPosition = yPosition + (int)columnCellHeight; // store int of cellheight during the last cell draw
                 i++;
             }
@@ -431,8 +431,8 @@ rightSectionHeightTotal + rightSectionPadding);
             double rowAdjustmentFinal = page.Width - _iMarginPosition - 100;
 
             state.RowHeight = 20;
-            // This gives back the 20 points subtracted at line 370, so the quantity box sits just
-            // under the table.
+            // This gives back the 20 points subtracted by "yPosition = yPosition - 20" after the
+            // item loop, so the quantity box sits just under the table.
             yPosition = yPosition + state.RowHeight;// adjusting for the additional 20 pixels created at the end of table 
             // The box is inset 5 points from the row top and 5 shorter, which leaves a gap below
             // the table border.
@@ -556,7 +556,8 @@ rightSectionHeightTotal + rightSectionPadding);
             double quantityValueStart = _iMarginPosition;
             double rowValue = yPosition;
             // The caption box is 35 points plus the padding on both sides, 49 in all. The words
-            // box at line 509 takes the rest of fullWidth, for example 535 - 49 = 486.
+            // box ("rowWidth = fullWidth - rowWidth" below) takes the rest of fullWidth, for
+            // example 535 - 49 = 486.
             double rowWidth = 35 + (2 * leftSectionPadding);
             double finalRowWidthTotal = 0;
 
@@ -587,7 +588,7 @@ rightSectionHeightTotal + rightSectionPadding);
             // Footer of the main invoice part
             state.CreateSummaryDrawer((int)(_iMarginPosition + (2 * othersWidth) + halfWidth), yPosition + 30).Invoke();
             // This draws the bank details for the counterparty firm shown in the header, at the
-            // position captured at line 408.
+            // position captured by the state.CreateBankDetailDrawer call after the subtotal row.
             downloadImageDelegate(qrySearchResult1.FirmId);
 
             //Draw client page footer
