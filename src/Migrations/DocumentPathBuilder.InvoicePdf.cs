@@ -48,7 +48,7 @@ namespace Migrations
             //Print Firm Details
             Firm f = FindOwnFirm(s.Transaction);
             // The footer text uses the city of the contact address in upper case, so the
-            // counterparty firm needs a contact address for this line to succeed.
+            // own firm needs a contact address for this line to succeed.
             string firmAddrState = FirmAddressState + f.Addresses.FirstOrDefault(n => n.AddressType?.TypeName == AddressTypeContactAddress).City.ToUpper() + NameSeperator;
             string firmName = f.FirmName;
             string firmAddString = f.Addresses.Where(n => n.AddressType?.TypeName == AddressTypePermanent).Select(n => n.Address_).FirstOrDefault();

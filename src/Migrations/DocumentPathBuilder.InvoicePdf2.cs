@@ -587,7 +587,7 @@ rightSectionHeightTotal + rightSectionPadding);
 
             // Footer of the main invoice part
             state.CreateSummaryDrawer((int)(_iMarginPosition + (2 * othersWidth) + halfWidth), yPosition + 30).Invoke();
-            // This draws the bank details for the counterparty firm shown in the header, at the
+            // This draws the bank details for the own firm shown in the header, at the
             // position captured by the state.CreateBankDetailDrawer call after the subtotal row.
             downloadImageDelegate(qrySearchResult1.FirmId);
 
