@@ -15,7 +15,7 @@ namespace Migrations
         public static void PostPaymentLedgers(
            BelbeRex._0.DB.DbModel.AppDbContext context, string transactionId)
         {
-            string? branchId = GetOwnEntityId(context);
+            string? ownEntityId = GetOwnEntityId(context);
 
             // 1. Get initial transaction
             var firstEntry = context.Ledgers.FirstOrDefault(t =>
@@ -23,7 +23,7 @@ namespace Migrations
 
             if (firstEntry != null)
             {
-                PostLedgerEntry(context, firstEntry, transactionId, null, branchId);
+                PostLedgerEntry(context, firstEntry, transactionId, null, ownEntityId);
             }
 
             // Get payment details
@@ -39,7 +39,7 @@ namespace Migrations
                 var paymentDetailsEntry = context.Ledgers.FirstOrDefault(t => t.Id == paymentId);
                 if (paymentDetailsEntry != null)
                 {
-                    PostLedgerEntry(context, paymentDetailsEntry, null, paymentId, branchId);
+                    PostLedgerEntry(context, paymentDetailsEntry, null, paymentId, ownEntityId);
                 }
             }
         }
@@ -80,7 +80,7 @@ namespace Migrations
                BelbeRex._0.DB.DbModel.Ledger entry,
                string? transactionId,
                string? paymentDetailId,
-               string? branchId)
+               string? ownEntityId)
         {
             var docTypeInfo = context.DocTypes
                 .FirstOrDefault(dt => dt.DocTypeId == entry.DocTypeId);
@@ -97,7 +97,7 @@ namespace Migrations
 
             // The party is whichever side of the ledger row is not the branch; when the branch is
             // unknown (null), ReceiverId is used unless it is also null.
-            string partyId = entry.ReceiverId == branchId ? entry.ProviderId : entry.ReceiverId;
+            string partyId = entry.ReceiverId == ownEntityId ? entry.ProviderId : entry.ReceiverId;
             // Only one of Credit and Debit is expected to be set on a ledger row, so their sum is
             // the row amount.
             double totalAmount = entry.Credit + entry.Debit;
