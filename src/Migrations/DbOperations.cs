@@ -506,7 +506,7 @@ namespace Migrations
             // stored sequence; two saves that read the same count get the same number.
             long count = SharedContext.Transactions.Count(t => t.DocTypeId == docType.DocTypeId && t.BillDate >= start && t.BillDate < end);
             if (!string.IsNullOrWhiteSpace(docType.NumberFormat))
-                return TemplateEngine(docType.NumberFormat!, count, docType.DocIncrementOffset, billDate);
+                return FormatDocumentNumber(docType.NumberFormat!, count, docType.DocIncrementOffset, billDate);
 
             // With no template the number is count + offset + 1, e.g. 7 existing rows and offset
             // 100 give "108".
@@ -543,7 +543,7 @@ namespace Migrations
 
             return true;
         }
-        private static string TemplateEngine(string template, long count, int DocIncrementOffset, DateTime billDate)
+        private static string FormatDocumentNumber(string template, long count, int DocIncrementOffset, DateTime billDate)
         {
             // === Derived date bits ===
             int FyStart = billDate.Month >= 4 ? billDate.Year : billDate.Year - 1;
@@ -619,19 +619,19 @@ namespace Migrations
             }
         }
 
-        public static TempData? FindFirstTempData()
+        public static TempData? FindGstCalcTempData()
         {
             return Tempdata.FirstOrDefault(td => td.TempDataName == "GST_CALC");
         }
-        public static TempData? FindSecondTempData()
+        public static TempData? FindTaxComprehensiveTempData()
         {
             return Tempdata.FirstOrDefault(td => td.TempDataName == "TAX_COMPRIHENSIVE");
         }
-        public static TempData? FindThirdTempData()
+        public static TempData? FindFirstFirmNameTempData()
         {
             return Tempdata.FirstOrDefault(td => td.TempDataName == "FirstFirmName");
         }
-        public static TempData? FindFourthTempData()
+        public static TempData? FindShippingSameAsBillingTempData()
         {
             return Tempdata.FirstOrDefault(td => td.TempDataName == "SHPP_SAME_AS_BILLING");
         }
@@ -787,14 +787,14 @@ namespace Migrations
                 // The changes are saved only if the user is not a single-firm user, or is the one
                 // whose name matches the "FirstFirmName" setting; otherwise nothing is saved. The
                 // final else is reached only if the names compare neither equal nor unequal.
-                if (existinguser.UserType.Name != "BMS_Single_Firm_User" || (existinguser.UserType.Name == "BMS_Single_Firm_User" && existinguser.UserName == FindThirdTempData().TempDataValue))
+                if (existinguser.UserType.Name != "BMS_Single_Firm_User" || (existinguser.UserType.Name == "BMS_Single_Firm_User" && existinguser.UserName == FindFirstFirmNameTempData().TempDataValue))
                 {
                     // The role is set after the check above, which reads the stored role.
                     existinguser.UserTypeId = user.UserTypeId ?? existinguser.UserTypeId;
                     _dbcontext.SaveChanges();
                     return "Success";
                 }
-                else if (existinguser.UserType.Name == "BMS_Single_Firm_User" && existinguser.UserName != FindThirdTempData().TempDataValue)
+                else if (existinguser.UserType.Name == "BMS_Single_Firm_User" && existinguser.UserName != FindFirstFirmNameTempData().TempDataValue)
                 {
                     return "This is a single-firm account. It can be assigned only to the primary firm ";
                 }

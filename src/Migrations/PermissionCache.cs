@@ -23,7 +23,7 @@ namespace Migrations
             // leaves it in the not-loaded state, which denies everything.
             cachedPermissions = null;
 
-            var currentUser = DbOperations.FindThirdTempData();
+            var currentUser = DbOperations.FindFirstFirmNameTempData();
 
             // If there is no logged-in user, no permissions are allowed.
             if (currentUser == null)
