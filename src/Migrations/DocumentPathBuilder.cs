@@ -12,8 +12,7 @@ namespace Migrations
         private string BuildDocumentPath(Transactions transaction)
 
         {
-            // The root is under MyDocuments, not the desktop, despite the variable name.
-            string desktopPath = Path.Combine(
+            string documentsRoot = Path.Combine(
                 Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments),
                 EncodedStringTable.GetDocumentsRootFolder());
 
@@ -24,7 +23,7 @@ namespace Migrations
                 ?? EncodedStringTable.GetDefaultDocTypeFolder();
 
             // Ensure the directory exists
-            string transactionFolderPath = Path.Combine(desktopPath, typeName);
+            string transactionFolderPath = Path.Combine(documentsRoot, typeName);
             // CreateDirectory does nothing if the folder already exists, so every call can run it.
             Directory.CreateDirectory(transactionFolderPath);
 
