@@ -53,9 +53,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of TempData.</summary>
-    internal sealed class ColumnChain8<TTempDataId, TTempDataName, TTempDataValue, TCreatedDateTime, TUpdatedDateTime>
+    internal sealed class TempDataRecord<TTempDataId, TTempDataName, TTempDataValue, TCreatedDateTime, TUpdatedDateTime>
     {
-        public ColumnChain8(TTempDataId TempDataId, TTempDataName TempDataName, TTempDataValue TempDataValue, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
+        public TempDataRecord(TTempDataId TempDataId, TTempDataName TempDataName, TTempDataValue TempDataValue, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
         {
             this.TempDataId = TempDataId;
             this.TempDataName = TempDataName;
@@ -72,9 +72,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of TransactionCategories.</summary>
-    internal sealed class ColumnChain9<TTransactionCategoryId, TName, TDescription, TTransactionType, TOldId, TCreatedDateTime, TUpdatedDateTime>
+    internal sealed class TransactionCategoryRecord<TTransactionCategoryId, TName, TDescription, TTransactionType, TOldId, TCreatedDateTime, TUpdatedDateTime>
     {
-        public ColumnChain9(TTransactionCategoryId TransactionCategoryId, TName Name, TDescription Description, TTransactionType TransactionType, TOldId OldId, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
+        public TransactionCategoryRecord(TTransactionCategoryId TransactionCategoryId, TName Name, TDescription Description, TTransactionType TransactionType, TOldId OldId, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
         {
             this.TransactionCategoryId = TransactionCategoryId;
             this.Name = Name;
@@ -95,9 +95,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of Units.</summary>
-    internal sealed class ColumnChain10<TUnitId, TName, TDescription, TSymbol, TCreatedDateTime, TUpdatedDateTime>
+    internal sealed class UnitRecord<TUnitId, TName, TDescription, TSymbol, TCreatedDateTime, TUpdatedDateTime>
     {
-        public ColumnChain10(TUnitId UnitId, TName Name, TDescription Description, TSymbol Symbol, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
+        public UnitRecord(TUnitId UnitId, TName Name, TDescription Description, TSymbol Symbol, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
         {
             this.UnitId = UnitId;
             this.Name = Name;
@@ -116,9 +116,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of UserTypes.</summary>
-    internal sealed class ColumnChain11<TUserTypeId, TName, TDescription, TCreatedDateTime, TUpdatedDateTime>
+    internal sealed class UserTypeRecord<TUserTypeId, TName, TDescription, TCreatedDateTime, TUpdatedDateTime>
     {
-        public ColumnChain11(TUserTypeId UserTypeId, TName Name, TDescription Description, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
+        public UserTypeRecord(TUserTypeId UserTypeId, TName Name, TDescription Description, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
         {
             this.UserTypeId = UserTypeId;
             this.Name = Name;
@@ -135,9 +135,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of Users.</summary>
-    internal sealed class ColumnChain13<TUserId, TUserTypeId, TUserName, TPasscode, TFirmId, TValidityFrom, TValidityTo, TCreatedDateTime, TUpdatedDateTime>
+    internal sealed class UserRecord<TUserId, TUserTypeId, TUserName, TPasscode, TFirmId, TValidityFrom, TValidityTo, TCreatedDateTime, TUpdatedDateTime>
     {
-        public ColumnChain13(TUserId UserId, TUserTypeId UserTypeId, TUserName UserName, TPasscode Passcode, TFirmId FirmId, TValidityFrom ValidityFrom, TValidityTo ValidityTo, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
+        public UserRecord(TUserId UserId, TUserTypeId UserTypeId, TUserName UserName, TPasscode Passcode, TFirmId FirmId, TValidityFrom ValidityFrom, TValidityTo ValidityTo, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
         {
             this.UserId = UserId;
             this.UserTypeId = UserTypeId;
@@ -162,9 +162,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of UserTypePermissions.</summary>
-    internal sealed class ColumnChain14<TUserTypeId, TPermissionId>
+    internal sealed class UserTypePermissionRecord<TUserTypeId, TPermissionId>
     {
-        public ColumnChain14(TUserTypeId UserTypeId, TPermissionId PermissionId)
+        public UserTypePermissionRecord(TUserTypeId UserTypeId, TPermissionId PermissionId)
         {
             this.UserTypeId = UserTypeId;
             this.PermissionId = PermissionId;
@@ -175,9 +175,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of Addresses.</summary>
-    internal sealed class AddColumnTuple<TAddressId, TAddressTypeId, TFirmId, TAccountId, TAddress_, TLocality, TCity, TDistrict, TState, TCountry, TZipCode, TDefaultAddress, TCreatedDateTime, TUpdatedDateTime>
+    internal sealed class AddressRecord<TAddressId, TAddressTypeId, TFirmId, TAccountId, TAddress_, TLocality, TCity, TDistrict, TState, TCountry, TZipCode, TDefaultAddress, TCreatedDateTime, TUpdatedDateTime>
     {
-        public AddColumnTuple(TAddressId AddressId, TAddressTypeId AddressTypeId, TFirmId FirmId, TAccountId AccountId, TAddress_ Address_, TLocality Locality, TCity City, TDistrict District, TState State, TCountry Country, TZipCode ZipCode, TDefaultAddress DefaultAddress, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
+        public AddressRecord(TAddressId AddressId, TAddressTypeId AddressTypeId, TFirmId FirmId, TAccountId AccountId, TAddress_ Address_, TLocality Locality, TCity City, TDistrict District, TState State, TCountry Country, TZipCode ZipCode, TDefaultAddress DefaultAddress, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
         {
             this.AddressId = AddressId;
             this.AddressTypeId = AddressTypeId;
@@ -212,9 +212,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of Contacts.</summary>
-    internal sealed class ColumnChain18<TContactId, TAccountId, TFirmId, TContactName, TEmail, TPhoneNumber, TCreatedDateTime, TUpdatedDateTime>
+    internal sealed class ContactRecord<TContactId, TAccountId, TFirmId, TContactName, TEmail, TPhoneNumber, TCreatedDateTime, TUpdatedDateTime>
     {
-        public ColumnChain18(TContactId ContactId, TAccountId AccountId, TFirmId FirmId, TContactName ContactName, TEmail Email, TPhoneNumber PhoneNumber, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
+        public ContactRecord(TContactId ContactId, TAccountId AccountId, TFirmId FirmId, TContactName ContactName, TEmail Email, TPhoneNumber PhoneNumber, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
         {
             this.ContactId = ContactId;
             this.AccountId = AccountId;
@@ -237,9 +237,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of TransactionEntity.</summary>
-    internal sealed class ColumnBuilderTuple2<TTransEntityId, TTransEntityName, TTransEntityDescription, TAccountId, TFirmId, TAddressId, TTransactionCategoryId, TPartyEntityType, TCreatedDateTime, TUpdatedDateTime>
+    internal sealed class TransactionEntityRecord<TTransEntityId, TTransEntityName, TTransEntityDescription, TAccountId, TFirmId, TAddressId, TTransactionCategoryId, TPartyEntityType, TCreatedDateTime, TUpdatedDateTime>
     {
-        public ColumnBuilderTuple2(TTransEntityId TransEntityId, TTransEntityName TransEntityName, TTransEntityDescription TransEntityDescription, TAccountId AccountId, TFirmId FirmId, TAddressId AddressId, TTransactionCategoryId TransactionCategoryId, TPartyEntityType PartyEntityType, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
+        public TransactionEntityRecord(TTransEntityId TransEntityId, TTransEntityName TransEntityName, TTransEntityDescription TransEntityDescription, TAccountId AccountId, TFirmId FirmId, TAddressId AddressId, TTransactionCategoryId TransactionCategoryId, TPartyEntityType PartyEntityType, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
         {
             this.TransEntityId = TransEntityId;
             this.TransEntityName = TransEntityName;
@@ -266,9 +266,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of JobberWork.</summary>
-    internal sealed class ColumnChain20<TJobberId, TWorkId>
+    internal sealed class JobberWorkRecord<TJobberId, TWorkId>
     {
-        public ColumnChain20(TJobberId JobberId, TWorkId WorkId)
+        public JobberWorkRecord(TJobberId JobberId, TWorkId WorkId)
         {
             this.JobberId = JobberId;
             this.WorkId = WorkId;
@@ -279,9 +279,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of ServicerService.</summary>
-    internal sealed class ColumnChain21<TServiceId, TServicerId>
+    internal sealed class ServicerServiceRecord<TServiceId, TServicerId>
     {
-        public ColumnChain21(TServiceId ServiceId, TServicerId ServicerId)
+        public ServicerServiceRecord(TServiceId ServiceId, TServicerId ServicerId)
         {
             this.ServiceId = ServiceId;
             this.ServicerId = ServicerId;
@@ -292,9 +292,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of SupplierStock.</summary>
-    internal sealed class ColumnChain22<TStockId, TSupplierId>
+    internal sealed class SupplierStockRecord<TStockId, TSupplierId>
     {
-        public ColumnChain22(TStockId StockId, TSupplierId SupplierId)
+        public SupplierStockRecord(TStockId StockId, TSupplierId SupplierId)
         {
             this.StockId = StockId;
             this.SupplierId = SupplierId;
@@ -305,9 +305,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of Transactions.</summary>
-    internal sealed class ColumnChain23<TTransactionsId, TDocId, TDocTypeId, TReceiverId, TProviderId, TAuthorId, TBillDate, TCreatedDateTime, TUpdatedDateTime, TDescription, TIsDeleted, TOldId, TShippingAddressId, TBillAddressId, TPackaging, TTransport>
+    internal sealed class TransactionRecord<TTransactionsId, TDocId, TDocTypeId, TReceiverId, TProviderId, TAuthorId, TBillDate, TCreatedDateTime, TUpdatedDateTime, TDescription, TIsDeleted, TOldId, TShippingAddressId, TBillAddressId, TPackaging, TTransport>
     {
-        public ColumnChain23(TTransactionsId TransactionsId, TDocId DocId, TDocTypeId DocTypeId, TReceiverId ReceiverId, TProviderId ProviderId, TAuthorId AuthorId, TBillDate BillDate, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime, TDescription Description, TIsDeleted IsDeleted, TOldId OldId, TShippingAddressId ShippingAddressId, TBillAddressId BillAddressId, TPackaging Packaging, TTransport Transport)
+        public TransactionRecord(TTransactionsId TransactionsId, TDocId DocId, TDocTypeId DocTypeId, TReceiverId ReceiverId, TProviderId ProviderId, TAuthorId AuthorId, TBillDate BillDate, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime, TDescription Description, TIsDeleted IsDeleted, TOldId OldId, TShippingAddressId ShippingAddressId, TBillAddressId BillAddressId, TPackaging Packaging, TTransport Transport)
         {
             this.TransactionsId = TransactionsId;
             this.DocId = DocId;
@@ -346,9 +346,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of TransactionDetails.</summary>
-    internal sealed class ColumnBuilders2<TTransactionDetailId, TTransactionId, TPreTransactionId, TStockId, TWorkId, TServiceId, TDiscount, TQuantity, TRate, TCreatedDateTime, TUpdatedDateTime>
+    internal sealed class TransactionDetailRecord<TTransactionDetailId, TTransactionId, TPreTransactionId, TStockId, TWorkId, TServiceId, TDiscount, TQuantity, TRate, TCreatedDateTime, TUpdatedDateTime>
     {
-        public ColumnBuilders2(TTransactionDetailId TransactionDetailId, TTransactionId TransactionId, TPreTransactionId PreTransactionId, TStockId StockId, TWorkId WorkId, TServiceId ServiceId, TDiscount Discount, TQuantity Quantity, TRate Rate, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
+        public TransactionDetailRecord(TTransactionDetailId TransactionDetailId, TTransactionId TransactionId, TPreTransactionId PreTransactionId, TStockId StockId, TWorkId WorkId, TServiceId ServiceId, TDiscount Discount, TQuantity Quantity, TRate Rate, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
         {
             this.TransactionDetailId = TransactionDetailId;
             this.TransactionId = TransactionId;
@@ -377,9 +377,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of GLAccounts.</summary>
-    internal sealed class ColumnBuilderTuple<TGLAccountId, TAccountCode, TName, TGLAccountTypeId, TParentAccountId, TIsControlAccount, TIsActive, TCreatedDateTime, TUpdatedDateTime>
+    internal sealed class GLAccountRecord<TGLAccountId, TAccountCode, TName, TGLAccountTypeId, TParentAccountId, TIsControlAccount, TIsActive, TCreatedDateTime, TUpdatedDateTime>
     {
-        public ColumnBuilderTuple(TGLAccountId GLAccountId, TAccountCode AccountCode, TName Name, TGLAccountTypeId GLAccountTypeId, TParentAccountId ParentAccountId, TIsControlAccount IsControlAccount, TIsActive IsActive, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
+        public GLAccountRecord(TGLAccountId GLAccountId, TAccountCode AccountCode, TName Name, TGLAccountTypeId GLAccountTypeId, TParentAccountId ParentAccountId, TIsControlAccount IsControlAccount, TIsActive IsActive, TCreatedDateTime CreatedDateTime, TUpdatedDateTime UpdatedDateTime)
         {
             this.GLAccountId = GLAccountId;
             this.AccountCode = AccountCode;
@@ -404,9 +404,9 @@ namespace AppDbMigrations
     }
 
     /// <summary>Columns of JournalEntries.</summary>
-    internal sealed class ColumnBuilderSet<TJournalEntryId, TEntryDate, TDescription, TSourceTransactionId, TSourcePaymentDetailId, TIsManual, TCreatedDateTime>
+    internal sealed class JournalEntryRecord<TJournalEntryId, TEntryDate, TDescription, TSourceTransactionId, TSourcePaymentDetailId, TIsManual, TCreatedDateTime>
     {
-        public ColumnBuilderSet(TJournalEntryId JournalEntryId, TEntryDate EntryDate, TDescription Description, TSourceTransactionId SourceTransactionId, TSourcePaymentDetailId SourcePaymentDetailId, TIsManual IsManual, TCreatedDateTime CreatedDateTime)
+        public JournalEntryRecord(TJournalEntryId JournalEntryId, TEntryDate EntryDate, TDescription Description, TSourceTransactionId SourceTransactionId, TSourcePaymentDetailId SourcePaymentDetailId, TIsManual IsManual, TCreatedDateTime CreatedDateTime)
         {
             this.JournalEntryId = JournalEntryId;
             this.EntryDate = EntryDate;

@@ -13,17 +13,17 @@ namespace AppDbMigrations
     {
         private sealed partial class ColumnDefinitions
         {
-            internal ColumnChain20<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateJobberWorkColumns(ColumnsBuilder table)
+            internal JobberWorkRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateJobberWorkColumns(ColumnsBuilder table)
             {
                 // Both key columns share one store type and are non-nullable, since each is part
                 // of the primary key and a foreign key; the first is JobberId and the second
                 // WorkId.
-                return new ColumnChain20<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
+                return new JobberWorkRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false));
             }
 
-            internal void AddJobberWorkKeys(CreateTableBuilder<ColumnChain20<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
+            internal void AddJobberWorkKeys(CreateTableBuilder<JobberWorkRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 // Composite key of both ids: a given pair can appear only once, while each id
                 // alone may repeat across rows.
@@ -48,19 +48,19 @@ namespace AppDbMigrations
                     onDelete: ReferentialAction.Cascade);
             }
 
-            internal ColumnChain21<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateServiceServicerColumns(ColumnsBuilder table)
+            internal ServicerServiceRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateServiceServicerColumns(ColumnsBuilder table)
             {
-                return new ColumnChain21<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
+                return new ServicerServiceRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false));
             }
 
             /// <summary>
-            /// This overload takes the ServiceId/ServicerId table: the ColumnChain21 parameter
+            /// This overload takes the ServiceId/ServicerId table: the ServicerServiceRecord parameter
             /// type, not the name, sets it apart from the JobberWork version, so changing that type
             /// makes the two calls resolve to the same method.
             /// </summary>
-            internal void AddJobberWorkKeys(CreateTableBuilder<ColumnChain21<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
+            internal void AddJobberWorkKeys(CreateTableBuilder<ServicerServiceRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 table.PrimaryKey(EncodedStringTable.GetServiceServicerPrimaryKeyName(), x => new { x.ServiceId, x.ServicerId });
                 // The servicer key points at the same principal table and column as JobberId
@@ -87,9 +87,9 @@ namespace AppDbMigrations
             /// <summary>
             /// Two required text columns of the same store type used by the link tables.
             /// </summary>
-            internal ColumnChain22<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateServiceColumns(ColumnsBuilder table)
+            internal SupplierStockRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateServiceColumns(ColumnsBuilder table)
             {
-                return new ColumnChain22<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
+                return new SupplierStockRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false));
             }

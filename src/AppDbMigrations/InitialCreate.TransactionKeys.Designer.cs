@@ -12,7 +12,7 @@ namespace AppDbMigrations
         private sealed partial class ColumnDefinitions
         {
             internal void ConfigureTable(
-                CreateTableBuilder<ColumnChain23<
+                CreateTableBuilder<TransactionRecord<
                     OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>,
                     OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>,
                     OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>,

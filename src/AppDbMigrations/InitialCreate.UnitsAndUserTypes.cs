@@ -16,12 +16,12 @@ namespace AppDbMigrations
             /// Builds the six Units columns. The key, the three text fields and both dates are all
             /// required, so an insert missing any of them is rejected.
             /// </summary>
-            internal ColumnChain10<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> AddColumns(ColumnsBuilder table)
+            internal UnitRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> AddColumns(ColumnsBuilder table)
             {
                 // Arguments are positional, so reordering them reassigns which column each
-                // ColumnChain10 member names. SQLite stores DateTime values as TEXT, and it does
+                // UnitRecord member names. SQLite stores DateTime values as TEXT, and it does
                 // not enforce the maxLength limits of 100, 255 and 10.
-                return new ColumnChain10<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
+                return new UnitRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: "TEXT", nullable: false),
                     table.Column<string>(type: "TEXT", maxLength: 100, nullable: false),
                     table.Column<string>(type: "TEXT", maxLength: 255, nullable: false),
@@ -30,18 +30,18 @@ namespace AppDbMigrations
                     table.Column<DateTime>(type: "TEXT", nullable: false));
             }
 
-            internal void DefineUnitPrimaryKey(CreateTableBuilder<ColumnChain10<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
+            internal void DefineUnitPrimaryKey(CreateTableBuilder<UnitRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 // The key name PK_Units must stay stable, because later migrations that alter or
                 // drop the key refer to it by this name.
                 table.PrimaryKey("PK_Units", x => x.UnitId);
             }
 
-            internal ColumnChain11<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> BuildColumnsTuple(ColumnsBuilder table)
+            internal UserTypeRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> BuildColumnsTuple(ColumnsBuilder table)
             {
                 // Same positional rule as above. Here only the third column accepts null, so a
                 // user type can be saved without that value.
-                return new ColumnChain11<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
+                return new UserTypeRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: "TEXT", nullable: false),
                     table.Column<string>(type: "TEXT", nullable: false),
                     table.Column<string>(type: "TEXT", nullable: true),
@@ -49,7 +49,7 @@ namespace AppDbMigrations
                     table.Column<DateTime>(type: "TEXT", nullable: false));
             }
 
-            internal void DefineUserTypePrimaryKey(CreateTableBuilder<ColumnChain11<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
+            internal void DefineUserTypePrimaryKey(CreateTableBuilder<UserTypeRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 // PK_UserTypes is referenced by name, so renaming it requires a matching
                 // migration.

@@ -17,7 +17,7 @@ namespace AppDbMigrations
             /// strings, then four DateTime columns. The positional order is what ties each builder
             /// to its slot in the chain, so inserting or moving a column shifts every later slot.
             /// </summary>
-            internal ColumnChain13<
+            internal UserRecord<
                 OperationBuilder<AddColumnOperation>,
                 OperationBuilder<AddColumnOperation>,
                 OperationBuilder<AddColumnOperation>,
@@ -32,7 +32,7 @@ namespace AppDbMigrations
                 // has no native date type. Only the third string carries maxLength 100, and SQLite
                 // does not enforce that limit itself. The seventh column, the second DateTime, is
                 // the only one allowing null.
-                return new ColumnChain13<
+                return new UserRecord<
                     OperationBuilder<AddColumnOperation>,
                     OperationBuilder<AddColumnOperation>,
                     OperationBuilder<AddColumnOperation>,

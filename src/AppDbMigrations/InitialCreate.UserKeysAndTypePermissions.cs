@@ -14,7 +14,7 @@ namespace AppDbMigrations
     {
         private sealed partial class ColumnDefinitions
         {
-            internal void AddConstraints(CreateTableBuilder<ColumnChain13<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
+            internal void AddConstraints(CreateTableBuilder<UserRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 // The primary key is UserId alone, so each user can appear in only one row of this
                 // table and be linked to a single firm and a single user type.
@@ -37,11 +37,11 @@ namespace AppDbMigrations
                     onDelete: ReferentialAction.Cascade);
             }
 
-            internal ColumnChain14<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateColumns(ColumnsBuilder table)
+            internal UserTypePermissionRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateColumns(ColumnsBuilder table)
             {
                 // Both columns use the same store type and reject null, so every row must supply
                 // both values.
-                return new ColumnChain14<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
+                return new UserTypePermissionRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false));
             }

@@ -66,7 +66,7 @@ namespace Migrations
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString249(),
-                columns: table => new ColumnBuilderSet<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
+                columns: table => new JournalEntryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: "TEXT", nullable: false),
                     table.Column<DateTime>(type: "TEXT", nullable: false),
                     table.Column<string>(type: "TEXT", nullable: true),
@@ -176,7 +176,7 @@ namespace Migrations
             /// This sets the key and both restricted links on a table whose builder carries seven
             /// column operations.
             /// </summary>
-            internal void ConfigureKeys(CreateTableBuilder<ColumnBuilderSet<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
+            internal void ConfigureKeys(CreateTableBuilder<JournalEntryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 // The primary key is the single column JournalEntryId, so two rows can never share
                 // that id.
@@ -206,12 +206,12 @@ namespace Migrations
             /// must match this count exactly, so adding or dropping a column means changing both
             /// this signature and the constructor call.
             /// </summary>
-            internal ColumnBuilderTuple<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> DefineColumns(ColumnsBuilder table)
+            internal GLAccountRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> DefineColumns(ColumnsBuilder table)
             {
                 // Each column's position in the tuple is fixed. Only the fifth text column accepts
                 // null. The two flags and the two dates are required, so inserts must always
                 // supply them.
-                return new ColumnBuilderTuple<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
+                return new GLAccountRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 20, nullable: false),
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 100, nullable: false),
