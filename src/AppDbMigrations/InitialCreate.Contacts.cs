@@ -17,7 +17,7 @@ namespace AppDbMigrations
             /// Builds the table's eight columns; the two DateTime columns are required, while the
             /// length caps of 100 and 15 apply only to the string columns that set them.
             /// </summary>
-            internal ContactRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> BuildColumns5(ColumnsBuilder table)
+            internal ContactRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateContactColumns(ColumnsBuilder table)
             {
                 // Every argument has the same builder type, so the compiler cannot catch a swap;
                 // each column is bound by its position here.
@@ -36,7 +36,7 @@ namespace AppDbMigrations
             /// Key names and principal tables come from the string table, so renaming one means
             /// changing the stored string, not this code.
             /// </summary>
-            internal void BuildKeys(CreateTableBuilder<ContactRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
+            internal void AddContactKeys(CreateTableBuilder<ContactRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 table.PrimaryKey(EncodedStringTable.GetCachedString837(), x => x.ContactId);
                 // With no onDelete given, the builder's default referential action applies to both

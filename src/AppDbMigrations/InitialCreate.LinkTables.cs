@@ -60,7 +60,7 @@ namespace AppDbMigrations
             /// type, not the name, sets it apart from the JobberWork version, so changing that type
             /// makes the two calls resolve to the same method.
             /// </summary>
-            internal void AddJobberWorkKeys(CreateTableBuilder<ServicerServiceRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
+            internal void AddServicerServiceKeys(CreateTableBuilder<ServicerServiceRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 table.PrimaryKey(EncodedStringTable.GetServiceServicerPrimaryKeyName(), x => new { x.ServiceId, x.ServicerId });
                 // The servicer key points at the same principal table and column as JobberId
@@ -87,7 +87,7 @@ namespace AppDbMigrations
             /// <summary>
             /// Two required text columns of the same store type used by the link tables.
             /// </summary>
-            internal SupplierStockRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateServiceColumns(ColumnsBuilder table)
+            internal SupplierStockRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateSupplierStockColumns(ColumnsBuilder table)
             {
                 return new SupplierStockRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
                     table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false),

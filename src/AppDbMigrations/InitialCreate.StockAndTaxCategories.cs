@@ -17,7 +17,7 @@ namespace AppDbMigrations
             /// Builds the first table's eight columns; only the third text column has a length
             /// limit, 100.
             /// </summary>
-            internal StockCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> DefineTableColumns(ColumnsBuilder table)
+            internal StockCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateStockCategoryColumns(ColumnsBuilder table)
             {
                 // Arguments are positional: each builder binds to the record property in the same
                 // slot, so reordering them moves lengths and nullability onto other columns.
@@ -32,7 +32,7 @@ namespace AppDbMigrations
                     table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false));
             }
 
-            internal void DefinePrimaryKey(CreateTableBuilder<StockCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
+            internal void AddStockCategoryKeys(CreateTableBuilder<StockCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 // The key name comes from the string table, and the lambda picks the record's
                 // StockCategoryId builder, so the key lands on whichever column was passed for
@@ -43,7 +43,7 @@ namespace AppDbMigrations
             /// <summary>
             /// Builds the second table's seven columns, with text limits of 50, 200 and 1000.
             /// </summary>
-            internal TaxCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> DefineSecondTableColumns(ColumnsBuilder table)
+            internal TaxCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateTaxCategoryColumns(ColumnsBuilder table)
             {
                 // The same positional rule applies here; only the first two text columns, the
                 // double and both timestamps are non-null.

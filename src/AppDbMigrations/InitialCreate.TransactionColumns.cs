@@ -10,7 +10,7 @@ namespace AppDbMigrations
     {
         private sealed partial class ColumnDefinitions
         {
-            internal void AddJobberWorkKeys(CreateTableBuilder<SupplierStockRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
+            internal void AddSupplierStockKeys(CreateTableBuilder<SupplierStockRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 // Composite key: each stock and supplier pair can appear only once, so inserting a
                 // duplicate pair fails.
@@ -35,7 +35,7 @@ namespace AppDbMigrations
             /// Builds the sixteen column definitions by position. Every argument has the same type,
             /// so swapping two still compiles but gives those properties each other's definitions.
             /// </summary>
-            internal TransactionRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateColumns3(ColumnsBuilder table)
+            internal TransactionRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateTransactionColumns(ColumnsBuilder table)
             {
                 // The three date columns pass the same store type value as the text columns. Only
                 // four strings carry a 50 limit and one a 1000 limit; the last four text columns,

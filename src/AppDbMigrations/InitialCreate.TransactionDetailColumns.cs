@@ -19,7 +19,7 @@ namespace AppDbMigrations
             /// them in a fixed order; the receiver of the tuple depends on that position, so
             /// reordering the arguments below maps columns to the wrong names.
             /// </summary>
-            internal TransactionDetailRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> BuildColumns3(ColumnsBuilder table)
+            internal TransactionDetailRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateTransactionDetailColumns(ColumnsBuilder table)
             {
                 OperationBuilder<AddColumnOperation> accountIdField = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),

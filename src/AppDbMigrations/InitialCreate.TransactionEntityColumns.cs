@@ -15,7 +15,7 @@ namespace AppDbMigrations
         /// read them by position, so reordering the tuple arguments silently binds a property to
         /// the wrong column.
         /// </summary>
-        private static TransactionEntityRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> ConfigureIndexedDetailRecords(ColumnsBuilder table)
+        private static TransactionEntityRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateTransactionEntityColumns(ColumnsBuilder table)
         {
             var email = table.Column<string>(
                 type: EncodedStringTable.GetCachedString197(),

@@ -16,7 +16,7 @@ namespace AppDbMigrations
             /// Builds the six Units columns. The key, the three text fields and both dates are all
             /// required, so an insert missing any of them is rejected.
             /// </summary>
-            internal UnitRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> AddColumns(ColumnsBuilder table)
+            internal UnitRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateUnitColumns(ColumnsBuilder table)
             {
                 // Arguments are positional, so reordering them reassigns which column each
                 // UnitRecord member names. SQLite stores DateTime values as TEXT, and it does
@@ -37,7 +37,7 @@ namespace AppDbMigrations
                 table.PrimaryKey("PK_Units", x => x.UnitId);
             }
 
-            internal UserTypeRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> BuildColumnsTuple(ColumnsBuilder table)
+            internal UserTypeRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateUserTypeColumns(ColumnsBuilder table)
             {
                 // Same positional rule as above. Here only the third column accepts null, so a
                 // user type can be saved without that value.

@@ -26,7 +26,7 @@ namespace AppDbMigrations
                 OperationBuilder<AddColumnOperation>,
                 OperationBuilder<AddColumnOperation>,
                 OperationBuilder<AddColumnOperation>,
-                OperationBuilder<AddColumnOperation>> BuildColumns(ColumnsBuilder table)
+                OperationBuilder<AddColumnOperation>> CreateUserColumns(ColumnsBuilder table)
             {
                 // Every column is stored as SQLite TEXT, including the DateTime ones, since SQLite
                 // has no native date type. Only the third string carries maxLength 100, and SQLite

@@ -14,7 +14,7 @@ namespace AppDbMigrations
     {
         private sealed partial class ColumnDefinitions
         {
-            internal void AddConstraints(CreateTableBuilder<UserRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
+            internal void AddUserKeys(CreateTableBuilder<UserRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>> table)
             {
                 // The primary key is UserId alone, so each user can appear in only one row of this
                 // table and be linked to a single firm and a single user type.
@@ -37,7 +37,7 @@ namespace AppDbMigrations
                     onDelete: ReferentialAction.Cascade);
             }
 
-            internal UserTypePermissionRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateColumns(ColumnsBuilder table)
+            internal UserTypePermissionRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateUserTypePermissionColumns(ColumnsBuilder table)
             {
                 // Both columns use the same store type and reject null, so every row must supply
                 // both values.

@@ -116,12 +116,12 @@ namespace AppDbMigrations
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString77(),
-                columns: ColumnDefinitions.EntityConfigurations.DefineTableColumns,
-                constraints: ColumnDefinitions.EntityConfigurations.DefinePrimaryKey);
+                columns: ColumnDefinitions.EntityConfigurations.CreateStockCategoryColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.AddStockCategoryKeys);
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString78(),
-                columns: ColumnDefinitions.EntityConfigurations.DefineSecondTableColumns,
+                columns: ColumnDefinitions.EntityConfigurations.CreateTaxCategoryColumns,
                 constraints: ColumnDefinitions.EntityConfigurations.BuildTable);
 
             migrationBuilder.CreateTable(
@@ -136,12 +136,12 @@ namespace AppDbMigrations
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString81(),
-                columns: ColumnDefinitions.EntityConfigurations.AddColumns,
+                columns: ColumnDefinitions.EntityConfigurations.CreateUnitColumns,
                 constraints: ColumnDefinitions.EntityConfigurations.DefineUnitPrimaryKey);
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString82(),
-                columns: ColumnDefinitions.EntityConfigurations.BuildColumnsTuple,
+                columns: ColumnDefinitions.EntityConfigurations.CreateUserTypeColumns,
                 constraints: ColumnDefinitions.EntityConfigurations.DefineUserTypePrimaryKey);
 
             migrationBuilder.CreateTable(
@@ -194,12 +194,12 @@ namespace AppDbMigrations
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString84(),
-                columns: ColumnDefinitions.EntityConfigurations.BuildColumns,
-                constraints: ColumnDefinitions.EntityConfigurations.AddConstraints);
+                columns: ColumnDefinitions.EntityConfigurations.CreateUserColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.AddUserKeys);
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString85(),
-                columns: ColumnDefinitions.EntityConfigurations.CreateColumns,
+                columns: ColumnDefinitions.EntityConfigurations.CreateUserTypePermissionColumns,
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString85(), x => new { x.UserTypeId, x.PermissionId });
@@ -263,7 +263,7 @@ namespace AppDbMigrations
                     table.Column<bool>(type: EncodedStringTable.GetCachedString202(), nullable: false),
                     table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false),
                     table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false)),
-                constraints: ColumnDefinitions.EntityConfigurations.BuildAddressTable);
+                constraints: ColumnDefinitions.EntityConfigurations.AddAddressKeys);
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString88(),
@@ -297,12 +297,12 @@ namespace AppDbMigrations
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString89(),
-                columns: ColumnDefinitions.EntityConfigurations.BuildColumns5,
-                constraints: ColumnDefinitions.EntityConfigurations.BuildKeys);
+                columns: ColumnDefinitions.EntityConfigurations.CreateContactColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.AddContactKeys);
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString90(),
-                columns: ConfigureIndexedDetailRecords,
+                columns: CreateTransactionEntityColumns,
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString90(), x => x.TransEntityId);
@@ -340,16 +340,16 @@ namespace AppDbMigrations
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString92(),
                 columns: ColumnDefinitions.EntityConfigurations.CreateServiceServicerColumns,
-                constraints: ColumnDefinitions.EntityConfigurations.AddJobberWorkKeys);
+                constraints: ColumnDefinitions.EntityConfigurations.AddServicerServiceKeys);
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString93(),
-                columns: ColumnDefinitions.EntityConfigurations.CreateServiceColumns,
-                constraints: ColumnDefinitions.EntityConfigurations.AddJobberWorkKeys);
+                columns: ColumnDefinitions.EntityConfigurations.CreateSupplierStockColumns,
+                constraints: ColumnDefinitions.EntityConfigurations.AddSupplierStockKeys);
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString94(),
-                columns: ColumnDefinitions.EntityConfigurations.CreateColumns3,
+                columns: ColumnDefinitions.EntityConfigurations.CreateTransactionColumns,
                 constraints: ColumnDefinitions.EntityConfigurations.ConfigureTable);
 
             migrationBuilder.CreateTable(
@@ -387,7 +387,7 @@ namespace AppDbMigrations
 
             migrationBuilder.CreateTable(
                 name: EncodedStringTable.GetCachedString96(),
-                columns: ColumnDefinitions.EntityConfigurations.BuildColumns3,
+                columns: ColumnDefinitions.EntityConfigurations.CreateTransactionDetailColumns,
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_" + EncodedStringTable.GetCachedString96(), x => x.TransactionDetailId);
