@@ -221,7 +221,7 @@ namespace Migrations
             return userType?.Permissions?.Select(p => p.PermissionId).ToHashSet() ?? [];
         }        //Gets the UserTypeId of the primary administrator (first user in the system).
 
-        public static string? GetCurrentUserTypeId()
+        public static string? GetPrimaryAdminUserTypeId()
         {
             using var context = new AppDbContext();
             // Returns the earliest-created user's role, not the logged-in user's role. It is null
@@ -234,9 +234,9 @@ namespace Migrations
         /// Compares against the earliest-created user's role. When there are no users, this is true
         /// only for a null id.
         /// </summary>
-        public static bool IsCurrentUserType(string userTypeId)
+        public static bool IsPrimaryAdminUserType(string userTypeId)
         {
-            var adminTypeId = GetCurrentUserTypeId();
+            var adminTypeId = GetPrimaryAdminUserTypeId();
             return adminTypeId == userTypeId;
         }
 
@@ -249,7 +249,7 @@ namespace Migrations
         public static bool ReplaceUserTypePermissions(string userTypeId, IEnumerable<string> permissionIds)
         {
             // Cannot modify the primary administrator's permissions
-            if (IsCurrentUserType(userTypeId))
+            if (IsPrimaryAdminUserType(userTypeId))
                 return false;
 
             using var context = new AppDbContext();

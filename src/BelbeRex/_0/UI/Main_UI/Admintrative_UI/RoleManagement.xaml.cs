@@ -109,7 +109,7 @@ namespace BelbeRex._0.UI.Main_UI.Admintrative_UI
             // replaces ItemsSource. The panel then keeps showing the last role.
             if (RoleListBox.SelectedItem is not UserType role) return;
 
-            bool isAdmin = PermissionCache.IsCurrentUserType(role.UserTypeId);
+            bool isAdmin = PermissionCache.IsPrimaryAdminUserType(role.UserTypeId);
 
             // Show the panel
             SelectedRoleName.Text = role.Name + (isAdmin ? "  (Default)" : "");
