@@ -195,7 +195,7 @@ namespace BelbeRex._0.UI.Main_UI
         private void Create_SellBill_Click(object sender, RoutedEventArgs e)
             => NavigateTo(new Trasaction_UI.Bill.Bill_UI(BillGridBuilders.NewSellBill()), sender);
 
-        private void Create_SellBillR_Click(object sender, RoutedEventArgs e)
+        private void Create_SellCreditNote_Click(object sender, RoutedEventArgs e)
             => NavigateTo(new Trasaction_UI.Bill.Bill_UI(BillGridBuilders.NewSellCreditNote()), sender);
 
         private void Create_SellChallan_Click(object sender, RoutedEventArgs e)
@@ -207,7 +207,7 @@ namespace BelbeRex._0.UI.Main_UI
         private void Create_PurchaseBill_Click(object sender, RoutedEventArgs e)
             => NavigateTo(new Trasaction_UI.Bill.Bill_UI(BillGridBuilders.NewPurchaseBill()), sender);
 
-        private void Create_PurchaseBillR_Click(object sender, RoutedEventArgs e)
+        private void Create_PurchaseDebitNote_Click(object sender, RoutedEventArgs e)
             => NavigateTo(new Trasaction_UI.Bill.Bill_UI(BillGridBuilders.NewPurchaseDebitNote()), sender);
 
         private void Create_PurchaseChallan_Click(object sender, RoutedEventArgs e)
@@ -269,7 +269,7 @@ namespace BelbeRex._0.UI.Main_UI
         private void View_SellBill_List(object sender, RoutedEventArgs e)
             => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellBillListFilter, BillGridBuilders.FindDocType("SellBill")), sender);
 
-        private void View_SellBillR_List(object sender, RoutedEventArgs e)
+        private void View_SellCreditNote_List(object sender, RoutedEventArgs e)
             => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.SellCreditNoteListFilter, BillGridBuilders.FindDocType("SellCreditNote")), sender);
 
         private void View_SellChallan_List(object sender, RoutedEventArgs e)
@@ -287,7 +287,7 @@ namespace BelbeRex._0.UI.Main_UI
         private void View_PurBill_List(object sender, RoutedEventArgs e)
             => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseBillListFilter, BillGridBuilders.FindDocType("PurchaseBill")), sender);
 
-        private void View_PurBillR_List(object sender, RoutedEventArgs e)
+        private void View_PurDebitNote_List(object sender, RoutedEventArgs e)
             => NavigateTo(new Trasaction_UI.BillList_UI.BillList(BillGridBuilders.PurchaseDebitNoteListFilter, BillGridBuilders.FindDocType("PurchaseDebitNote")), sender);
 
         private void View_PurChallan_List(object sender, RoutedEventArgs e)
