@@ -41,7 +41,7 @@ namespace BelbeRex._0.Logics
                     type = t.TransEntityByFirm != null ? "Firm" : t.TransEntityByPerson != null ? "Person" : null,
                     tin =  t.TransEntityByFirm?.TaxNo,
                     gst =  t.TransEntityByFirm?.TaxNo,
-                    addressnew = GetPrimaryCity(t)
+                    city = GetPrimaryCity(t)
 
                 }).ToList();
             }

@@ -9,6 +9,6 @@ namespace BelbeRex._0.Model
         public string? type { get; set; }
         public string? tin { get; set; }
         public string? gst { get; set; }
-        public string? addressnew { get; set; }
+        public string? city { get; set; }
     }
 }
