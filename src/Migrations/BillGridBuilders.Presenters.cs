@@ -2,13 +2,11 @@
 #pragma warning restore 1591
 using System.Linq;
 using System.Collections.Generic;
+using BelbeRex._0.DB.DbModel;
+using BelbeRex._0.Model;
+using BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill;
 namespace Migrations
 {
-	using oe = BelbeRex._0.DB.DbModel;
-	using og = System.Linq;
-	using oi = BelbeRex._0.UI.Main_UI.Trasaction_UI.Bill;
-	using om = BelbeRex._0.Model;
-
 	public static partial class BillGridBuilders
 	{
 		private sealed partial class PreviousRowStepper
@@ -37,7 +35,7 @@ namespace Migrations
 			/// AdjustmentTaxAllocations. These must be loaded before any step, because a is used as
 			/// a list index with no bounds check here.
 			/// </summary>
-			public List<oe.Transactions> Transactions;
+			public List<Transactions> Transactions;
 			public BillDocument View;
 			public string DocId;
 			public ChildBillPresenter()
@@ -48,7 +46,7 @@ namespace Migrations
 			{
 				// SNo is the bill's position in Transactions, counted from 0, not a number stored
 				// on the bill.
-				var hTo = new om.GridBIllRowModel
+				var hTo = new GridBIllRowModel
 				{
 					SNo = a,
 					ReceiverId = Transactions[a].ReceiverId,
@@ -77,14 +75,14 @@ namespace Migrations
 				View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
 				// A null allocation list becomes an empty list, so the footer always gets a list.
 				// This replaces the previous bill's allocations rather than leaving them in place.
-				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 			}
 
 			/// <summary>
 			/// This is a predicate for locating the bill whose DocId equals the one held here. The
 			/// string == compares ordinally and counts two nulls as equal.
 			/// </summary>
-			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<Transactions, int> a)
 			{
 				return a.item.DocId == DocId;
 			}
@@ -137,7 +135,7 @@ namespace Migrations
 		/// </summary>
 		private sealed class FlaggedBillPresenter
 		{
-			public List<oe.Transactions> Transactions;
+			public List<Transactions> Transactions;
 			public BillDocument View;
 			public string DocId;
 			public FlaggedBillPresenter()
@@ -146,7 +144,7 @@ namespace Migrations
 
 			internal void RenderRow(int a)
 			{
-				var hTo = new om.GridBIllRowModel
+				var hTo = new GridBIllRowModel
 				{
 					SNo = a,
 					ReceiverId = Transactions[a].ReceiverId,
@@ -166,10 +164,10 @@ namespace Migrations
 				View.Body.ViewBodyTUI([.. hTo.Rows]);
 
 				View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
-				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 			}
 
-			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<Transactions, int> a)
 			{
 				return a.item.DocId == DocId;
 			}
@@ -211,7 +209,7 @@ namespace Migrations
 		/// </summary>
 		private sealed class PlainBillPresenter
 		{
-			public List<oe.Transactions> Transactions;
+			public List<Transactions> Transactions;
 			public BillDocument View;
 			public string DocId;
 			public PlainBillPresenter()
@@ -220,7 +218,7 @@ namespace Migrations
 
 			internal void RenderRow(int a)
 			{
-				var hTo = new om.GridBIllRowModel
+				var hTo = new GridBIllRowModel
 				{
 					SNo = a,
 					ReceiverId = Transactions[a].ReceiverId,
@@ -240,10 +238,10 @@ namespace Migrations
 				View.Body.ViewBodyTUI([.. hTo.Rows]);
 
 				View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
-				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 			}
 
-			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<Transactions, int> a)
 			{
 				return a.item.DocId == DocId;
 			}
@@ -286,7 +284,7 @@ namespace Migrations
 		/// </summary>
 		private sealed class NullableBillPresenter
 		{
-			public List<oe.Transactions> Transactions;
+			public List<Transactions> Transactions;
 			public BillDocument View;
 			public string DocId;
 			public NullableBillPresenter()
@@ -305,13 +303,13 @@ namespace Migrations
 					View.Body.ViewBodyTUI([.. hTo.Rows]);
 
 					View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
-					View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+					View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 				}
 
 				;
 			}
 
-			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<Transactions, int> a)
 			{
 				return a.item.DocId == DocId;
 			}
@@ -355,7 +353,7 @@ namespace Migrations
 		/// </summary>
 		private sealed class ReversedBillPresenter
 		{
-			public List<oe.Transactions> Transactions;
+			public List<Transactions> Transactions;
 			public BillDocument View;
 			public string DocId;
 			public ReversedBillPresenter()
@@ -364,7 +362,7 @@ namespace Migrations
 
 			internal void RenderRow(int a)
 			{
-				var hTo = new om.GridBIllRowModel
+				var hTo = new GridBIllRowModel
 				{
 					SNo = a,
 					ReceiverId = Transactions[a].ReceiverId,
@@ -384,10 +382,10 @@ namespace Migrations
 				View.Body.ViewBodyTUI([.. hTo.Rows]);
 
 				View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
-				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 			}
 
-			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<Transactions, int> a)
 			{
 				return a.item.DocId == DocId;
 			}
@@ -429,7 +427,7 @@ namespace Migrations
 		/// </summary>
 		private sealed class FlaggedNullableBillPresenter
 		{
-			public List<oe.Transactions> Transactions;
+			public List<Transactions> Transactions;
 			public BillDocument View;
 			public string DocId;
 			public FlaggedNullableBillPresenter()
@@ -445,12 +443,12 @@ namespace Migrations
 					View.Body.ViewBodyTUI([.. hTo.Rows]);
 
 					View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
-					View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+					View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 				}
 				;
 			}
 
-			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<Transactions, int> a)
 			{
 				return a.item.DocId == DocId;
 			}
@@ -493,7 +491,7 @@ namespace Migrations
 		/// </summary>
 		private sealed class BillRowNavigator
 		{
-			public List<oe.Transactions> Transactions;
+			public List<Transactions> Transactions;
 			public BillDocument View;
 			public string DocId;
 			public BillRowNavigator()
@@ -509,13 +507,13 @@ namespace Migrations
 					View.Body.ViewBodyTUI([.. hTo.Rows]);
 
 					View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
-					View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (oi.TaxRateAllocation)a)?.ToList() ?? new());
+					View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 				}
 
 				;
 			}
 
-			internal bool MatchesDocId(AppDbMigrations.IndexedItem<oe.Transactions, int> a)
+			internal bool MatchesDocId(AppDbMigrations.IndexedItem<Transactions, int> a)
 			{
 				return a.item.DocId == DocId;
 			}
