@@ -31,9 +31,9 @@ namespace Migrations
 		private sealed class ChildBillPresenter
 		{
 			/// <summary>
-			/// RenderRow reads Transactions[a] and its Author, TDetails, ChildTransactions and
-			/// AdjustmentTaxAllocations. These must be loaded before any step, because a is used as
-			/// a list index with no bounds check here.
+			/// RenderRow reads Transactions[index] and its Author, TDetails, ChildTransactions and
+			/// AdjustmentTaxAllocations. These must be loaded before any step, because index is used
+			/// as a list index with no bounds check here.
 			/// </summary>
 			public List<Transactions> Transactions;
 			public BillDocument View;
@@ -42,40 +42,40 @@ namespace Migrations
 			{
 			}
 
-			internal void RenderRow(int a)
+			internal void RenderRow(int index)
 			{
 				// SNo is the bill's position in Transactions, counted from 0, not a number stored
 				// on the bill.
-				var hTo = new GridBIllRowModel
+				var row = new GridBIllRowModel
 				{
-					SNo = a,
-					ReceiverId = Transactions[a].ReceiverId,
-					ProviderId = Transactions[a].ProviderId,
-					TransactionId = Transactions[a].TransactionsId,
-					Date_ = Transactions[a].BillDate,
-					BillNo = Transactions[a].DocId,
-					Description = Transactions[a]?.Description,
-					Author = Transactions[a].Author.FirstName,
-					Given = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate),
-					Received = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[a].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
+					SNo = index,
+					ReceiverId = Transactions[index].ReceiverId,
+					ProviderId = Transactions[index].ProviderId,
+					TransactionId = Transactions[index].TransactionsId,
+					Date_ = Transactions[index].BillDate,
+					BillNo = Transactions[index].DocId,
+					Description = Transactions[index]?.Description,
+					Author = Transactions[index].Author.FirstName,
+					Given = Transactions[index].TDetails.Sum(a => a.Quantity * a.Rate),
+					Received = Transactions[index].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[index].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
 					DeleteCommand = default,
-					Rows = BillGridBuilders.gbz(Transactions[a].TransactionsId, false).ToList(),
+					Rows = BillGridBuilders.gbz(Transactions[index].TransactionsId, false).ToList(),
 				};
 
 				// The Received value is the sum of the line amounts minus what the child bills
 				// already carry. For example, lines of 300 and 200 with child bills of 120 and 80
 				// give Given 500 and Received 300.
-				View.Head.OnUpdateBill(hTo, Level.Secondary);
+				View.Head.OnUpdateBill(row, Level.Secondary);
 				// The rows are copied into a new collection before they are handed to the body, so
-				// the body does not get the list held by hTo.
-				View.Body.ViewBodyTUI([.. hTo.Rows]);
+				// the body does not get the list held by row.
+				View.Body.ViewBodyTUI([.. row.Rows]);
 
 				// Only the first detail row's Discount reaches the footer, and the discount is 0
 				// when the bill has no detail rows. Discounts on later rows are not shown.
-				View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
+				View.Footer.UpdateInputTextVariable(Transactions[index].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[index].Packaging, Transactions[index].Transport, Transactions[index].Deduction);
 				// A null allocation list becomes an empty list, so the footer always gets a list.
 				// This replaces the previous bill's allocations rather than leaving them in place.
-				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
+				View.Footer.SetAdjustmentAllocations(Transactions[index].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 			}
 
 			/// <summary>
@@ -142,29 +142,29 @@ namespace Migrations
 			{
 			}
 
-			internal void RenderRow(int a)
+			internal void RenderRow(int index)
 			{
-				var hTo = new GridBIllRowModel
+				var row = new GridBIllRowModel
 				{
-					SNo = a,
-					ReceiverId = Transactions[a].ReceiverId,
-					ProviderId = Transactions[a].ProviderId,
-					TransactionId = Transactions[a].TransactionsId,
-					Date_ = Transactions[a].BillDate,
-					BillNo = Transactions[a].DocId,
-					Description = Transactions[a]?.Description,
-					Author = Transactions[a].Author.FirstName,
-					Given = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate),
-					Received = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[a].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
+					SNo = index,
+					ReceiverId = Transactions[index].ReceiverId,
+					ProviderId = Transactions[index].ProviderId,
+					TransactionId = Transactions[index].TransactionsId,
+					Date_ = Transactions[index].BillDate,
+					BillNo = Transactions[index].DocId,
+					Description = Transactions[index]?.Description,
+					Author = Transactions[index].Author.FirstName,
+					Given = Transactions[index].TDetails.Sum(a => a.Quantity * a.Rate),
+					Received = Transactions[index].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[index].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
 					DeleteCommand = default,
-					Rows = BillGridBuilders.gbz(Transactions[a].TransactionsId, true).ToList(),
+					Rows = BillGridBuilders.gbz(Transactions[index].TransactionsId, true).ToList(),
 				};
 
-				View.Head.OnUpdateBill(hTo, Level.Primary);
-				View.Body.ViewBodyTUI([.. hTo.Rows]);
+				View.Head.OnUpdateBill(row, Level.Primary);
+				View.Body.ViewBodyTUI([.. row.Rows]);
 
-				View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
-				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
+				View.Footer.UpdateInputTextVariable(Transactions[index].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[index].Packaging, Transactions[index].Transport, Transactions[index].Deduction);
+				View.Footer.SetAdjustmentAllocations(Transactions[index].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 			}
 
 			internal bool MatchesDocId(AppDbMigrations.IndexedItem<Transactions, int> a)
@@ -216,29 +216,29 @@ namespace Migrations
 			{
 			}
 
-			internal void RenderRow(int a)
+			internal void RenderRow(int index)
 			{
-				var hTo = new GridBIllRowModel
+				var row = new GridBIllRowModel
 				{
-					SNo = a,
-					ReceiverId = Transactions[a].ReceiverId,
-					ProviderId = Transactions[a].ProviderId,
-					TransactionId = Transactions[a].TransactionsId,
-					Date_ = Transactions[a].BillDate,
-					BillNo = Transactions[a].DocId,
-					Description = Transactions[a]?.Description,
-					Author = Transactions[a].Author.FirstName,
-					Given = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate),
-					Received = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[a].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
+					SNo = index,
+					ReceiverId = Transactions[index].ReceiverId,
+					ProviderId = Transactions[index].ProviderId,
+					TransactionId = Transactions[index].TransactionsId,
+					Date_ = Transactions[index].BillDate,
+					BillNo = Transactions[index].DocId,
+					Description = Transactions[index]?.Description,
+					Author = Transactions[index].Author.FirstName,
+					Given = Transactions[index].TDetails.Sum(a => a.Quantity * a.Rate),
+					Received = Transactions[index].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[index].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
 					DeleteCommand = default,
-					Rows = BillGridBuilders.gdm(Transactions[a].TransactionsId).ToList(),
+					Rows = BillGridBuilders.gdm(Transactions[index].TransactionsId).ToList(),
 				};
 
-				View.Head.OnUpdateBill(hTo, Level.Primary);
-				View.Body.ViewBodyTUI([.. hTo.Rows]);
+				View.Head.OnUpdateBill(row, Level.Primary);
+				View.Body.ViewBodyTUI([.. row.Rows]);
 
-				View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
-				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
+				View.Footer.UpdateInputTextVariable(Transactions[index].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[index].Packaging, Transactions[index].Transport, Transactions[index].Deduction);
+				View.Footer.SetAdjustmentAllocations(Transactions[index].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 			}
 
 			internal bool MatchesDocId(AppDbMigrations.IndexedItem<Transactions, int> a)
@@ -291,19 +291,19 @@ namespace Migrations
 			{
 			}
 
-			internal void RenderRow(int a)
+			internal void RenderRow(int index)
 			{
 				// When gdn returns null, nothing in the view is touched, so the head, body and
 				// footer keep showing the bill rendered before. The navigator's CurrentIndex has
 				// still moved, so the index and the display can point at different bills.
-				var hTo = BillGridBuilders.gdn(Transactions[a].TransactionsId);
-				if (hTo != null)
+				var row = BillGridBuilders.gdn(Transactions[index].TransactionsId);
+				if (row != null)
 				{
-					View.Head.OnUpdateBill(hTo, Level.Secondary);
-					View.Body.ViewBodyTUI([.. hTo.Rows]);
+					View.Head.OnUpdateBill(row, Level.Secondary);
+					View.Body.ViewBodyTUI([.. row.Rows]);
 
-					View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
-					View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
+					View.Footer.UpdateInputTextVariable(Transactions[index].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[index].Packaging, Transactions[index].Transport, Transactions[index].Deduction);
+					View.Footer.SetAdjustmentAllocations(Transactions[index].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 				}
 
 				;
@@ -360,29 +360,29 @@ namespace Migrations
 			{
 			}
 
-			internal void RenderRow(int a)
+			internal void RenderRow(int index)
 			{
-				var hTo = new GridBIllRowModel
+				var row = new GridBIllRowModel
 				{
-					SNo = a,
-					ReceiverId = Transactions[a].ReceiverId,
-					ProviderId = Transactions[a].ProviderId,
-					TransactionId = Transactions[a].TransactionsId,
-					Date_ = Transactions[a].BillDate,
-					BillNo = Transactions[a].DocId,
-					Description = Transactions[a]?.Description,
-					Author = Transactions[a].Author.FirstName,
-					Given = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate),
-					Received = Transactions[a].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[a].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
+					SNo = index,
+					ReceiverId = Transactions[index].ReceiverId,
+					ProviderId = Transactions[index].ProviderId,
+					TransactionId = Transactions[index].TransactionsId,
+					Date_ = Transactions[index].BillDate,
+					BillNo = Transactions[index].DocId,
+					Description = Transactions[index]?.Description,
+					Author = Transactions[index].Author.FirstName,
+					Given = Transactions[index].TDetails.Sum(a => a.Quantity * a.Rate),
+					Received = Transactions[index].TDetails.Sum(a => a.Quantity * a.Rate) - Transactions[index].ChildTransactions.Sum(a => a.TDetails?.Sum(d => d.Quantity * d.Rate) ?? 0),
 					DeleteCommand = default,
-					Rows = BillGridBuilders.gdm(Transactions[a].TransactionsId).ToList(),
+					Rows = BillGridBuilders.gdm(Transactions[index].TransactionsId).ToList(),
 				};
 
-				View.Head.OnUpdateBill(hTo, Level.Secondary);
-				View.Body.ViewBodyTUI([.. hTo.Rows]);
+				View.Head.OnUpdateBill(row, Level.Secondary);
+				View.Body.ViewBodyTUI([.. row.Rows]);
 
-				View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
-				View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
+				View.Footer.UpdateInputTextVariable(Transactions[index].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[index].Packaging, Transactions[index].Transport, Transactions[index].Deduction);
+				View.Footer.SetAdjustmentAllocations(Transactions[index].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 			}
 
 			internal bool MatchesDocId(AppDbMigrations.IndexedItem<Transactions, int> a)
@@ -434,16 +434,16 @@ namespace Migrations
 			{
 			}
 
-			internal void RenderRow(int a)
+			internal void RenderRow(int index)
 			{
-				var hTo = BillGridBuilders.gdn(Transactions[a].TransactionsId);
-				if (hTo != null)
+				var row = BillGridBuilders.gdn(Transactions[index].TransactionsId);
+				if (row != null)
 				{
-					View.Head.OnUpdateBill(hTo, Level.Primary);
-					View.Body.ViewBodyTUI([.. hTo.Rows]);
+					View.Head.OnUpdateBill(row, Level.Primary);
+					View.Body.ViewBodyTUI([.. row.Rows]);
 
-					View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
-					View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
+					View.Footer.UpdateInputTextVariable(Transactions[index].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[index].Packaging, Transactions[index].Transport, Transactions[index].Deduction);
+					View.Footer.SetAdjustmentAllocations(Transactions[index].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 				}
 				;
 			}
@@ -498,16 +498,16 @@ namespace Migrations
 			{
 			}
 
-			internal void RenderRow(int a)
+			internal void RenderRow(int index)
 			{
-				var hTo = BillGridBuilders.gdn(Transactions[a].TransactionsId);
-				if (hTo != null)
+				var row = BillGridBuilders.gdn(Transactions[index].TransactionsId);
+				if (row != null)
 				{
-					View.Head.OnUpdateBill(hTo, Level.Primary);
-					View.Body.ViewBodyTUI([.. hTo.Rows]);
+					View.Head.OnUpdateBill(row, Level.Primary);
+					View.Body.ViewBodyTUI([.. row.Rows]);
 
-					View.Footer.UpdateInputTextVariable(Transactions[a].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[a].Packaging, Transactions[a].Transport, Transactions[a].Deduction);
-					View.Footer.SetAdjustmentAllocations(Transactions[a].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
+					View.Footer.UpdateInputTextVariable(Transactions[index].TDetails.FirstOrDefault()?.Discount ?? 0, Transactions[index].Packaging, Transactions[index].Transport, Transactions[index].Deduction);
+					View.Footer.SetAdjustmentAllocations(Transactions[index].AdjustmentTaxAllocations?.Select(a => (TaxRateAllocation)a)?.ToList() ?? new());
 				}
 
 				;
