@@ -18,36 +18,36 @@ namespace Migrations
             public BillDocument View;
             public string DocId;
 
-            internal void ShowBillAt(int currentID)
+            internal void ShowBillAt(int index)
             {
-                // currentID must be a valid index into Transactions. Author must be loaded, or
+                // index must be a valid position in Transactions. Author must be loaded, or
                 // FirstName throws.
                 var data = new GridBIllRowModel()
                 {
-                    SNo = currentID,
-                    ReceiverId = Transactions[currentID].ReceiverId,
-                    ProviderId = Transactions[currentID].ProviderId,
-                    TransactionId = Transactions[currentID].TransactionsId,
-                    Date_ = Transactions[currentID].BillDate,
-                    BillNo = Transactions[currentID].DocId,
-                    Description = Transactions[currentID]?.Description,
-                    Author = Transactions[currentID].Author.FirstName,
+                    SNo = index,
+                    ReceiverId = Transactions[index].ReceiverId,
+                    ProviderId = Transactions[index].ProviderId,
+                    TransactionId = Transactions[index].TransactionsId,
+                    Date_ = Transactions[index].BillDate,
+                    BillNo = Transactions[index].DocId,
+                    Description = Transactions[index]?.Description,
+                    Author = Transactions[index].Author.FirstName,
                     DeleteCommand = null
                 };
                 // Null payment details show an empty body instead of failing. Row numbers come
                 // from the position in the list.
-                List<GridRowPModel> rows = (Transactions[currentID].PDetails ?? new List<PaymentDetails>()).Select((a, i) => Get_BodyModel_P(i, a)).ToList();
+                List<GridRowPModel> rows = (Transactions[index].PDetails ?? new List<PaymentDetails>()).Select((a, i) => Get_BodyModel_P(i, a)).ToList();
 
                 View.Head.OnUpdateBill(data, Level.Purchase);
                 View.Body.ViewBodyPUI(new ObservableCollection<GridRowPModel>(rows));
                 // The first footer input is always 0 here. Packaging, transport and deduction come
                 // from the bill.
-                View.Footer.UpdateInputTextVariable(0, Transactions[currentID].Packaging,
-                    Transactions[currentID].Transport, Transactions[currentID].Deduction);
+                View.Footer.UpdateInputTextVariable(0, Transactions[index].Packaging,
+                    Transactions[index].Transport, Transactions[index].Deduction);
                 // When a bill has no allocations, an empty list is passed so the footer never
                 // receives null.
                 View.Footer.SetAdjustmentAllocations(
-                    Transactions[currentID].AdjustmentTaxAllocations?
+                    Transactions[index].AdjustmentTaxAllocations?
                         .Select(a => new TaxRateAllocation
                         {
                             AllocatedAmount = a.AllocatedAmount,
@@ -99,19 +99,19 @@ namespace Migrations
             public BillDocument View;
             public string DocId;
 
-            internal void ShowBillDetails(int currentID)
+            internal void ShowBillDetails(int index)
             {
                 var data = new GridBIllRowModel()
                 {
-                    SNo = currentID,
-                    ReceiverId = Transactions[currentID].ReceiverId,
-                    ProviderId = Transactions[currentID].ProviderId,
-                    TransactionId = Transactions[currentID].TransactionsId,
-                    Date_ = Transactions[currentID].BillDate,
-                    BillNo = Transactions[currentID].DocId,
-                    Description = Transactions[currentID]?.Description,
-                    Author = Transactions[currentID].Author.FirstName,
-                    Rows = Get_BodyModels_T(Transactions[currentID].TransactionsId, false).ToList()
+                    SNo = index,
+                    ReceiverId = Transactions[index].ReceiverId,
+                    ProviderId = Transactions[index].ProviderId,
+                    TransactionId = Transactions[index].TransactionsId,
+                    Date_ = Transactions[index].BillDate,
+                    BillNo = Transactions[index].DocId,
+                    Description = Transactions[index]?.Description,
+                    Author = Transactions[index].Author.FirstName,
+                    Rows = Get_BodyModels_T(Transactions[index].TransactionsId, false).ToList()
                 };
                 // The same fields as ShowBillAt, but the rows come from Get_BodyModels_T and the
                 // header uses the Transfar level.
@@ -412,19 +412,19 @@ namespace Migrations
             public BillDocument View;
             public string DocId;
 
-            internal void ShowBillWithRows(int currentId)
+            internal void ShowBillWithRows(int index)
             {
                 var data = new GridBIllRowModel()
                 {
-                    SNo = currentId,
-                    ReceiverId = Transactions[currentId].ReceiverId,
-                    ProviderId = Transactions[currentId].ProviderId,
-                    TransactionId = Transactions[currentId].TransactionsId,
-                    Date_ = Transactions[currentId].BillDate,
-                    BillNo = Transactions[currentId].DocId,
-                    Description = Transactions[currentId]?.Description,
-                    Author = Transactions[currentId].Author.FirstName,
-                    Rows = Get_BodyModels_T(Transactions[currentId].TransactionsId, false).ToList()
+                    SNo = index,
+                    ReceiverId = Transactions[index].ReceiverId,
+                    ProviderId = Transactions[index].ProviderId,
+                    TransactionId = Transactions[index].TransactionsId,
+                    Date_ = Transactions[index].BillDate,
+                    BillNo = Transactions[index].DocId,
+                    Description = Transactions[index]?.Description,
+                    Author = Transactions[index].Author.FirstName,
+                    Rows = Get_BodyModels_T(Transactions[index].TransactionsId, false).ToList()
                 };
                 // Fills the header at the Purchase level but uses transfer-style rows. This is the
                 // only difference from ShowBillDetails.
