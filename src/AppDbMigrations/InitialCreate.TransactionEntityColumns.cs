@@ -17,7 +17,7 @@ namespace AppDbMigrations
         /// </summary>
         private static TransactionEntityRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateTransactionEntityColumns(ColumnsBuilder table)
         {
-            var email = table.Column<string>(
+            var transEntityId = table.Column<string>(
                 type: EncodedStringTable.GetCachedString197(),
                 nullable: false);
 
@@ -28,45 +28,45 @@ namespace AppDbMigrations
 
             // The length limit caps this text column at 1000 characters; the unlimited text
             // columns below carry no limit.
-            var phone = table.Column<string>(
+            var transEntityDescription = table.Column<string>(
                 type: EncodedStringTable.GetCachedString197(),
                 maxLength: 1000,
                 nullable: true);
 
-            var logDetail = table.Column<string>(
+            var accountId = table.Column<string>(
                 type: EncodedStringTable.GetCachedString197(),
                 nullable: true);
 
-            var description = table.Column<string>(
+            var firmId = table.Column<string>(
                 type: EncodedStringTable.GetCachedString197(),
                 nullable: true);
 
-            var type = table.Column<string>(
+            var addressId = table.Column<string>(
                 type: EncodedStringTable.GetCachedString197(),
                 nullable: true);
 
-            var notes = table.Column<string>(
+            var transactionCategoryId = table.Column<string>(
                 type: EncodedStringTable.GetCachedString197(),
                 nullable: true);
 
             // The only column that uses a different store type from the rest; it is required, so
             // rows need an explicit value.
-            var sortOrder = table.Column<int>(
+            var partyEntityType = table.Column<int>(
                 type: EncodedStringTable.GetCachedString202(),
                 nullable: false);
 
             // Both timestamps are required with no default value, so inserting a row into an
             // existing table fails unless every insert supplies them.
-            var updatedAt = table.Column<System.DateTime>(
+            var createdDateTime = table.Column<System.DateTime>(
                 type: EncodedStringTable.GetCachedString197(),
                 nullable: false);
 
-            var createdAt = table.Column<System.DateTime>(
+            var updatedDateTime = table.Column<System.DateTime>(
                 type: EncodedStringTable.GetCachedString197(),
                 nullable: false);
 
             return new TransactionEntityRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
-                email, name, phone, logDetail, description, type, notes, sortOrder, updatedAt, createdAt);
+                transEntityId, name, transEntityDescription, accountId, firmId, addressId, transactionCategoryId, partyEntityType, createdDateTime, updatedDateTime);
         }
     }
 }
