@@ -21,47 +21,47 @@ namespace AppDbMigrations
             /// </summary>
             internal TransactionDetailRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateTransactionDetailColumns(ColumnsBuilder table)
             {
-                OperationBuilder<AddColumnOperation> accountIdField = table.Column<string>(
+                OperationBuilder<AddColumnOperation> transactionDetailId = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),
                     nullable: false);
 
-                OperationBuilder<AddColumnOperation> cvmDescriptionField = table.Column<string>(
+                OperationBuilder<AddColumnOperation> transactionId = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),
                     nullable: false);
 
-                // Error message, status, VM name and nature are nullable, so rows can exist before
-                // those details are known; the account ID and description are required.
-                OperationBuilder<AddColumnOperation> cvmInfoFieldErrorMessageField = table.Column<string>(
+                // PreTransactionId, StockId, WorkId and ServiceId are nullable, so rows can exist
+                // before those details are known; TransactionDetailId and TransactionId are required.
+                OperationBuilder<AddColumnOperation> preTransactionId = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),
                     nullable: true);
 
                 // maxLength 50 is a model-level limit; SQLite does not enforce text length, so
                 // longer values are only rejected where the application validates them.
-                OperationBuilder<AddColumnOperation> cvmInfoFieldStatusField = table.Column<string>(
+                OperationBuilder<AddColumnOperation> stockId = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),
                     maxLength: 50,
                     nullable: true);
 
-                OperationBuilder<AddColumnOperation> cvmInfoFieldVmNameField = table.Column<string>(
+                OperationBuilder<AddColumnOperation> workId = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),
                     maxLength: 50,
                     nullable: true);
 
-                OperationBuilder<AddColumnOperation> cvmInfoFieldVmNatureField = table.Column<string>(
+                OperationBuilder<AddColumnOperation> serviceId = table.Column<string>(
                     type: EncodedStringTable.GetCachedString197(),
                     nullable: true);
 
-                // The three coordinates share one store type distinct from the text columns and
-                // are non-nullable, so every row needs a value for each.
-                OperationBuilder<AddColumnOperation> xuRegionX = table.Column<double>(
+                // Discount, Quantity and Rate share one store type distinct from the text columns
+                // and are non-nullable, so every row needs a value for each.
+                OperationBuilder<AddColumnOperation> discount = table.Column<double>(
                     type: EncodedStringTable.GetCachedString234(),
                     nullable: false);
 
-                OperationBuilder<AddColumnOperation> xuRegionY = table.Column<double>(
+                OperationBuilder<AddColumnOperation> quantity = table.Column<double>(
                     type: EncodedStringTable.GetCachedString234(),
                     nullable: false);
 
-                OperationBuilder<AddColumnOperation> xRegionX = table.Column<double>(
+                OperationBuilder<AddColumnOperation> rate = table.Column<double>(
                     type: EncodedStringTable.GetCachedString234(),
                     nullable: false);
 
@@ -76,15 +76,15 @@ namespace AppDbMigrations
                     nullable: false);
 
                 return new TransactionDetailRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>>(
-                    accountIdField,
-                    cvmDescriptionField,
-                    cvmInfoFieldErrorMessageField,
-                    cvmInfoFieldStatusField,
-                    cvmInfoFieldVmNameField,
-                    cvmInfoFieldVmNatureField,
-                    xuRegionX,
-                    xuRegionY,
-                    xRegionX,
+                    transactionDetailId,
+                    transactionId,
+                    preTransactionId,
+                    stockId,
+                    workId,
+                    serviceId,
+                    discount,
+                    quantity,
+                    rate,
                     createdAt,
                     updatedAt);
             }
