@@ -46,21 +46,21 @@ namespace AppDbMigrations
 
             internal TransactionCategoryColumns DefineTransactionCategoryColumns(ColumnsBuilder table)
             {
-                OperationBuilder<AddColumnOperation> column1 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false);
+                OperationBuilder<AddColumnOperation> transactionCategoryId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: false);
 
-                OperationBuilder<AddColumnOperation> column2 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 50, nullable: false);
+                OperationBuilder<AddColumnOperation> name = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 50, nullable: false);
 
-                OperationBuilder<AddColumnOperation> column3 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 200, nullable: true);
+                OperationBuilder<AddColumnOperation> description = table.Column<string>(type: EncodedStringTable.GetCachedString197(), maxLength: 200, nullable: true);
 
-                OperationBuilder<AddColumnOperation> column4 = table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: false);
+                OperationBuilder<AddColumnOperation> transactionType = table.Column<int>(type: EncodedStringTable.GetCachedString202(), nullable: false);
 
-                OperationBuilder<AddColumnOperation> column5 = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true);
+                OperationBuilder<AddColumnOperation> oldId = table.Column<string>(type: EncodedStringTable.GetCachedString197(), nullable: true);
 
-                OperationBuilder<AddColumnOperation> column6 = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false);
+                OperationBuilder<AddColumnOperation> createdDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false);
 
-                OperationBuilder<AddColumnOperation> column7 = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false);
+                OperationBuilder<AddColumnOperation> updatedDateTime = table.Column<DateTime>(type: EncodedStringTable.GetCachedString197(), nullable: false);
 
-                return new TransactionCategoryColumns(column1, column2, column3, column4, column5, column6, column7);
+                return new TransactionCategoryColumns(transactionCategoryId, name, description, transactionType, oldId, createdDateTime, updatedDateTime);
             }
 
             internal void BuildTable(CreateTableBuilder<TransactionCategoryColumns> table)
