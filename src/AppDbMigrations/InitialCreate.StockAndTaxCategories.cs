@@ -14,7 +14,7 @@ namespace AppDbMigrations
         private sealed partial class ColumnDefinitions
         {
             /// <summary>
-            /// Builds the first table's eight columns; only the third text column has a length
+            /// Builds the first table's eight columns; only the third column, Name, has a length
             /// limit, 100.
             /// </summary>
             internal StockCategoryRecord<OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>, OperationBuilder<AddColumnOperation>> CreateStockCategoryColumns(ColumnsBuilder table)
