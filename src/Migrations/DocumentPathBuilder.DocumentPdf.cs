@@ -1083,20 +1083,20 @@ namespace Migrations
                     yPt += doubleColHeight;
                 }
 
-                // signatures
+                // signature on the right, bank details on the left
                 var printSigLineRight = SigOnLineRight(gfx, (int)(page.Width.Point - marginXPt - 170 - 20), yPt + 30);
-                // The left signature takes a firm id when invoked, so it is only built here and
-                // called further down.
-                var printSigLineLeft = SigOnLineLeft(gfx, marginXPt + 20, yPt + 30);
+                // The bank details drawer takes a firm id when invoked, so it is only built here
+                // and called further down.
+                var drawBankDetails = CreateBankDetailsDrawer(gfx, marginXPt + 20, yPt + 30);
 
                 printSigLineRight();
 
-                // The left signature is added only when the type name starts with a given text,
+                // The bank details are added only when the type name starts with a given text,
                 // and never on bookings.
                 if (isServiceBased) {
                 if (docType.TypeName?.StartsWith(EncodedStringTable.GetCachedString730()) ?? false) {
-                 // print signature for left
-                  printSigLineLeft(firm.FirmId);
+                 // print bank details on the left
+                  drawBankDetails(firm.FirmId);
                 }
                 }
 

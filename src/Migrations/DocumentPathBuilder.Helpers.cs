@@ -124,7 +124,7 @@ namespace Migrations {
         private Func<int> SigOnLineRight(PdfSharp.Drawing.XGraphics gfx, int x, int y) =>
             new InvoiceDrawContext { Graphics = gfx, Pen = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1), TextFont = ReportFont(8, PdfSharp.Drawing.XFontStyleEx.Bold), RowHeight = 15 }.CreateSummaryDrawer(x, y);
 
-        private Func<string, int> SigOnLineLeft(PdfSharp.Drawing.XGraphics gfx, int x, int y) =>
+        private Func<string, int> CreateBankDetailsDrawer(PdfSharp.Drawing.XGraphics gfx, int x, int y) =>
             new InvoiceDrawContext { Graphics = gfx, Pen = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1), TextFont = ReportFont(8, PdfSharp.Drawing.XFontStyleEx.Regular), RowHeight = 15 }.CreateBankDetailDrawer(x, y);
 
         private (double, double, double, double) SummarizeItemTax(IGrouping<double, BelbeRex._0.DB.DbModel.TransactionDetails> group, bool split) =>
