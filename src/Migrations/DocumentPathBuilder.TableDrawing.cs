@@ -540,7 +540,7 @@ namespace Migrations
                 gfx.DrawLine(XPens.Black, x, y, page.Width - x, y);
             }
 
-            internal Func<string, int> CreateTextMeasure(int x, int y)
+            internal Func<string, int> CreateBankDetailsDrawer(int x, int y)
             {
                 // Each call creates a new BankDetailsBlock anchored at x, y with a 170 by 15 box.
                 // The returned delegate keeps both the block and this context alive.
@@ -553,10 +553,10 @@ namespace Migrations
                 return new Func<string, int>(block.DrawBankDetails);
             }
 
-            internal Func<int> CreateValueProvider(int x, int y)
+            internal Func<int> CreateSummaryHeaderDrawer(int x, int y)
             {
-                // Same setup as CreateTextMeasure, 170 by 15 at x, y, but bound to the summary
-                // header drawing.
+                // Same setup as CreateBankDetailsDrawer, 170 by 15 at x, y, but bound to the
+                // summary header drawing.
                 SummaryHeaderBlock block = new SummaryHeaderBlock();
                 block.Canvas = this;
                 block.X = x;
