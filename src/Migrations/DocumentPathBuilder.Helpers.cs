@@ -128,7 +128,7 @@ namespace Migrations {
             new InvoiceDrawContext { Graphics = gfx, Pen = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1), TextFont = ReportFont(8, PdfSharp.Drawing.XFontStyleEx.Regular), RowHeight = 15 }.CreateBankDetailDrawer(x, y);
 
         private (double, double, double, double) SummarizeItemTax(IGrouping<double, BelbeRex._0.DB.DbModel.TransactionDetails> group, bool split) =>
-            new SummaryContext { SplitTaxEvenly = split }.SummarizeAdjustmentTax(group);
+            new SummaryContext { SplitTaxEvenly = split }.SummarizeItemTax(group);
 
         private (double, double, double, double) SummarizeAdjustmentTax(IGrouping<double, BelbeRex._0.DB.DbModel.AdjustmentTaxAllocation> group, bool split) =>
             new SummaryContext { SplitTaxEvenly = split }.SummarizeAdjustmentTax(group);

@@ -155,7 +155,7 @@ namespace Migrations
             /// 90 when SplitTaxEvenly is set. With the split off, the fourth value is 0, and it
             /// prints only if DrawTable was given an e2eTitle.
             /// </summary>
-            internal (double, double, double, double) SummarizeAdjustmentTax(IGrouping<double, TransactionDetails> group)
+            internal (double, double, double, double) SummarizeItemTax(IGrouping<double, TransactionDetails> group)
             {
                 double taxable = group.Sum((TransactionDetails t) => t.Quantity * t.Rate * (1 - t.Discount / 100));
                 double tax = taxable * group.Key / 100.0;
