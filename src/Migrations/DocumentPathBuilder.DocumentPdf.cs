@@ -16,7 +16,7 @@ namespace Migrations
     {
         /// <summary>
         /// Renders one transaction as a PDF, saves it to the path from BuildDocumentPath and
-        /// returns that path. Payment (TCS) documents get a payment table; every other type gets
+        /// returns that path. Payment documents get a payment table; every other type gets
         /// the item table, totals and tax summary. When shouldOpenPdf is true the saved file is
         /// also handed to Process.Start.
         /// </summary>
@@ -79,8 +79,8 @@ namespace Migrations
             // Booking documents are the only ones without the amount column, so isServiceBased is
             // simply the negation of isBookingDoc and both flags must stay in step.
             var isServiceBased = !isBookingDoc;
-            // check if its TCS
-            var isTCSDoc = docType.TypeName == EncodedStringTable.GetCachedString318() || docType.TypeName == EncodedStringTable.GetCachedString319();
+            // check if its a payment doc
+            var isPaymentDoc = docType.TypeName == EncodedStringTable.GetCachedString318() || docType.TypeName == EncodedStringTable.GetCachedString319();
             // check if its CreditDebit doc
             var isCreditDebitDoc = docType.TypeName?.Contains(EncodedStringTable.GetCachedString699()) ?? false;
             // check if its reverse charge
@@ -305,7 +305,7 @@ namespace Migrations
                     XBrushes.Black,
                     new XRect(boxLeftPt + paddingPt, docInfoTopPt + paddingPt, boxWidthPt - 2 * paddingPt, 20),
                     XStringFormats.TopLeft);
-                // The same date format is used for the payment dates in the TCS table.
+                // The same date format is used for the payment dates in the payment table.
                 gfx.DrawString(
                 transaction.BillDate.Date.ToString(EncodedStringTable.GetCachedString710()),
                     bodyFont,
@@ -318,8 +318,8 @@ namespace Migrations
 
                 // draw the rect
                 gfx.DrawRectangle(pen, boxLeftPt, boxTopPt, boxWidthPt, boxHeightPt + paddingPt);
-            // check if the tax type transaction
-            if (isTCSDoc)
+            // payment documents get the payment table
+            if (isPaymentDoc)
             {
                 // Leaves room below the header boxes, counted from the top of the party box's last
                 // row.
@@ -341,7 +341,7 @@ namespace Migrations
                 // line.
                 double lineHeightPt = 18;
                 // Draw column headers
-                DrawTCSTableHeaderColumns(gfx, bodyFontBold, marginXPt, ref yPt, tableWidthPt, headerHeightPt, dateColWidthPt, modeColWidthPt, referenceColWidthPt, descriptionColWidthPt, amountColWidthPt);
+                DrawPaymentTableHeader(gfx, bodyFontBold, marginXPt, ref yPt, tableWidthPt, headerHeightPt, dateColWidthPt, modeColWidthPt, referenceColWidthPt, descriptionColWidthPt, amountColWidthPt);
 
                 // A null PDetails gives an empty table and a total of zero, not an exception.
                 var pDetails = transaction.PDetails ?? new List<PaymentDetails>(); // Access the underlying data collection
@@ -394,7 +394,7 @@ namespace Migrations
                             // A new page starts at the top margin, with no firm or party header.
                             yPt = marginXPt;
                         // add header columns
-                        DrawTCSTableHeaderColumns(gfx, bodyFontBold, marginXPt, ref yPt, tableWidthPt, headerHeightPt, dateColWidthPt, modeColWidthPt, referenceColWidthPt, descriptionColWidthPt, amountColWidthPt);
+                        DrawPaymentTableHeader(gfx, bodyFontBold, marginXPt, ref yPt, tableWidthPt, headerHeightPt, dateColWidthPt, modeColWidthPt, referenceColWidthPt, descriptionColWidthPt, amountColWidthPt);
                         }
                     // highlight row if needed
                     if (itemIndex % 2 == 1) {
@@ -549,7 +549,7 @@ namespace Migrations
                     "\"" + pathNme + "\"");
                  }
 
-                // The TCS branch returns here and never reaches the item-table code below.
+                // The payment branch returns here and never reaches the item-table code below.
                 return pathNme;
 
             } else {
@@ -642,7 +642,7 @@ namespace Migrations
                     var descriptionTopPt = rowLineHeightPt;
                     if (!string.IsNullOrEmpty(processText)) {
                         // Measured against the whole column width, with no inner padding, unlike
-                        // the TCS table.
+                        // the payment table.
                         if (gfx.MeasureString(processText, compactColumnBodyFont).Width > columnWidthPt)
                             {
                                 // split line
@@ -1043,7 +1043,7 @@ namespace Migrations
 
                 // amount in words label
                 boxLeftPt = marginXPt;
-                // The label box and the words box share one 20pt row, the same as in the TCS
+                // The label box and the words box share one 20pt row, the same as in the payment
                 // branch.
                 boxTopPt = yPt;
                 boxWidthPt = 35 + 2 * paddingPt;
@@ -1103,8 +1103,8 @@ namespace Migrations
                 // footer
                 DrawPageFooter(gfx, page, fileName, footerHeightPt, marginXPt);
 
-                // Same path rule as the TCS branch: one file per transaction, overwritten when it
-                // is generated again.
+                // Same path rule as the payment branch: one file per transaction, overwritten when
+                // it is generated again.
                 var nwPathNme = BuildDocumentPath(transaction);
 
                 // Saving comes after the final footer, so every page is complete in the file.

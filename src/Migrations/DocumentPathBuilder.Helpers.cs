@@ -164,7 +164,7 @@ namespace Migrations {
         /// Header of the payment table: date, mode, reference, description and amount, in the
         /// widths the rows use, on a shaded band of headerHeight.
         /// </summary>
-        private static void DrawTCSTableHeaderColumns(PdfSharp.Drawing.XGraphics gfx, PdfSharp.Drawing.XFont font, int x, ref int y, double tableWidth, double headerHeight,
+        private static void DrawPaymentTableHeader(PdfSharp.Drawing.XGraphics gfx, PdfSharp.Drawing.XFont font, int x, ref int y, double tableWidth, double headerHeight,
             double dateWidth, double modeWidth, double referenceWidth, double descriptionWidth, double amountWidth)
         {
             gfx.DrawRectangle(PdfSharp.Drawing.XBrushes.LightGray, x, y, tableWidth, headerHeight);
