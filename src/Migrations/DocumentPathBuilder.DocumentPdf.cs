@@ -76,9 +76,9 @@ namespace Migrations
             var isWorkBased = transaction.TDetails.Any(d => d.WorkId != null);
             // check if booking doc
             var isBookingDoc = docType.TypeName?.Contains(EncodedStringTable.GetCachedString698()) ?? false;
-            // Booking documents are the only ones without the amount column, so isServiceBased is
-            // simply the negation of isBookingDoc and both flags must stay in step.
-            var isServiceBased = !isBookingDoc;
+            // Booking documents are the only ones without the amount column, so both flags must
+            // stay in step.
+            var hasAmountColumn = !isBookingDoc;
             // check if its a payment doc
             var isPaymentDoc = docType.TypeName == EncodedStringTable.GetCachedString318() || docType.TypeName == EncodedStringTable.GetCachedString319();
             // check if its CreditDebit doc
@@ -87,16 +87,16 @@ namespace Migrations
             var isReverseChargeDoc = docType.TypeName?.Contains(EncodedStringTable.GetCachedString700()) ?? false;
             var isLuxuryDoc = docType.TypeName == EncodedStringTable.GetCachedString297() || docType.TypeName == EncodedStringTable.GetCachedString302();
             // Add pre ref doc column if its adjustment or a non luxury booking doc
-            var hasTaxColumn = isAdjustment || (isBookingDoc && !isLuxuryDoc);
+            var hasPreRefDocColumn = isAdjustment || (isBookingDoc && !isLuxuryDoc);
 
             // Leading columns: item index and service no, plus work no and pre ref doc when present
-            var leadingColumns = 2 + (isWorkBased ? 1 : 0) + (hasTaxColumn ? 1 : 0);
+            var leadingColumns = 2 + (isWorkBased ? 1 : 0) + (hasPreRefDocColumn ? 1 : 0);
             // Trailing columns: tax code and qty, plus rate when not a booking doc
             var baseColumnsCount = isBookingDoc ? 2 : 3;
             // current total columns
             var totalColumns = leadingColumns + baseColumnsCount;
             // header of the item table in the same columns, and the tax rate of each line
-            var itemTableHeader = new ReportContext { DocType = docType, ColumnCount = totalColumns, ShowExtraColumn = isServiceBased, ShowSecondColumn = hasTaxColumn,
+            var itemTableHeader = new ReportContext { DocType = docType, ColumnCount = totalColumns, ShowExtraColumn = hasAmountColumn, ShowSecondColumn = hasPreRefDocColumn,
                 ShowThirdColumn = isWorkBased, HideLastColumn = isBookingDoc, IsInvoiceType = isSellPurchase, IsCreditType = isCreditDebitDoc };
 
             // Draw title
@@ -569,7 +569,7 @@ namespace Migrations
                 // column.
                 Dictionary<string, string> assetServiceMappingResult;
                 // Map the referenced previous transactions to their document numbers
-                if (!hasTaxColumn) {
+                if (!hasPreRefDocColumn) {
                    // Without the pre-ref column, no lookup is needed.
                    assetServiceMappingResult = new Dictionary<string, string>();
                 } else {
@@ -586,7 +586,7 @@ namespace Migrations
                 // description column width
                 var columnWidthPt = widthObjPt * ((totalColumns > 5) ? 0.32 : 0.5);
                 // amount column width
-                var amountColWidthPt = isServiceBased ? (widthObjPt - columnWidthPt) / 6 * 1.3 : 0;
+                var amountColWidthPt = hasAmountColumn ? (widthObjPt - columnWidthPt) / 6 * 1.3 : 0;
                 // Everything left after description and amount, shared between the index column
                 // and the equal-width columns.
                 var remainingWidthPt = widthObjPt - columnWidthPt - amountColWidthPt;
@@ -691,7 +691,7 @@ namespace Migrations
                 subColLeftPtMark += iPt;
 
                 // check next ref doc
-                if (hasTaxColumn) {
+                if (hasPreRefDocColumn) {
                     // A previous transaction id that is null or missing from the lookup prints the
                     // fallback text.
                     var preRefDocValue = (model.PreTransactionId != null && assetServiceMappingResult.TryGetValue(model.PreTransactionId, out var value)) ? value : EncodedStringTable.GetCachedString200();
@@ -740,7 +740,7 @@ namespace Migrations
                 subColLeftPtMark += equalColumnWidthPt;
                }
                 // amount column
-                if (isServiceBased)
+                if (hasAmountColumn)
                 {
                 // The amount column uses its own width, not the shared column width.
                 gfx.DrawString(lineAmount.ToString(EncodedStringTable.GetCachedString711()), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, amountColWidthPt, rowLineHeightPt), XStringFormats.Center);
@@ -760,7 +760,7 @@ namespace Migrations
                     var rowRightPt = page.Width.Point - marginXPt;
                     // One line on the left of each column, plus one for the amount column when it
                     // is present. The right edge is drawn on its own.
-                    var borderLineCount = totalColumns + 1 + (isServiceBased ? 1 : 0);
+                    var borderLineCount = totalColumns + 1 + (hasAmountColumn ? 1 : 0);
 
                     // Draw the vertical line at the left side of each cell
                     for (var counter = 0; counter < borderLineCount; counter++)
@@ -892,7 +892,7 @@ namespace Migrations
 
                 // Only documents with the amount column show totals, taxes, charges and the amount
                 // in words.
-                if (isServiceBased) {
+                if (hasAmountColumn) {
 
                 // Draw discount box if needed
                  discount = totalAmount * transaction.TDetails.FirstOrDefault().Discount / 100.0;
@@ -1093,7 +1093,7 @@ namespace Migrations
 
                 // The bank details are added only when the type name starts with a given text,
                 // and never on bookings.
-                if (isServiceBased) {
+                if (hasAmountColumn) {
                 if (docType.TypeName?.StartsWith(EncodedStringTable.GetCachedString730()) ?? false) {
                  // print bank details on the left
                   drawBankDetails(firm.FirmId);
