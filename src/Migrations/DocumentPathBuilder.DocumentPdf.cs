@@ -96,8 +96,8 @@ namespace Migrations
             // current total columns
             var totalColumns = leadingColumns + baseColumnsCount;
             // header of the item table in the same columns, and the tax rate of each line
-            var itemTableHeader = new ReportContext { DocType = docType, ColumnCount = totalColumns, ShowExtraColumn = hasAmountColumn, ShowSecondColumn = hasPreRefDocColumn,
-                ShowThirdColumn = isWorkBased, HideLastColumn = isBookingDoc, IsInvoiceType = isSellPurchase, IsCreditType = isCreditDebitDoc };
+            var itemTableHeader = new ReportContext { DocType = docType, ColumnCount = totalColumns, ShowAmountColumn = hasAmountColumn, ShowPreRefDocColumn = hasPreRefDocColumn,
+                ShowWorkNoColumn = isWorkBased, HideRateColumn = isBookingDoc, IsInvoiceType = isSellPurchase, IsCreditType = isCreditDebitDoc };
 
             // Draw title
             gfx.DrawString(

@@ -403,10 +403,10 @@ namespace Migrations
             public XFont HeaderFont;
             public DocTypes DocType;
             public int ColumnCount;
-            public bool ShowExtraColumn;
-            public bool ShowSecondColumn;
-            public bool ShowThirdColumn;
-            public bool HideLastColumn;
+            public bool ShowAmountColumn;
+            public bool ShowPreRefDocColumn;
+            public bool ShowWorkNoColumn;
+            public bool HideRateColumn;
             public bool IsInvoiceType;
             public bool IsCreditType;
             public bool IsDebitType;
@@ -469,15 +469,15 @@ namespace Migrations
                 // With more than five columns the description shrinks from half the width to 32%
                 // so the extra narrow columns fit.
                 double descriptionWidth = width * (ColumnCount > 5 ? 0.32 : 0.5);
-                // When ShowExtraColumn is off the amount column takes no width, and its share goes
+                // When ShowAmountColumn is off the amount column takes no width, and its share goes
                 // to the narrow columns.
-                double amountWidth = ShowExtraColumn ? (width - descriptionWidth) / 6.0 * 1.3 : 0.0;
+                double amountWidth = ShowAmountColumn ? (width - descriptionWidth) / 6.0 * 1.3 : 0.0;
                 double remaining = width - descriptionWidth - amountWidth;
                 double serialWidth = 22.0;
                 // ColumnCount must be above 1, because at 1 the double division gives an infinite
                 // width. The narrow columns actually drawn below must number ColumnCount - 1, or
                 // the row stops short of or runs past the right border. Example: width 515,
-                // ColumnCount 6, ShowExtraColumn on gives description 164.8, amount 75.88,
+                // ColumnCount 6, ShowAmountColumn on gives description 164.8, amount 75.88,
                 // remaining 274.32 and column (274.32 - 22) / 5 = 50.46.
                 double columnWidth = (remaining - serialWidth) / (ColumnCount - 1);
                 double rowHeight = 20.0;
@@ -493,7 +493,7 @@ namespace Migrations
                 gfx.DrawString(Data.EncodedStringTable.GetString1065(), rowFont, XBrushes.Black,
                     new XRect(left, y, serialWidth, rowHeight), XStringFormats.Center);
                 left += serialWidth;
-                if (ShowSecondColumn)
+                if (ShowPreRefDocColumn)
                 {
                     gfx.DrawString(Data.EncodedStringTable.GetString1066(), rowFont, XBrushes.Black,
                         new XRect(left, y, columnWidth, rowHeight), XStringFormats.Center);
@@ -502,7 +502,7 @@ namespace Migrations
                 gfx.DrawString(Data.EncodedStringTable.GetCachedString759(), rowFont, XBrushes.Black,
                     new XRect(left, y, columnWidth, rowHeight), XStringFormats.Center);
                 left += columnWidth;
-                if (ShowThirdColumn)
+                if (ShowWorkNoColumn)
                 {
                     gfx.DrawString(Data.EncodedStringTable.GetString1067(), rowFont, XBrushes.Black,
                         new XRect(left, y, columnWidth, rowHeight), XStringFormats.Center);
@@ -511,9 +511,9 @@ namespace Migrations
                 gfx.DrawString(Data.EncodedStringTable.GetCachedString760(), font, XBrushes.Black,
                     new XRect(left, y, descriptionWidth, rowHeight), XStringFormats.Center);
                 left += descriptionWidth;
-                // HideLastColumn both swaps this column's title and removes the column at the if
-                // below, so the two must change together.
-                gfx.DrawString(HideLastColumn ? Data.EncodedStringTable.GetString1068() : Data.EncodedStringTable.GetCachedString761(), rowFont, XBrushes.Black,
+                // HideRateColumn both swaps this column's title and removes the rate column at the
+                // if below, so the two must change together.
+                gfx.DrawString(HideRateColumn ? Data.EncodedStringTable.GetString1068() : Data.EncodedStringTable.GetCachedString761(), rowFont, XBrushes.Black,
                     new XRect(left, y, columnWidth, rowHeight), XStringFormats.Center);
                 left += columnWidth;
                 // When several type flags are set, the invoice title wins over credit, and credit
@@ -525,13 +525,13 @@ namespace Migrations
                 gfx.DrawString(rateTitle, rowFont, XBrushes.Black,
                     new XRect(left, y, columnWidth, rowHeight), XStringFormats.Center);
                 left += columnWidth;
-                if (!HideLastColumn)
+                if (!HideRateColumn)
                 {
                     gfx.DrawString(IsDebitType ? Data.EncodedStringTable.GetCachedString910() : Data.EncodedStringTable.GetCachedString763(), rowFont, XBrushes.Black,
                         new XRect(left, y, columnWidth, rowHeight), XStringFormats.Center);
                     left += columnWidth;
                 }
-                if (ShowExtraColumn)
+                if (ShowAmountColumn)
                 {
                     gfx.DrawString(Data.EncodedStringTable.GetCachedString764(), font, XBrushes.Black,
                         new XRect(left, y, amountWidth, rowHeight), XStringFormats.Center);
