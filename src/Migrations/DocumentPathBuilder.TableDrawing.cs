@@ -518,11 +518,11 @@ namespace Migrations
                 left += columnWidth;
                 // When several type flags are set, the invoice title wins over credit, and credit
                 // wins over debit. With none set the default title is used.
-                string rateTitle = IsInvoiceType ? Data.EncodedStringTable.GetString1071()
+                string quantityTitle = IsInvoiceType ? Data.EncodedStringTable.GetString1071()
                     : IsCreditType ? Data.EncodedStringTable.GetString1070()
                     : IsDebitType ? Data.EncodedStringTable.GetString1069()
                     : Data.EncodedStringTable.GetCachedString762();
-                gfx.DrawString(rateTitle, rowFont, XBrushes.Black,
+                gfx.DrawString(quantityTitle, rowFont, XBrushes.Black,
                     new XRect(left, y, columnWidth, rowHeight), XStringFormats.Center);
                 left += columnWidth;
                 if (!HideRateColumn)
