@@ -146,16 +146,16 @@ namespace Migrations {
 
         private void DrawLedgerTableHeader(PdfSharp.Drawing.XGraphics gfx, ref int x, ref int y, double width, double rowHeight, double dateWidth, double particularWidth, double folioWidth, double numericWidth)
         {
-            var state = new LedgerDrawState { Graphics = gfx, PageX = x, PageY = y, ColumnWidth = width, RowHeight = rowHeight, Pen = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1),
-                TextFont = ReportFont(9, PdfSharp.Drawing.XFontStyleEx.Bold), Left = dateWidth, Top = particularWidth, Right = folioWidth, Bottom = numericWidth };
+            var state = new LedgerDrawState { Graphics = gfx, PageX = x, PageY = y, TableWidth = width, RowHeight = rowHeight, Pen = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1),
+                TextFont = ReportFont(9, PdfSharp.Drawing.XFontStyleEx.Bold), DateWidth = dateWidth, ParticularWidth = particularWidth, FolioWidth = folioWidth, NumericWidth = numericWidth };
             DrawLedgerTableHeader(ref state);
             y = state.PageY;
         }
 
         private static void DrawTbHeader(PdfSharp.Drawing.XGraphics gfx, ref int x, ref int y, double width, double rowHeight, double codeWidth, double nameWidth, double typeWidth, double numericWidth)
         {
-            var context = new SummaryContext2 { Graphics = gfx, PageX = x, PageY = y, ColumnWidth = width, RowHeight = rowHeight, Pen = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1),
-                TextFont = ReportFont(9, PdfSharp.Drawing.XFontStyleEx.Bold), Left = codeWidth, Top = nameWidth, Right = typeWidth, Bottom = numericWidth };
+            var context = new SummaryContext2 { Graphics = gfx, PageX = x, PageY = y, TableWidth = width, RowHeight = rowHeight, Pen = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1),
+                TextFont = ReportFont(9, PdfSharp.Drawing.XFontStyleEx.Bold), CodeWidth = codeWidth, NameWidth = nameWidth, TypeWidth = typeWidth, NumericWidth = numericWidth };
             DrawSummaryTableHeader(ref context);
             y = context.PageY;
         }

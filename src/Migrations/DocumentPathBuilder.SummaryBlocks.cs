@@ -36,7 +36,7 @@ namespace Migrations
 
             public int PageY;
 
-            public double ColumnWidth;
+            public double TableWidth;
 
             public double RowHeight;
 
@@ -44,13 +44,13 @@ namespace Migrations
 
             public XFont TextFont;
 
-            public double Left;
+            public double DateWidth;
 
-            public double Top;
+            public double ParticularWidth;
 
-            public double Right;
+            public double FolioWidth;
 
-            public double Bottom;
+            public double NumericWidth;
         }
 
         private struct SummaryContext2
@@ -61,7 +61,7 @@ namespace Migrations
 
             public int PageY;
 
-            public double ColumnWidth;
+            public double TableWidth;
 
             public double RowHeight;
 
@@ -69,13 +69,13 @@ namespace Migrations
 
             public XFont TextFont;
 
-            public double Left;
+            public double CodeWidth;
 
-            public double Top;
+            public double NameWidth;
 
-            public double Right;
+            public double TypeWidth;
 
-            public double Bottom;
+            public double NumericWidth;
         }
 
         private sealed partial class SummaryContext

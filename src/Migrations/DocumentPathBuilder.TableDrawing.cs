@@ -74,64 +74,65 @@ namespace Migrations
             return y;
         }
         /// <summary>
-        /// Left, Top and Right are used here as the widths of the first three columns. Bottom is
-        /// the width of each of the last three. They should add up to ColumnWidth, the width of the
-        /// shaded box.
+        /// DateWidth, ParticularWidth and FolioWidth are the widths of the first three columns, and
+        /// NumericWidth is the width of each of the last three. They should add up to TableWidth,
+        /// the width of the shaded box.
         /// </summary>
         private void DrawLedgerTableHeader(ref LedgerDrawState state)
         {
             double num = state.PageX;
             XBrush brush = new XSolidBrush(XColors.LightGray);
-            state.Graphics.DrawRectangle(brush, state.PageX, state.PageY, state.ColumnWidth, state.RowHeight);
-            state.Graphics.DrawRectangle(state.Pen, state.PageX, state.PageY, state.ColumnWidth, state.RowHeight);
+            state.Graphics.DrawRectangle(brush, state.PageX, state.PageY, state.TableWidth, state.RowHeight);
+            state.Graphics.DrawRectangle(state.Pen, state.PageX, state.PageY, state.TableWidth, state.RowHeight);
             state.Graphics.DrawString(Data.EncodedStringTable.GetCachedString709(), state.TextFont, XBrushes.Black,
-                new XRect(num, state.PageY, state.Left, state.RowHeight), XStringFormats.Center);
-            num += state.Left;
+                new XRect(num, state.PageY, state.DateWidth, state.RowHeight), XStringFormats.Center);
+            num += state.DateWidth;
             state.Graphics.DrawString(Data.EncodedStringTable.GetCachedString765(), state.TextFont, XBrushes.Black,
-                new XRect(num, state.PageY, state.Top, state.RowHeight), XStringFormats.Center);
-            num += state.Top;
+                new XRect(num, state.PageY, state.ParticularWidth, state.RowHeight), XStringFormats.Center);
+            num += state.ParticularWidth;
             state.Graphics.DrawString(Data.EncodedStringTable.GetCachedString766(), state.TextFont, XBrushes.Black,
-                new XRect(num, state.PageY, state.Right, state.RowHeight), XStringFormats.Center);
-            num += state.Right;
+                new XRect(num, state.PageY, state.FolioWidth, state.RowHeight), XStringFormats.Center);
+            num += state.FolioWidth;
             state.Graphics.DrawString(Data.EncodedStringTable.GetCachedString767(), state.TextFont, XBrushes.Black,
-                new XRect(num, state.PageY, state.Bottom, state.RowHeight), XStringFormats.Center);
-            num += state.Bottom;
+                new XRect(num, state.PageY, state.NumericWidth, state.RowHeight), XStringFormats.Center);
+            num += state.NumericWidth;
             state.Graphics.DrawString(Data.EncodedStringTable.GetCachedString768(), state.TextFont, XBrushes.Black,
-                new XRect(num, state.PageY, state.Bottom, state.RowHeight), XStringFormats.Center);
-            num += state.Bottom;
+                new XRect(num, state.PageY, state.NumericWidth, state.RowHeight), XStringFormats.Center);
+            num += state.NumericWidth;
             state.Graphics.DrawString(Data.EncodedStringTable.GetCachedString769(), state.TextFont, XBrushes.Black,
-                new XRect(num, state.PageY, state.Bottom, state.RowHeight), XStringFormats.Center);
+                new XRect(num, state.PageY, state.NumericWidth, state.RowHeight), XStringFormats.Center);
             // Advances by RowHeight cast to int, so any fraction is dropped. No gap or rule line
             // is added here. state is passed by ref so this change reaches the caller.
             state.PageY += (int)state.RowHeight;
         }
         /// <summary>
-        /// Same layout as the ledger header: Left, Top and Right are the first three widths, and
-        /// Bottom is repeated for the last three. Only the first three titles differ.
+        /// Same layout as the ledger header: CodeWidth, NameWidth and TypeWidth are the first three
+        /// widths, and NumericWidth is repeated for the last three. Only the first three titles
+        /// differ.
         /// </summary>
         private static void DrawSummaryTableHeader(ref SummaryContext2 context)
         {
             double num = context.PageX;
             XBrush brush = new XSolidBrush(XColors.LightGray);
-            context.Graphics.DrawRectangle(brush, context.PageX, context.PageY, context.ColumnWidth, context.RowHeight);
-            context.Graphics.DrawRectangle(context.Pen, context.PageX, context.PageY, context.ColumnWidth, context.RowHeight);
+            context.Graphics.DrawRectangle(brush, context.PageX, context.PageY, context.TableWidth, context.RowHeight);
+            context.Graphics.DrawRectangle(context.Pen, context.PageX, context.PageY, context.TableWidth, context.RowHeight);
             context.Graphics.DrawString(Data.EncodedStringTable.GetCachedString770(), context.TextFont, XBrushes.Black,
-                new XRect(num, context.PageY, context.Left, context.RowHeight), XStringFormats.Center);
-            num += context.Left;
+                new XRect(num, context.PageY, context.CodeWidth, context.RowHeight), XStringFormats.Center);
+            num += context.CodeWidth;
             context.Graphics.DrawString(Data.EncodedStringTable.GetCachedString380(), context.TextFont, XBrushes.Black,
-                        new XRect(num, context.PageY, context.Top, context.RowHeight), XStringFormats.Center);
-            num += context.Top;
+                        new XRect(num, context.PageY, context.NameWidth, context.RowHeight), XStringFormats.Center);
+            num += context.NameWidth;
             context.Graphics.DrawString(Data.EncodedStringTable.GetCachedString771(), context.TextFont, XBrushes.Black,
-                        new XRect(num, context.PageY, context.Right, context.RowHeight), XStringFormats.Center);
-            num += context.Right;
+                        new XRect(num, context.PageY, context.TypeWidth, context.RowHeight), XStringFormats.Center);
+            num += context.TypeWidth;
             context.Graphics.DrawString(Data.EncodedStringTable.GetCachedString767(), context.TextFont, XBrushes.Black,
-                new XRect(num, context.PageY, context.Bottom, context.RowHeight), XStringFormats.Center);
-            num += context.Bottom;
+                new XRect(num, context.PageY, context.NumericWidth, context.RowHeight), XStringFormats.Center);
+            num += context.NumericWidth;
             context.Graphics.DrawString(Data.EncodedStringTable.GetCachedString768(), context.TextFont, XBrushes.Black,
-                new XRect(num, context.PageY, context.Bottom, context.RowHeight), XStringFormats.Center);
-            num += context.Bottom;
+                new XRect(num, context.PageY, context.NumericWidth, context.RowHeight), XStringFormats.Center);
+            num += context.NumericWidth;
             context.Graphics.DrawString(Data.EncodedStringTable.GetCachedString769(), context.TextFont, XBrushes.Black,
-                new XRect(num, context.PageY, context.Bottom, context.RowHeight), XStringFormats.Center);
+                new XRect(num, context.PageY, context.NumericWidth, context.RowHeight), XStringFormats.Center);
             context.PageY += (int)context.RowHeight;
         }
 
