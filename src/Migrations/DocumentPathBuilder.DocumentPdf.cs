@@ -111,14 +111,14 @@ namespace Migrations
 
             // Line: Firm Name and Address
             var firm = FindOwnFirm(transaction);
-            // When the config key is absent a fallback template is used, so the footer file name
+            // When the config key is absent a fallback template is used, so the footer text
             // always has a value.
             var terms = DbOperations.SharedContext.AppConfigs.FirstOrDefault(e =>
             e.Key == EncodedStringTable.GetCachedString701())?.Value ?? EncodedStringTable.GetCachedString702();
             var firmCity = firm.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == EncodedStringTable.GetCachedString312())?.City?.ToUpper() ?? EncodedStringTable.GetCachedString200();
             // The placeholder in the terms text is replaced by the firm's upper-cased city, or by
             // the fallback text when the firm has no address of that type.
-            var fileName = EncodedStringTable.GetCachedString343() + terms.Replace(EncodedStringTable.GetCachedString703(), firmCity);
+            var footerText = EncodedStringTable.GetCachedString343() + terms.Replace(EncodedStringTable.GetCachedString703(), firmCity);
 
             var line1 = firm.FirmName;
             // A firm without a REG_ADDRESS entry gets an empty address line.
@@ -384,7 +384,7 @@ namespace Migrations
                         {
                             // The footer must be drawn before gfx is replaced, because it belongs
                             // to the page being closed.
-                            DrawPageFooter(gfx, page, fileName, footerHeightPt, marginXPt);
+                            DrawPageFooter(gfx, page, footerText, footerHeightPt, marginXPt);
                             // need to add new page
                             page = document.AddPage();
 
@@ -534,7 +534,7 @@ namespace Migrations
                 printSigLineRight();
 
                 // footer
-                DrawPageFooter(gfx, page, fileName, footerHeightPt, marginXPt);
+                DrawPageFooter(gfx, page, footerText, footerHeightPt, marginXPt);
 
                 // The path depends only on the transaction, so generating again for the same
                 // transaction writes to the same file.
@@ -619,7 +619,7 @@ namespace Migrations
                     {
                         // Closes the old page: the footer goes on, and a rule marks where the
                         // table stops.
-                        DrawPageFooter(gfx, page, fileName, footerHeightPt, marginXPt);
+                        DrawPageFooter(gfx, page, footerText, footerHeightPt, marginXPt);
                         // Draw a horizontal line from startPoint to endPoint
                         gfx.DrawLine(XPens.Black, marginXPt, yPt, page.Width.Point - marginXPt, yPt);
                         // need to add new page
@@ -854,7 +854,7 @@ namespace Migrations
                 if (yPt > page.Height.Point - marginXPt - 270 - footerHeightPt)
                 {
                     // Add a new page if there isn't enough space
-                    DrawPageFooter(gfx, page, fileName, footerHeightPt, marginXPt);
+                    DrawPageFooter(gfx, page, footerText, footerHeightPt, marginXPt);
                     page = document.AddPage();
 
                     // recreate graphics
@@ -1101,7 +1101,7 @@ namespace Migrations
                 }
 
                 // footer
-                DrawPageFooter(gfx, page, fileName, footerHeightPt, marginXPt);
+                DrawPageFooter(gfx, page, footerText, footerHeightPt, marginXPt);
 
                 // Same path rule as the payment branch: one file per transaction, overwritten when
                 // it is generated again.

@@ -49,7 +49,7 @@ namespace Migrations
             Firm f = FindOwnFirm(s.Transaction);
             // The footer text uses the city of the contact address in upper case, so the
             // own firm needs a contact address for this line to succeed.
-            string firmAddrState = FirmAddressState + f.Addresses.FirstOrDefault(n => n.AddressType?.TypeName == AddressTypeContactAddress).City.ToUpper() + NameSeperator;
+            string footerText = FirmAddressState + f.Addresses.FirstOrDefault(n => n.AddressType?.TypeName == AddressTypeContactAddress).City.ToUpper() + NameSeperator;
             string firmName = f.FirmName;
             string firmAddString = f.Addresses.Where(n => n.AddressType?.TypeName == AddressTypePermanent).Select(n => n.Address_).FirstOrDefault();
             string firmPhone = f.Contacts.FirstOrDefault()?.PhoneNumber ?? EncodedStringTable.GetCachedString200();
@@ -147,7 +147,7 @@ namespace Migrations
                 // repeats the table header, and the old page gets its footer and a closing line.
                 if (currentY > page.Height - margin - cellHeight - minY)
                 {
-                    DrawPageFooter(s.Graphics, page, firmAddrState, minY, margin);
+                    DrawPageFooter(s.Graphics, page, footerText, minY, margin);
                     s.Graphics.DrawLine(XPens.Black, margin, currentY, page.Width - margin, currentY);
                     page = pdfDocument.AddPage();
                     s.Graphics = XGraphics.FromPdfPage(page);
@@ -263,7 +263,7 @@ namespace Migrations
             // not fit, they move to a new page with a footer on the old one.
             if (currentY > page.Height - margin - 270 - minY)
             {
-                DrawPageFooter(s.Graphics, page, firmAddrState, minY, margin);
+                DrawPageFooter(s.Graphics, page, footerText, minY, margin);
                 page = pdfDocument.AddPage();
                 s.Graphics = XGraphics.FromPdfPage(page);
                 currentY = margin;
@@ -373,7 +373,7 @@ namespace Migrations
 
             // The final page always gets its footer here, since the earlier footers are drawn only
             // when a page break happens.
-            DrawPageFooter(s.Graphics, page, firmAddrState, minY, margin);
+            DrawPageFooter(s.Graphics, page, footerText, minY, margin);
 
             string path = BuildDocumentPath(s.Transaction);
             pdfDocument.Save(path);

@@ -56,7 +56,7 @@ namespace Migrations
             // party's firm returned by the FindPartyFirm call further down.
             var qrySearchResult1 = FindOwnFirm(state.Transaction);
             //Organization details
-            string strOrgCity = textSet.PDFD_CITY + qrySearchResult1.Addresses.
+            string footerText = textSet.PDFD_CITY + qrySearchResult1.Addresses.
                               Where(x => x.AddressType?.TypeName == "work").
                               FirstOrDefault().City.ToUpper() + textSet.PDFD_CITY_SUF;
             //Organization name
@@ -255,7 +255,7 @@ rightSectionHeightTotal + rightSectionPadding);
                 {
                     // The footer and a closing line are drawn on the outgoing page before
                     // state.Graphics is switched to the new one.
-                    DrawPageFooter(state.Graphics, page, strOrgCity, cellHeight, _iMarginPosition);
+                    DrawPageFooter(state.Graphics, page, footerText, cellHeight, _iMarginPosition);
 
                     state.Graphics.DrawLine(XPens.Black, _iMarginPosition, yPosition, page.Width - _iMarginPosition, yPosition);
 
@@ -420,7 +420,7 @@ rightSectionHeightTotal + rightSectionPadding);
             if (yPosition > page.Height - _iMarginPosition - 270 - cellHeight)
             {
                 //draw client footer on current page
-                DrawPageFooter(state.Graphics, page, strOrgCity, cellHeight, _iMarginPosition);
+                DrawPageFooter(state.Graphics, page, footerText, cellHeight, _iMarginPosition);
 
                 // Create a new page if the Y position is nearing the bottom margin
                 page = pdfDocument.AddPage();
@@ -592,7 +592,7 @@ rightSectionHeightTotal + rightSectionPadding);
             downloadImageDelegate(qrySearchResult1.FirmId);
 
             //Draw client page footer
-            DrawPageFooter(state.Graphics, page, strOrgCity, cellHeight, _iMarginPosition);
+            DrawPageFooter(state.Graphics, page, footerText, cellHeight, _iMarginPosition);
 
             //Final stroke on the structure
             string invoiceFilePath = BuildDocumentPath(state.Transaction);

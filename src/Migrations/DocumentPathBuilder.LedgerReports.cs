@@ -50,7 +50,7 @@ namespace Migrations
             // The first address with a non-empty city supplies the footer text, upper-cased
             // between the prefix and suffix constants. Without one, the fallback string is used.
             var firmCity = firm?.Addresses?.FirstOrDefault(a => !string.IsNullOrEmpty(a.City))?.City;
-            var fileCity = !string.IsNullOrEmpty(firmCity) ? $"{Constants.GeneratedByPrefix}{firmCity.ToUpper()}{Constants.GeneratedBySuffix}" : EncodedStringTable.GetCachedString200();
+            var footerText = !string.IsNullOrEmpty(firmCity) ? $"{Constants.GeneratedByPrefix}{firmCity.ToUpper()}{Constants.GeneratedBySuffix}" : EncodedStringTable.GetCachedString200();
             var firmName = firm?.FirmName ?? EncodedStringTable.GetCachedString200();
             // The first address with a non-empty street address is used, whichever entry it is, so the
             // city and street may come from different addresses.
@@ -227,7 +227,7 @@ namespace Migrations
                 // Check if we need a new page
                 if (currentY > page.Height - marginX - lineHeight - footerHeight)
                 {
-                    DrawPageFooter(gfx, page, fileCity, footerHeight, marginX);
+                    DrawPageFooter(gfx, page, footerText, footerHeight, marginX);
                     page = document.AddPage();
                     // gfx is replaced here, and every later draw call must use the new page's
                     // graphics. Otherwise rows would land on the page that was already finished.
@@ -313,7 +313,7 @@ namespace Migrations
             // Check if we need space for the summary
             if (currentY > page.Height - marginX - rowHeight - footerHeight)
             {
-                DrawPageFooter(gfx, page, fileCity, footerHeight, marginX);
+                DrawPageFooter(gfx, page, footerText, footerHeight, marginX);
                 page = document.AddPage();
                 gfx = XGraphics.FromPdfPage(page);
                 currentY = marginX;
@@ -335,7 +335,7 @@ namespace Migrations
                 new XRect(summaryX + 2 * numericColumnWidth, currentY, numericColumnWidth - 3, rowHeight), XStringFormats.CenterRight);
             
             // Add footer to the last page
-            DrawPageFooter(gfx, page, fileCity, footerHeight, marginX);
+            DrawPageFooter(gfx, page, footerText, footerHeight, marginX);
             
             // Save the document
             string fullPath = BuildOutputPath(accountName);
@@ -405,7 +405,7 @@ namespace Migrations
             // Get firm information
             var firm = GetFirmInfo();
             var firmCity = firm?.Addresses?.FirstOrDefault(a => !string.IsNullOrEmpty(a.City))?.City;
-            var fileCity = !string.IsNullOrEmpty(firmCity) ? $"{Constants.GeneratedByPrefix}{firmCity.ToUpper()}{Constants.GeneratedBySuffix}" : EncodedStringTable.GetCachedString200();
+            var footerText = !string.IsNullOrEmpty(firmCity) ? $"{Constants.GeneratedByPrefix}{firmCity.ToUpper()}{Constants.GeneratedBySuffix}" : EncodedStringTable.GetCachedString200();
             var firmName = firm?.FirmName ?? EncodedStringTable.GetCachedString200();
             var firmAddress = firm?.Addresses?.Where(a => !string.IsNullOrEmpty(a.Address_))?.Select(a => a.Address_)?.FirstOrDefault() ?? EncodedStringTable.GetCachedString200();
             var firmGSTIN = firm?.TaxNo ?? EncodedStringTable.GetCachedString200();
@@ -478,7 +478,7 @@ namespace Migrations
                 // Check if we need a new page
                 if (currentY > page.Height - marginX - lineHeight - footerHeight)
                 {
-                    DrawPageFooter(gfx, page, fileCity, footerHeight, marginX);
+                    DrawPageFooter(gfx, page, footerText, footerHeight, marginX);
                     page = document.AddPage();
                     gfx = XGraphics.FromPdfPage(page);
                     currentY = marginX;
@@ -546,7 +546,7 @@ namespace Migrations
             // Check if we need space for the summary
             if (currentY > page.Height - marginX - rowHeight - footerHeight)
             {
-                DrawPageFooter(gfx, page, fileCity, footerHeight, marginX);
+                DrawPageFooter(gfx, page, footerText, footerHeight, marginX);
                 page = document.AddPage();
                 gfx = XGraphics.FromPdfPage(page);
                 currentY = marginX;
@@ -574,7 +574,7 @@ namespace Migrations
                 new XRect(marginX, currentY, containerWidth, rowHeight), XStringFormats.CenterRight);
             
             // Add footer to the last page
-            DrawPageFooter(gfx, page, fileCity, footerHeight, marginX);
+            DrawPageFooter(gfx, page, footerText, footerHeight, marginX);
             
             // Save the document
             string fullPath = BuildOutputFilePath();
@@ -592,7 +592,7 @@ namespace Migrations
         #endregion
         
         // Helper method to add footer text
-        private void DrawPageFooter(XGraphics gfx, PdfPage page, string fileCity, double footerHeight, double marginX)
+        private void DrawPageFooter(XGraphics gfx, PdfPage page, string footerText, double footerHeight, double marginX)
         {
             var smallFont = new XFont(FontService.DefaultFontFamilyName, 10, XFontStyleEx.Bold);
             // The footer top sits marginX + footerHeight above the page bottom. The page-break
@@ -602,7 +602,7 @@ namespace Migrations
             // may span wider than the table.
             const double pageMargins = 20; // Left and right margins
             
-            gfx.DrawString(fileCity, smallFont, XBrushes.Black,
+            gfx.DrawString(footerText, smallFont, XBrushes.Black,
                 new XRect(pageMargins, y, page.Width - 2 * pageMargins, footerHeight), XStringFormats.Center);
         }
 
