@@ -567,38 +567,38 @@ namespace Migrations
                 double totalTaxAmount = 0;
                 // Maps the id of a previous transaction to its document number, for the pre-ref
                 // column.
-                Dictionary<string, string> assetServiceMappingResult;
+                Dictionary<string, string> preRefDocNumbers;
                 // Map the referenced previous transactions to their document numbers
                 if (!hasPreRefDocColumn) {
                    // Without the pre-ref column, no lookup is needed.
-                   assetServiceMappingResult = new Dictionary<string, string>();
+                   preRefDocNumbers = new Dictionary<string, string>();
                 } else {
                    // ToDictionary needs unique keys. Since these are matched by transaction id,
                    // each id appears once.
-                   assetServiceMappingResult = DbOperations.SharedContext.Transactions.Where(e => transaction.TDetails
+                   preRefDocNumbers = DbOperations.SharedContext.Transactions.Where(e => transaction.TDetails
                                 .Select(f => f.PreTransactionId).Contains(e.TransactionsId)).ToDictionary(
                                     keySelector: e => e.TransactionsId,
                                     elementSelector: e => e.DocId);
                 }
 
                 // Usable table width between the margins.
-                var widthObjPt = page.Width.Point - marginXPt * 2;
+                var tableWidthPt = page.Width.Point - marginXPt * 2;
                 // description column width
-                var columnWidthPt = widthObjPt * ((totalColumns > 5) ? 0.32 : 0.5);
+                var descriptionColWidthPt = tableWidthPt * ((totalColumns > 5) ? 0.32 : 0.5);
                 // amount column width
-                var amountColWidthPt = hasAmountColumn ? (widthObjPt - columnWidthPt) / 6 * 1.3 : 0;
+                var amountColWidthPt = hasAmountColumn ? (tableWidthPt - descriptionColWidthPt) / 6 * 1.3 : 0;
                 // Everything left after description and amount, shared between the index column
                 // and the equal-width columns.
-                var remainingWidthPt = widthObjPt - columnWidthPt - amountColWidthPt;
+                var remainingWidthPt = tableWidthPt - descriptionColWidthPt - amountColWidthPt;
                 // item index column width
-                double iPt = 22;
+                double serialColWidthPt = 22;
                 // The width of each equal column. The 22pt index column is removed and the rest is
                 // split among the other columns. Example: (285 - 22) / 6 ≈ 43.8pt.
-                var equalColumnWidthPt = (remainingWidthPt - iPt) / (totalColumns - 1);
+                var equalColumnWidthPt = (remainingWidthPt - serialColWidthPt) / (totalColumns - 1);
 
                 // Left edge of the description column: the index column, then every leading column
                 // except the index.
-                var subColLeftPt = marginXPt + iPt + (leadingColumns - 1) * equalColumnWidthPt;
+                var descriptionLeftPt = marginXPt + serialColWidthPt + (leadingColumns - 1) * equalColumnWidthPt;
                 // Smaller body font for large total columns
                 var compactColumnBodyFont = totalColumns > 5 ? new XFont(bodyFont.FontFamily.Name, 7, XFontStyleEx.Regular) : bodyFont;
                 var itemIndex = 0;
@@ -639,16 +639,16 @@ namespace Migrations
                     var processText = model.Stock?.Description ?? model.Work?.Description ?? model.Service?.Description;
                     // Height of this row. It grows with the number of wrapped description lines
                     // and is used for shading, borders and the next yPt step.
-                    var descriptionTopPt = rowLineHeightPt;
+                    var rowHeightPt = rowLineHeightPt;
                     if (!string.IsNullOrEmpty(processText)) {
                         // Measured against the whole column width, with no inner padding, unlike
                         // the payment table.
-                        if (gfx.MeasureString(processText, compactColumnBodyFont).Width > columnWidthPt)
+                        if (gfx.MeasureString(processText, compactColumnBodyFont).Width > descriptionColWidthPt)
                             {
                                 // split line
-                                var worksLines = WrapText(processText, compactColumnBodyFont, gfx, columnWidthPt);
+                                var worksLines = WrapText(processText, compactColumnBodyFont, gfx, descriptionColWidthPt);
                                 // Example: 3 wrapped lines × 15pt = 45pt row.
-                                descriptionTopPt = worksLines.Count * rowLineHeightPt;
+                                rowHeightPt = worksLines.Count * rowLineHeightPt;
 
                                 var startTopPt = yPt;
 
@@ -659,13 +659,13 @@ namespace Migrations
                                     gfx.DrawRectangle(new XSolidBrush(XColors.LightGray),
                                         marginXPt, yPt,
                                         page.Width.Point - (marginXPt * 2),
-                                        descriptionTopPt);
+                                        rowHeightPt);
                                 }
 
                                 // Each wrapped line sits on its own 15pt band. The int cast keeps
                                 // the line positions whole numbers.
                                 foreach (var lineText in worksLines) {
-                                    gfx.DrawString(lineText, compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPt, startTopPt, columnWidthPt, rowLineHeightPt), XStringFormats.Center);
+                                    gfx.DrawString(lineText, compactColumnBodyFont, XBrushes.Black, new XRect(descriptionLeftPt, startTopPt, descriptionColWidthPt, rowLineHeightPt), XStringFormats.Center);
                                     startTopPt += (int)rowLineHeightPt;
                                 }
                             } else {
@@ -676,10 +676,10 @@ namespace Migrations
                                     gfx.DrawRectangle(new XSolidBrush(XColors.LightGray),
                                         marginXPt, yPt,
                                         page.Width.Point - (marginXPt * 2),
-                                        descriptionTopPt);
+                                        rowHeightPt);
                                 }
                                     // A single-line description is centred in one 15pt band.
-                                    gfx.DrawString(processText, compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPt, yPt, columnWidthPt, rowLineHeightPt), XStringFormats.Center);
+                                    gfx.DrawString(processText, compactColumnBodyFont, XBrushes.Black, new XRect(descriptionLeftPt, yPt, descriptionColWidthPt, rowLineHeightPt), XStringFormats.Center);
                             }
                     }
                 // The other cells are drawn from left to right, each one advancing this edge by
@@ -687,14 +687,14 @@ namespace Migrations
                 double subColLeftPtMark = marginXPt;
 
               //  slno
-                gfx.DrawString((itemIndex + 1).ToString(), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, iPt, rowLineHeightPt), XStringFormats.Center);
-                subColLeftPtMark += iPt;
+                gfx.DrawString((itemIndex + 1).ToString(), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, serialColWidthPt, rowLineHeightPt), XStringFormats.Center);
+                subColLeftPtMark += serialColWidthPt;
 
                 // check next ref doc
                 if (hasPreRefDocColumn) {
                     // A previous transaction id that is null or missing from the lookup prints the
                     // fallback text.
-                    var preRefDocValue = (model.PreTransactionId != null && assetServiceMappingResult.TryGetValue(model.PreTransactionId, out var value)) ? value : EncodedStringTable.GetCachedString200();
+                    var preRefDocValue = (model.PreTransactionId != null && preRefDocNumbers.TryGetValue(model.PreTransactionId, out var value)) ? value : EncodedStringTable.GetCachedString200();
                     gfx.DrawString(preRefDocValue, compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, equalColumnWidthPt, rowLineHeightPt), XStringFormats.Center);
                     subColLeftPtMark += equalColumnWidthPt;
               }
@@ -718,7 +718,7 @@ namespace Migrations
                    }
 
                       // left pt add with column....
-                subColLeftPtMark += columnWidthPt;
+                subColLeftPtMark += descriptionColWidthPt;
 
                 // tax code
                  gfx.DrawString(model.Stock?.TaxCategory?.TaxCode ?? model.Work?.TaxCategory?.TaxCode ?? model.Service?.TaxCategory?.TaxCode ?? EncodedStringTable.GetCachedString200(), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPtMark, yPt, equalColumnWidthPt, rowLineHeightPt), XStringFormats.Center);
@@ -747,13 +747,13 @@ namespace Migrations
                 }
                 // The discounted line value, the base for tax. Example: 10 × 50 with 10% off =
                 // 450.
-                var taxRateValue = model.Rate * model.Quantity * (1 - model.Discount / 100);
+                var lineTaxableValue = model.Rate * model.Quantity * (1 - model.Discount / 100);
 
                 // Calculate tax amount
                 var itemTaxRate = itemTableHeader.ResolveTaxRate(model);
 
                 // Example: 450 at 18% adds 81.
-                totalTaxAmount += taxRateValue * itemTaxRate / 100;
+                totalTaxAmount += lineTaxableValue * itemTaxRate / 100;
 
                // Draw cell borders for each element in the horizontal row, starting from the left
                     double currentPoint = marginXPt;
@@ -771,11 +771,11 @@ namespace Migrations
                         currentPoint,
                         yPt,
                         currentPoint,
-                        yPt + descriptionTopPt);
+                        yPt + rowHeightPt);
 
                         // Widths follow the column order: index first, the description at position
                         // leadingColumns, the shared width everywhere else.
-                        currentPoint += counter == 0 ? iPt : counter == leadingColumns ? columnWidthPt : equalColumnWidthPt;
+                        currentPoint += counter == 0 ? serialColWidthPt : counter == leadingColumns ? descriptionColWidthPt : equalColumnWidthPt;
                     }
 
                     // last line
@@ -783,7 +783,7 @@ namespace Migrations
                         rowRightPt,
                         yPt,
                         rowRightPt,
-                        yPt + descriptionTopPt);
+                        yPt + rowHeightPt);
 
                     // Compared by reference with the last detail, so the filler rows are added
                     // only once, after the final item.
@@ -799,7 +799,7 @@ namespace Migrations
                                 for (var lineOffset = 0; lineOffset < 19 - transaction.TDetails.Count; lineOffset++)
                                 {
                                     // add top offset
-                                    yPt += (int)descriptionTopPt;
+                                    yPt += (int)rowHeightPt;
                                     // highlight the empty line
                                     if (empty_line_data_is_even) {
                                         gfx.DrawRectangle(new XSolidBrush(XColors.LightGray),
@@ -821,7 +821,7 @@ namespace Migrations
                                             currentPoint,
                                             yPt + rowLineHeightPt); // bottom cell pt
                                         // add next column width
-                                        currentPoint += colCounter == 0 ? iPt : colCounter == leadingColumns ? columnWidthPt : equalColumnWidthPt;
+                                        currentPoint += colCounter == 0 ? serialColWidthPt : colCounter == leadingColumns ? descriptionColWidthPt : equalColumnWidthPt;
                                     }
                                     // draw vertical line at right
                                     gfx.DrawLine(XPens.Black,
@@ -835,7 +835,7 @@ namespace Migrations
 
                                         // After the first filler step, later fillers move by a
                                         // single row height, even when the last item wrapped.
-                                        descriptionTopPt = rowLineHeightPt;
+                                        rowHeightPt = rowLineHeightPt;
                                 }
                         }
                         // draw last horizontal line
@@ -843,7 +843,7 @@ namespace Migrations
                     }
 
                     // The int cast drops any fraction of a row height.
-                    yPt += (int)descriptionTopPt; // Move to the next row
+                    yPt += (int)rowHeightPt; // Move to the next row
                     itemIndex++;
                 }
 
@@ -869,23 +869,23 @@ namespace Migrations
                 var sumColMax = page.Width.Point - marginXPt - 100;
 
                 // Step between summary rows.
-                var doubleColHeight = 20;
+                var summaryRowHeightPt = 20;
                 // Draw total
-                yPt += doubleColHeight;
+                yPt += summaryRowHeightPt;
 
                 // draw qty count only
-                gfx.DrawRectangle(pen, subColLeftPt + columnWidthPt, yPt + 5, equalColumnWidthPt, doubleColHeight - 5);
+                gfx.DrawRectangle(pen, descriptionLeftPt + descriptionColWidthPt, yPt + 5, equalColumnWidthPt, summaryRowHeightPt - 5);
                 // The quantity caption sits under the tax-code column and the total under the
                 // quantity column, both measured from the description's right edge. When the rate
                 // column is present, the tax-code cell is not the first cell after the
                 // description.
-                gfx.DrawString(EncodedStringTable.GetCachedString715(), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPt + columnWidthPt, yPt + 2.5, equalColumnWidthPt, doubleColHeight), XStringFormats.Center);
+                gfx.DrawString(EncodedStringTable.GetCachedString715(), compactColumnBodyFont, XBrushes.Black, new XRect(descriptionLeftPt + descriptionColWidthPt, yPt + 2.5, equalColumnWidthPt, summaryRowHeightPt), XStringFormats.Center);
                  // Draw total Qty
-                gfx.DrawRectangle(pen, subColLeftPt + columnWidthPt + equalColumnWidthPt, yPt + 5, equalColumnWidthPt, doubleColHeight - 5);
+                gfx.DrawRectangle(pen, descriptionLeftPt + descriptionColWidthPt + equalColumnWidthPt, yPt + 5, equalColumnWidthPt, summaryRowHeightPt - 5);
                 // Printed with the same format as each row's quantity.
-                gfx.DrawString(totalQuantity.ToString(EncodedStringTable.GetCachedString331()), compactColumnBodyFont, XBrushes.Black, new XRect(subColLeftPt + columnWidthPt + equalColumnWidthPt, yPt + 2.5, equalColumnWidthPt, doubleColHeight), XStringFormats.Center);
+                gfx.DrawString(totalQuantity.ToString(EncodedStringTable.GetCachedString331()), compactColumnBodyFont, XBrushes.Black, new XRect(descriptionLeftPt + descriptionColWidthPt + equalColumnWidthPt, yPt + 2.5, equalColumnWidthPt, summaryRowHeightPt), XStringFormats.Center);
                 // top of the tax tables
-                var taxTableTopPt = yPt + doubleColHeight;
+                var taxTableTopPt = yPt + summaryRowHeightPt;
 
                 // These stay zero for booking documents, which get no summary or tax block.
                 double discount = 0, taxableValue = 0, grandTotal = 0;
@@ -899,23 +899,23 @@ namespace Migrations
                 // The discount line and the undiscounted subtotal appear only when a discount
                 // exists.
                 if (discount > 0) {
-                    yPt += doubleColHeight;
+                    yPt += summaryRowHeightPt;
 
-                    gfx.DrawString(EncodedStringTable.GetCachedString716(), bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, doubleColHeight), XStringFormats.CenterLeft);
-                     gfx.DrawString(totalAmount.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, doubleColHeight), XStringFormats.CenterRight);
+                    gfx.DrawString(EncodedStringTable.GetCachedString716(), bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, summaryRowHeightPt), XStringFormats.CenterLeft);
+                     gfx.DrawString(totalAmount.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, summaryRowHeightPt), XStringFormats.CenterRight);
 
-                    yPt += doubleColHeight;
+                    yPt += summaryRowHeightPt;
                     // Shows the percentage between two text pieces from the table.
-                    gfx.DrawString($"{EncodedStringTable.GetCachedString717()}{transaction.TDetails.FirstOrDefault().Discount}{EncodedStringTable.GetCachedString718()}", bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, doubleColHeight), XStringFormats.CenterLeft);
-                    gfx.DrawString(discount.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, doubleColHeight), XStringFormats.CenterRight);
+                    gfx.DrawString($"{EncodedStringTable.GetCachedString717()}{transaction.TDetails.FirstOrDefault().Discount}{EncodedStringTable.GetCachedString718()}", bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, summaryRowHeightPt), XStringFormats.CenterLeft);
+                    gfx.DrawString(discount.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, summaryRowHeightPt), XStringFormats.CenterRight);
                  }
 
                 // Draw taxable value
                 taxableValue = totalAmount - discount;
-                yPt += doubleColHeight;
-                gfx.DrawString(EncodedStringTable.GetCachedString719(), bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, doubleColHeight), XStringFormats.CenterLeft);
+                yPt += summaryRowHeightPt;
+                gfx.DrawString(EncodedStringTable.GetCachedString719(), bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, summaryRowHeightPt), XStringFormats.CenterLeft);
                 // Taxable value is the total less discount. Example: 500 - 50 = 450.
-                gfx.DrawString(taxableValue.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, doubleColHeight), XStringFormats.CenterRight);
+                gfx.DrawString(taxableValue.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, summaryRowHeightPt), XStringFormats.CenterRight);
 
                 // Tax Details: split into central and state tax when the party is in the home state
                 var isIntraState = TransactionStateChecker.MatchesDefaultAddressState(GetCounterpartyId(transaction));
@@ -964,9 +964,9 @@ namespace Migrations
                 var adjustmentTax = isIntraState ? centralTax + stateTax : integratedTax;
                 if (adjustmentTax > 0)
                 {
-                    yPt += doubleColHeight;
-                    gfx.DrawString(EncodedStringTable.GetCachedString720(), bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, doubleColHeight), XStringFormats.CenterLeft);
-                    gfx.DrawString(adjustmentTax.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, doubleColHeight), XStringFormats.CenterRight);
+                    yPt += summaryRowHeightPt;
+                    gfx.DrawString(EncodedStringTable.GetCachedString720(), bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, summaryRowHeightPt), XStringFormats.CenterLeft);
+                    gfx.DrawString(adjustmentTax.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, summaryRowHeightPt), XStringFormats.CenterRight);
                 }
 
                 // group line items by tax rate
@@ -1007,9 +1007,9 @@ namespace Migrations
             if (transaction.Deduction > 0)
             {
                 // The deduction is shown and also added into the grand total below.
-                yPt += doubleColHeight;
-                gfx.DrawString(EncodedStringTable.GetCachedString726(), bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, doubleColHeight), XStringFormats.CenterLeft);
-                gfx.DrawString(transaction.Deduction.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, doubleColHeight), XStringFormats.CenterRight);
+                yPt += summaryRowHeightPt;
+                gfx.DrawString(EncodedStringTable.GetCachedString726(), bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, summaryRowHeightPt), XStringFormats.CenterLeft);
+                gfx.DrawString(transaction.Deduction.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, summaryRowHeightPt), XStringFormats.CenterRight);
             }
 
             // packing
@@ -1017,26 +1017,26 @@ namespace Migrations
             // A charge line appears only when the charge is positive.
             if (packaging > 0)
             {
-                yPt += doubleColHeight;
-                gfx.DrawString(EncodedStringTable.GetCachedString727(), bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, doubleColHeight), XStringFormats.CenterLeft);
-                gfx.DrawString(packaging.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, doubleColHeight), XStringFormats.CenterRight);
+                yPt += summaryRowHeightPt;
+                gfx.DrawString(EncodedStringTable.GetCachedString727(), bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, summaryRowHeightPt), XStringFormats.CenterLeft);
+                gfx.DrawString(packaging.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, summaryRowHeightPt), XStringFormats.CenterRight);
             }
               // freight
             var transport = transaction.Transport;
             // Freight follows the same rule as packaging.
             if (transport > 0)
             {
-                yPt += doubleColHeight;
-                gfx.DrawString(EncodedStringTable.GetCachedString728(), bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, doubleColHeight), XStringFormats.CenterLeft);
-                gfx.DrawString(transport.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, doubleColHeight), XStringFormats.CenterRight);
+                yPt += summaryRowHeightPt;
+                gfx.DrawString(EncodedStringTable.GetCachedString728(), bodyFont, XBrushes.Black, new XRect(sumCol, yPt, 100, summaryRowHeightPt), XStringFormats.CenterLeft);
+                gfx.DrawString(transport.ToString(EncodedStringTable.GetCachedString711()), bodyFont, XBrushes.Black, new XRect(sumColMax, yPt, 100, summaryRowHeightPt), XStringFormats.CenterRight);
             }
 
                 // Total amount (taxable value + item tax + deduction + charges)
                 grandTotal = taxableValue + itemsTax + transaction.Deduction + transport + packaging;
                 // The grand total row is always the last summary row.
-                yPt += doubleColHeight;
-                gfx.DrawString(EncodedStringTable.GetCachedString729(), bodyFontBold, XBrushes.Black, new XRect(sumCol, yPt, 100, doubleColHeight), XStringFormats.CenterLeft);
-                gfx.DrawString(grandTotal.ToString(EncodedStringTable.GetCachedString711()), bodyFontBold, XBrushes.Black, new XRect(sumColMax, yPt, 100, doubleColHeight), XStringFormats.CenterRight);
+                yPt += summaryRowHeightPt;
+                gfx.DrawString(EncodedStringTable.GetCachedString729(), bodyFontBold, XBrushes.Black, new XRect(sumCol, yPt, 100, summaryRowHeightPt), XStringFormats.CenterLeft);
+                gfx.DrawString(grandTotal.ToString(EncodedStringTable.GetCachedString711()), bodyFontBold, XBrushes.Black, new XRect(sumColMax, yPt, 100, summaryRowHeightPt), XStringFormats.CenterRight);
 
                 // offset
                 yPt += 20;
@@ -1062,7 +1062,7 @@ namespace Migrations
                 boxLeftPt = marginXPt + boxWidthPt;
                 boxTopPt = yPt;
                 // Fills the rest of the table width after the label box.
-                boxWidthPt = widthObjPt - boxWidthPt;
+                boxWidthPt = tableWidthPt - boxWidthPt;
                 boxHeightPt = 0;
 
                  // Converted to decimal for AmountToWords, so it turns the grand total, not the
@@ -1080,7 +1080,7 @@ namespace Migrations
                 } else {
                     // Booking documents skip the totals block and leave only a gap before the
                     // signature.
-                    yPt += doubleColHeight;
+                    yPt += summaryRowHeightPt;
                 }
 
                 // signature on the right, bank details on the left
