@@ -921,13 +921,13 @@ namespace Migrations
                 var isIntraState = TransactionStateChecker.MatchesDefaultAddressState(GetCounterpartyId(transaction));
                 // A very small 5pt font for the tax table headers.
                 var taxHeaderWithBordersText = new XFont(bodyFont.FontFamily.Name, 5, XFontStyleEx.Regular);
-                double tableWidth = 10;
-                double itemHeight = 30;
-                double titleHeight = 9;
+                double taxLabelWidth = 10;
+                double taxColumnWidth = 30;
+                double taxRowHeight = 9;
 
-                // Table height is the base plus one item band per tax column, with one more band
+                // Table width is the label strip plus one column per value, with one more column
                 // when the tax is split. Example: 10 + 30 × 4 = 130.
-                var taxTableHeight = tableWidth + (itemHeight * (isIntraState ? 4 : 3));
+                var taxTableWidth = taxLabelWidth + (taxColumnWidth * (isIntraState ? 4 : 3));
                 var taxCellPadding = 6d;
 
                 double centralTax = 0, stateTax = 0, integratedTax = 0;
@@ -988,7 +988,7 @@ namespace Migrations
                 // empty when the tax is not split.
                 if (docType.IsTaxed && cgstSgstCategories.Count > 0)
                 {
-                    DrawTable(gfx, pen, taxHeaderWithBordersText, tableWidth, itemHeight, titleHeight, EncodedStringTable.GetCachedString721(), cgstSgstCategories,
+                    DrawTable(gfx, pen, taxHeaderWithBordersText, taxLabelWidth, taxColumnWidth, taxRowHeight, EncodedStringTable.GetCachedString721(), cgstSgstCategories,
                         isIntraState ? EncodedStringTable.GetCachedString723() : EncodedStringTable.GetCachedString722(),
                         isIntraState ? EncodedStringTable.GetCachedString724() : EncodedStringTable.GetCachedString200(),
                         startIterationPoint, taxTableTopPt - 15);
@@ -997,10 +997,10 @@ namespace Migrations
                 // width plus padding further along, at the same top.
                 if (docType.IsTaxed && transaction.Deduction > 0 && additionalDeductions.Count > 0)
                 {
-                    DrawTable(gfx, pen, taxHeaderWithBordersText, tableWidth, itemHeight, titleHeight, EncodedStringTable.GetCachedString725(), additionalDeductions,
+                    DrawTable(gfx, pen, taxHeaderWithBordersText, taxLabelWidth, taxColumnWidth, taxRowHeight, EncodedStringTable.GetCachedString725(), additionalDeductions,
                         isIntraState ? EncodedStringTable.GetCachedString723() : EncodedStringTable.GetCachedString722(),
                         isIntraState ? EncodedStringTable.GetCachedString724() : EncodedStringTable.GetCachedString200(),
-                        startIterationPoint + taxTableHeight + taxCellPadding, taxTableTopPt - 15);
+                        startIterationPoint + taxTableWidth + taxCellPadding, taxTableTopPt - 15);
                 }
 
             // deduction
