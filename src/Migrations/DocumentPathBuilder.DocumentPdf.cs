@@ -33,7 +33,7 @@ namespace Migrations
             var gfx = XGraphics.FromPdfPage(page);
 
             // Create fonts for caption, body
-            var fontF = new XFont(
+            var documentTitleFont = new XFont(
                 EncodedStringTable.GetCachedString697(),
                 10,
                 XFontStyleEx.Bold);
@@ -102,7 +102,7 @@ namespace Migrations
             // Draw title
             gfx.DrawString(
                 documentTitle,
-                fontF,
+                documentTitleFont,
                 XBrushes.Black,
                 new XRect(0, yPt, page.Width.Point, 40),
                 XStringFormats.TopCenter);
@@ -152,18 +152,18 @@ namespace Migrations
 
             // The billed party. Its details fill the left box, while the firm above comes from
             // FindOwnFirm.
-            var firm2 = FindPartyFirm(transaction);
+            var partyFirm = FindPartyFirm(transaction);
 
-            var name = firm2.FirmName;
+            var name = partyFirm.FirmName;
             // All four address lookups call FirstOrDefault and then read a member without a null
             // check, so a party without a BILLING_ADDRESS throws here.
-            var address = firm2.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == "BILLING_ADDRESS").Address_;
-            var city = firm2.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == "BILLING_ADDRESS").City;
-            var state = firm2.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == "BILLING_ADDRESS").State;
-            var zipCode = firm2.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == "BILLING_ADDRESS").ZipCode;
+            var address = partyFirm.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == "BILLING_ADDRESS").Address_;
+            var city = partyFirm.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == "BILLING_ADDRESS").City;
+            var state = partyFirm.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == "BILLING_ADDRESS").State;
+            var zipCode = partyFirm.Addresses.FirstOrDefault(e => e.AddressType?.TypeName == "BILLING_ADDRESS").ZipCode;
             // Takes the first contact, as the header above does.
-            var telephoneNo = firm2.Contacts.FirstOrDefault()?.PhoneNumber ?? EncodedStringTable.GetCachedString200();
-            var taxNo = firm2.TaxNo ?? EncodedStringTable.GetCachedString200();
+            var telephoneNo = partyFirm.Contacts.FirstOrDefault()?.PhoneNumber ?? EncodedStringTable.GetCachedString200();
+            var taxNo = partyFirm.TaxNo ?? EncodedStringTable.GetCachedString200();
             // Fixed width for the document number/date box on the right. The party box takes the
             // remaining page width.
             var detailsBoxWidthPt = 150;
@@ -538,19 +538,19 @@ namespace Migrations
 
                 // The path depends only on the transaction, so generating again for the same
                 // transaction writes to the same file.
-                var pathNme = BuildDocumentPath(transaction);
+                var pdfPath = BuildDocumentPath(transaction);
 
                 // Saving comes after the last footer has been drawn, because drawing on the pages
                 // afterwards would not reach the file.
-                document.Save(pathNme);
+                document.Save(pdfPath);
                 if (shouldOpenPdf) {
                     // Open the PDF file with the default associated application
                     Process.Start(EncodedStringTable.GetCachedString714(),
-                    "\"" + pathNme + "\"");
+                    "\"" + pdfPath + "\"");
                  }
 
                 // The payment branch returns here and never reaches the item-table code below.
-                return pathNme;
+                return pdfPath;
 
             } else {
             // start column draw from next 40 for main data table
@@ -1105,18 +1105,18 @@ namespace Migrations
 
                 // Same path rule as the payment branch: one file per transaction, overwritten when
                 // it is generated again.
-                var nwPathNme = BuildDocumentPath(transaction);
+                var pdfPath = BuildDocumentPath(transaction);
 
                 // Saving comes after the final footer, so every page is complete in the file.
-                document.Save(nwPathNme);
+                document.Save(pdfPath);
                if (shouldOpenPdf) {
                 // Open the PDF file with the default associated application
                 Process.Start(EncodedStringTable.GetCachedString714(),
-                    "\"" + nwPathNme + "\"");
+                    "\"" + pdfPath + "\"");
                }
 
                 // The path is returned even when the file is not opened.
-                return nwPathNme;
+                return pdfPath;
             }
         }
     }
