@@ -11,10 +11,10 @@ namespace Migrations {
             // The provider counts as own firm only when its entity exists and its category type is
             // Main. A missing entity or category compares null to Main, gives false, and the
             // provider's id is returned.
-            var providerFirm = DbOperations.SharedContext.TransactionEntity.Include(t_ => t_.TransactionCategory)
+            var providerIsOwnFirm = DbOperations.SharedContext.TransactionEntity.Include(t_ => t_.TransactionCategory)
                 .FirstOrDefault(t_ => t_.TransEntityId == transaction.ProviderId)?.TransactionCategory?.TransactionType == BelbeRex._0.DB.DbModel.TransactionEntityType.Main;
             // Whichever side is not the own firm is the counterparty.
-            return providerFirm ? transaction.ReceiverId : transaction.ProviderId;
+            return providerIsOwnFirm ? transaction.ReceiverId : transaction.ProviderId;
         }
         /// <summary>
         /// Returns the firm of the first entity whose category is Main, with addresses and contacts
@@ -36,7 +36,7 @@ namespace Migrations {
         /// </summary>
         private (string address, string? phoneNo, string? taxNumber) GetCompanyDetails(string id)
         {
-            var selectedCompTuple = DbOperations.SharedContext.TransactionEntity
+            var entity = DbOperations.SharedContext.TransactionEntity
                 .Include(t_ => t_.TransEntityByFirm)
                 .ThenInclude(f_ => f_!.Addresses)
                 .Include(t_ => t_.TransEntityByFirm)
@@ -48,28 +48,28 @@ namespace Migrations {
                 .FirstOrDefault(t_ => t_.TransEntityId == id);
             // An unknown id yields an empty address and phone and a null tax number, never a null
             // tuple.
-            if (selectedCompTuple == null)
+            if (entity == null)
             {
                 return (string.Empty, string.Empty, null);
             }
 
             // Firm addresses come before person addresses. Within each, the default address is
             // preferred, and otherwise the first address is used.
-            var address = selectedCompTuple.TransEntityByFirm?.Addresses?.FirstOrDefault(a_ => a_.DefaultAddress)
-                          ?? selectedCompTuple.TransEntityByFirm?.Addresses?.FirstOrDefault()
-                          ?? selectedCompTuple.TransEntityByPerson?.Addresses?.FirstOrDefault(a_ => a_.DefaultAddress)
-                          ?? selectedCompTuple.TransEntityByPerson?.Addresses?.FirstOrDefault();
+            var address = entity.TransEntityByFirm?.Addresses?.FirstOrDefault(a_ => a_.DefaultAddress)
+                          ?? entity.TransEntityByFirm?.Addresses?.FirstOrDefault()
+                          ?? entity.TransEntityByPerson?.Addresses?.FirstOrDefault(a_ => a_.DefaultAddress)
+                          ?? entity.TransEntityByPerson?.Addresses?.FirstOrDefault();
             // Parts are joined by two spaces. A missing address gives an empty string.
-            var adrs_ = address == null ? "" : $"{address.Address_}  {address.City}  {address.State}  {address.ZipCode}";
+            var addressText = address == null ? "" : $"{address.Address_}  {address.City}  {address.State}  {address.ZipCode}";
             // The first contact is used. When none exists the phone becomes an empty string, not
             // null.
-            var phoneNo = selectedCompTuple.TransEntityByFirm?.Contacts?.FirstOrDefault()?.PhoneNumber
-                          ?? selectedCompTuple.TransEntityByPerson?.Contacts?.FirstOrDefault()?.PhoneNumber
+            var phoneNo = entity.TransEntityByFirm?.Contacts?.FirstOrDefault()?.PhoneNumber
+                          ?? entity.TransEntityByPerson?.Contacts?.FirstOrDefault()?.PhoneNumber
                           ?? "";
 
             // Persons have no tax number here, so this stays null for person entities.
-            var taxNo = selectedCompTuple.TransEntityByFirm?.TaxNo;
-            return (adrs_, phoneNo: phoneNo, taxNumber: taxNo);
+            var taxNo = entity.TransEntityByFirm?.TaxNo;
+            return (addressText, phoneNo: phoneNo, taxNumber: taxNo);
         }
         private List<string> SplitTextIntoLines(string text, PdfSharp.Drawing.XFont font, PdfSharp.Drawing.XGraphics gfx, double maxWidth)
         {
@@ -117,7 +117,7 @@ namespace Migrations {
         private static void DrawTableHeaders(PdfSharp.Drawing.XGraphics gfx, PdfSharp.Drawing.XFont font, int margin, ref int y, PdfSharp.Pdf.PdfPage page) => DrawHeaderRow(gfx, font, margin, ref y, page);
         private static void TrTabelHeader(PdfSharp.Drawing.XGraphics gfx, PdfSharp.Drawing.XFont font, int margin, ref int y, PdfSharp.Pdf.PdfPage page) => DrawHeaderRow(gfx, font, margin, ref y, page);
         private BelbeRex._0.DB.DbModel.Firm? GetFirmInfo() => GetOwnFirm();
-        private (string address, string? contact, string? emailPan) GetEntityInfo(string id) => GetCompanyDetails(id);
+        private (string address, string? phoneNo, string? taxNumber) GetEntityInfo(string id) => GetCompanyDetails(id);
 
         private static PdfSharp.Drawing.XFont ReportFont(double size, PdfSharp.Drawing.XFontStyleEx style) => new(BelbeRex._0.Shared.FontService.DefaultFontFamilyName, size, style);
 

@@ -69,17 +69,17 @@ namespace Migrations
             double padding = 7;
             
             // Box dimensions
-            double fixedBoxWidth = 16; // Fixed width of the middle gap
+            double boxGapWidth = 16; // Fixed width of the middle gap
             // With a 535-point container, each box is (535 - 16) / 2 = 259.5 wide, leaving 245.5
             // for text inside the 7-point padding.
-            double availableWidth = containerWidth - fixedBoxWidth; // Available width for the two companies
+            double availableWidth = containerWidth - boxGapWidth; // Available width for the two companies
             double boxWidth = availableWidth / 2; // Equal width for both company boxes
             double innerBoxWidth = boxWidth - (2 * padding); // Inner content width for text
             
             // X-coordinates for boxes
             double fromBoxX = marginX;
             // The counterparty box starts after the first box plus the 16-point gap.
-            double toBoxX = fromBoxX + boxWidth + fixedBoxWidth;
+            double toBoxX = fromBoxX + boxWidth + boxGapWidth;
             
             // Y-coordinate for headers and boxes
             double headerY = currentY;
@@ -122,7 +122,7 @@ namespace Migrations
             {
                 // Counterparty details are looked up only when an entity id is given. Otherwise
                 // the box holds just the heading and the account name.
-                var (address, contact, emailPan) = GetEntityInfo(entityId);
+                var (address, phoneNo, taxNumber) = GetEntityInfo(entityId);
                 
                 // If there's an address
                 if (!string.IsNullOrEmpty(address))
@@ -130,11 +130,11 @@ namespace Migrations
                     toBoxY = DrawWrappedText(address, regularFont, toBoxX + padding, toBoxY, innerBoxWidth, ref gfx);
                 }
                 
-                // Contact and Email/PAN
+                // Phone and tax number
                 string contactInfo = string.Join(Constants.Empty, 
                     new[] { 
-                        !string.IsNullOrEmpty(contact) ? Constants.ContactPrefix + contact : null, 
-                        !string.IsNullOrEmpty(emailPan) ? Constants.GstinPrefix + emailPan : null 
+                        !string.IsNullOrEmpty(phoneNo) ? Constants.ContactPrefix + phoneNo : null, 
+                        !string.IsNullOrEmpty(taxNumber) ? Constants.GstinPrefix + taxNumber : null 
                     }.Where(x => !string.IsNullOrEmpty(x)));
                 
                 if (!string.IsNullOrEmpty(contactInfo))
@@ -153,7 +153,7 @@ namespace Migrations
             gfx.DrawRectangle(lightPen, marginX, headerY, containerWidth, sectionHeight);
             
             // Inner divider line
-            double dividerX = fromBoxX + boxWidth + fixedBoxWidth / 2;
+            double dividerX = fromBoxX + boxWidth + boxGapWidth / 2;
             // The divider sits at the centre of the gap, 8 points past the first box.
             gfx.DrawLine(lightPen, dividerX, headerY, dividerX, headerY + sectionHeight);
             
