@@ -134,9 +134,9 @@ namespace Migrations {
             new SummaryContext { SplitTaxEvenly = split }.SummarizeAdjustmentTax(group);
 
         private double DrawTable(PdfSharp.Drawing.XGraphics gfx, PdfSharp.Drawing.XPen pen, PdfSharp.Drawing.XFont font, double labelWidth, double columnWidth, double rowHeight,
-            string label, List<(double, double, double, double)> rows, string title, string e2eTitle, double x, double y) =>
+            string label, List<(double, double, double, double)> rows, string title, string fourthColumnTitle, double x, double y) =>
             new SummaryContext { LabelWidth = labelWidth, ColumnWidth = columnWidth, RowHeight = rowHeight, TextFont = font, Canvas = new ReportContext { Graphics = gfx, BorderPen = pen } }
-                .DrawTable(label, rows, title, e2eTitle, x, y);
+                .DrawTable(label, rows, title, fourthColumnTitle, x, y);
 
         private double DrawWrappedText(string text, PdfSharp.Drawing.XFont font, double x, double y, double width, ref PdfSharp.Drawing.XGraphics gfx)
         {

@@ -86,14 +86,15 @@ namespace Migrations
             /// Returns the Y just below the table, so callers can stack blocks. An empty rows list
             /// still draws the header row.
             /// </summary>
-            internal double DrawTable(string label, List<(double, double, double, double)> rows, string title, string e2eTitle, double x, double currentY)
+            internal double DrawTable(string label, List<(double, double, double, double)> rows, string title, string fourthColumnTitle, double x, double currentY)
             {
                 RowFormatter formatter = new RowFormatter();
                 double labelWidth = LabelWidth;
                 double columnWidth = ColumnWidth;
-                // An empty or null e2eTitle drops the fourth column. The header and every
-                // formatted row use the same flag, so their cell counts always match columnCount.
-                formatter.HasExtraColumn = !string.IsNullOrEmpty(e2eTitle);
+                // An empty or null fourthColumnTitle drops the fourth column. The header and
+                // every formatted row use the same flag, so their cell counts always match
+                // columnCount.
+                formatter.HasExtraColumn = !string.IsNullOrEmpty(fourthColumnTitle);
                 int columnCount = (formatter.HasExtraColumn ? 4 : 3);
                 double tableWidth = columnWidth * columnCount;
                 double rowHeight = RowHeight;
@@ -107,7 +108,7 @@ namespace Migrations
 				EncodedStringTable.jom(),
 				EncodedStringTable.jiw(),
 				title,
-				e2eTitle
+				fourthColumnTitle
 			});
                 List<List<string>> tableRows = new List<List<string>> { header };
                 tableRows.AddRange(rows.Select(formatter.FormatRow));
@@ -153,7 +154,7 @@ namespace Migrations
             /// <summary>
             /// Tax is added on top of the taxable sum. For example, 1000 at 18 gives 180, or 90 and
             /// 90 when SplitTaxEvenly is set. With the split off, the fourth value is 0, and it
-            /// prints only if DrawTable was given an e2eTitle.
+            /// prints only if DrawTable was given a fourthColumnTitle.
             /// </summary>
             internal (double, double, double, double) SummarizeItemTax(IGrouping<double, TransactionDetails> group)
             {
