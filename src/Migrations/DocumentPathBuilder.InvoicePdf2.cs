@@ -609,20 +609,20 @@ rightSectionHeightTotal + rightSectionPadding);
 
         //-------------
 
-        private string BuildOutputPath(string invoiceNumber)
+        private string BuildOutputPath(string fileNameBase)
         {
-            // Sanitize the invoice number to ensure it's safe for file names
+            // Sanitize the name to ensure it's safe for file names
             // Replace invalid characters with underscores
-            var sanitizedInvNum = string.Join("_", invoiceNumber.Split(Path.GetInvalidFileNameChars()));
+            var sanitizedFileNameBase = string.Join("_", fileNameBase.Split(Path.GetInvalidFileNameChars()));
 
             string strPathToPD = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), textSet.PDFD_DOC_FOLDER, textSet.PDFD_DOC_SUB);
 
             // Ensure the directory exists, create it if it doesn't
             Directory.CreateDirectory(strPathToPD);
 
-            // Construct the file path using the sanitized invoice number and current timestamp
+            // Construct the file path using the sanitized name and current timestamp
 
-            string fileName = $"{sanitizedInvNum}_{DateTime.Now:yyyy-MM-dd_HH-mm-ss}{textSet.PDFD_PDF_EXT}";
+            string fileName = $"{sanitizedFileNameBase}_{DateTime.Now:yyyy-MM-dd_HH-mm-ss}{textSet.PDFD_PDF_EXT}";
             return Path.Combine(strPathToPD, fileName);
         }
     }
