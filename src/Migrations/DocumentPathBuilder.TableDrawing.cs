@@ -20,43 +20,44 @@ namespace Migrations
         /// </summary>
         internal static void DrawHeaderRow(XGraphics gfx, XFont font, int x, ref int y, PdfPage page)
         {
-            double num = page.Width - 2 * x;
-            double num2 = num * 0.5;
-            // Column widths: num2 is half the table. num3 is 1.3 times a sixth of the rest. num4
-            // is a fifth of what remains after that. Five num4 columns plus num2 plus num3 add up
-            // to the full width. Example: page 595 wide, x 40 gives num 515, num2 257.5, num3
-            // 55.79, num4 40.34.
-            double num3 = (num - num2) / 6.0 * 1.3;
-            double num4 = (num - num2 - num3) / 5.0;
-            double num5 = 20.0;
+            double tableWidth = page.Width - 2 * x;
+            double descriptionWidth = tableWidth * 0.5;
+            // Column widths: descriptionWidth is half the table. amountWidth is 1.3 times a sixth
+            // of the rest. narrowWidth is a fifth of what remains after that. Five narrowWidth
+            // columns plus descriptionWidth plus amountWidth add up to the full width. Example:
+            // page 595 wide, x 40 gives tableWidth 515, descriptionWidth 257.5, amountWidth 55.79,
+            // narrowWidth 40.34.
+            double amountWidth = (tableWidth - descriptionWidth) / 6.0 * 1.3;
+            double narrowWidth = (tableWidth - descriptionWidth - amountWidth) / 5.0;
+            double rowHeight = 20.0;
             XBrush brush = new XSolidBrush(XColors.LightGray);
             var pen = new XPen(XColors.Black, 0.5);
             // Fill before outline, so the gray does not paint over the border.
-            gfx.DrawRectangle(brush, x, y, num, num5);
-            gfx.DrawRectangle(pen, x, y, num, num5);
-            // Drawn left to right as num4, num4, num2, num4, num4, num4, num3. Each X offset is
-            // the sum of the widths before it, so resizing one column means updating every later
-            // offset.
+            gfx.DrawRectangle(brush, x, y, tableWidth, rowHeight);
+            gfx.DrawRectangle(pen, x, y, tableWidth, rowHeight);
+            // Drawn left to right as narrowWidth, narrowWidth, descriptionWidth, narrowWidth,
+            // narrowWidth, narrowWidth, amountWidth. Each X offset is the sum of the widths before
+            // it, so resizing one column means updating every later offset.
             gfx.DrawString(Data.EncodedStringTable.GetCachedString758(), font, XBrushes.Black,
 
-                new XRect(x, y, num4, num5), XStringFormats.Center);
+                new XRect(x, y, narrowWidth, rowHeight), XStringFormats.Center);
             gfx.DrawString(Data.EncodedStringTable.GetCachedString759(), font, XBrushes.Black,
-                new XRect(x + num4, y, num4, num5), XStringFormats.Center);
+                new XRect(x + narrowWidth, y, narrowWidth, rowHeight), XStringFormats.Center);
             gfx.DrawString(Data.EncodedStringTable.GetCachedString760(), font, XBrushes.Black,
-                new XRect(x + 2 * num4, y, num2, num5), XStringFormats.Center);
+                new XRect(x + 2 * narrowWidth, y, descriptionWidth, rowHeight), XStringFormats.Center);
             gfx.DrawString(Data.EncodedStringTable.GetCachedString761(), font, XBrushes.Black,
-                new XRect(x + 2 * num4 + num2, y, num4, num5), XStringFormats.Center);
+                new XRect(x + 2 * narrowWidth + descriptionWidth, y, narrowWidth, rowHeight), XStringFormats.Center);
             gfx.DrawString(Data.EncodedStringTable.GetCachedString762(), font, XBrushes.Black,
-                new XRect(x + 3 * num4 + num2, y, num4, num5), XStringFormats.Center);
+                new XRect(x + 3 * narrowWidth + descriptionWidth, y, narrowWidth, rowHeight), XStringFormats.Center);
 
             gfx.DrawString(Data.EncodedStringTable.GetCachedString763(), font, XBrushes.Black,
-                          new XRect(x + 4 * num4 + num2, y, num4, num5), XStringFormats.Center);
+                          new XRect(x + 4 * narrowWidth + descriptionWidth, y, narrowWidth, rowHeight), XStringFormats.Center);
 
             gfx.DrawString(Data.EncodedStringTable.GetCachedString764(), font, XBrushes.Black,
-                new XRect(x + 5 * num4 + num2, y, num3, num5), XStringFormats.Center);
+                new XRect(x + 5 * narrowWidth + descriptionWidth, y, amountWidth, rowHeight), XStringFormats.Center);
             // Moves y past the row plus a 2pt gap, then rules a line across the full width at the
             // new y. Callers continue drawing below that line.
-            y += (int)num5 + 2;
+            y += (int)rowHeight + 2;
             gfx.DrawLine(XPens.Black, x, y, page.Width - x, y);
         }
 
