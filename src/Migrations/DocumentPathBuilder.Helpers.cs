@@ -184,9 +184,9 @@ namespace Migrations {
             // last column is 108.33 and each of the five other columns is 28.33 (5 × 28.33 + 250 +
             // 108.33 = 500).
             double pageWidth = page.Width - 2 * margin;
-    double colSázLejt = pageWidth * 0.5; 
-    double colPahaLejt = (pageWidth - colSázLejt) / 6 * 1.3;
-    double colBirimLejt = (pageWidth - colSázLejt - colPahaLejt) / 5;
+    double wideColumnWidth = pageWidth * 0.5; 
+    double lastColumnWidth = (pageWidth - wideColumnWidth) / 6 * 1.3;
+    double narrowColumnWidth = (pageWidth - wideColumnWidth - lastColumnWidth) / 5;
     double rowHeight = 20;
 
     PdfSharp.Drawing.XBrush headerBrush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColors.LightGray);
@@ -197,13 +197,13 @@ namespace Migrations {
     gfx.DrawRectangle(pen, margin, y, pageWidth, rowHeight);
 
     // Draw column text
-    gfx.DrawString("Paha", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin, y, colBirimLejt, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
-    gfx.DrawString("Gram", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin + colBirimLejt, y, colBirimLejt, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
-    gfx.DrawString("Sázlejt", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin + 2 * colBirimLejt, y, colSázLejt, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
-    gfx.DrawString("Miqdar", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin + 2 * colBirimLejt + colSázLejt, y, colBirimLejt, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
-    gfx.DrawString("Kurs", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin + 3 * colBirimLejt + colSázLejt, y, colBirimLejt, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
-    gfx.DrawString("Faiz", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin + 4 * colBirimLejt + colSázLejt, y, colBirimLejt, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
-    gfx.DrawString("Əmin dür", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin + 5 * colBirimLejt + colSázLejt, y, colPahaLejt, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
+    gfx.DrawString("Paha", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin, y, narrowColumnWidth, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
+    gfx.DrawString("Gram", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin + narrowColumnWidth, y, narrowColumnWidth, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
+    gfx.DrawString("Sázlejt", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin + 2 * narrowColumnWidth, y, wideColumnWidth, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
+    gfx.DrawString("Miqdar", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin + 2 * narrowColumnWidth + wideColumnWidth, y, narrowColumnWidth, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
+    gfx.DrawString("Kurs", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin + 3 * narrowColumnWidth + wideColumnWidth, y, narrowColumnWidth, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
+    gfx.DrawString("Faiz", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin + 4 * narrowColumnWidth + wideColumnWidth, y, narrowColumnWidth, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
+    gfx.DrawString("Əmin dür", font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(margin + 5 * narrowColumnWidth + wideColumnWidth, y, lastColumnWidth, rowHeight), PdfSharp.Drawing.XStringFormats.Center);
 
     // y is advanced past the row plus 2 units so the closing line sits just below the header. The
     // caller continues from this updated y.
