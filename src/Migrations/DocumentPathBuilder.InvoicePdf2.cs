@@ -39,11 +39,11 @@ namespace Migrations
             double cellHeight = 20;
 
             string sText;
-            var qrySearchResult = DbOperations.SharedContext.DocTypes.
+            var docType = DbOperations.SharedContext.DocTypes.
                                   FirstOrDefault(x => x.DocTypeId == state.Transaction.DocTypeId);
             // The title text depends on whether the transaction's document type is marked as
             // taxed.
-            if (qrySearchResult.IsTaxed == true)
+            if (docType.IsTaxed == true)
                 sText = textSet.PDFD_TITLE_FORM;
             else
                 sText = textSet.PDFD_TITLE_NORMAL;
@@ -54,23 +54,23 @@ namespace Migrations
             yPosition += 20;
             // The header shows the own firm's details. The bordered box below shows the
             // party's firm returned by the FindPartyFirm call further down.
-            var qrySearchResult1 = FindOwnFirm(state.Transaction);
+            var ownFirm = FindOwnFirm(state.Transaction);
             //Organization details
-            string footerText = textSet.PDFD_CITY + qrySearchResult1.Addresses.
+            string footerText = textSet.PDFD_CITY + ownFirm.Addresses.
                               Where(x => x.AddressType?.TypeName == "work").
                               FirstOrDefault().City.ToUpper() + textSet.PDFD_CITY_SUF;
             //Organization name
-            string strOrgName = qrySearchResult1.FirmName;
+            string strOrgName = ownFirm.FirmName;
             //Organization Address
-            string strOdrAdd = qrySearchResult1.Addresses.
+            string strOrgAddress = ownFirm.Addresses.
                               Where(x => x.AddressType?.TypeName == "work").
                               Select(r => r.Address_).
                               FirstOrDefault();
             //Organization Phone Number
-            string strOrgPhn_no = qrySearchResult1.Contacts.FirstOrDefault()?.PhoneNumber ?? textSet.PDFD_NA;
+            string strOrgPhn_no = ownFirm.Contacts.FirstOrDefault()?.PhoneNumber ?? textSet.PDFD_NA;
             //Organization Tax Number 
 
-            string strOrgTaxno = qrySearchResult1.TaxNo;
+            string strOrgTaxno = ownFirm.TaxNo;
 
             state.Graphics.DrawString(strOrgTaxno, fontNormal, XBrushes.Black, // Tax Number
                     new XRect(_iMarginPosition, yPosition,
@@ -89,7 +89,7 @@ namespace Migrations
 
             yPosition += 35;
 
-            state.Graphics.DrawString(strOdrAdd, fontNormal, XBrushes.Black, // Organization address
+            state.Graphics.DrawString(strOrgAddress, fontNormal, XBrushes.Black, // Organization address
                     new XRect(_iMarginPosition, yPosition,
                     page.Width - (_iMarginPosition * 2), 20),
                     XStringFormats.TopCenter);
@@ -98,38 +98,38 @@ namespace Migrations
 
             // Invoice details
 
-            var qrySearchResult2 = FindPartyFirm(state.Transaction);
+            var partyFirm = FindPartyFirm(state.Transaction);
             //client details
 
             //Client Name
-            string strClientName = qrySearchResult2.FirmName;
+            string strClientName = partyFirm.FirmName;
             //Client Address
-            string strClientAdd = qrySearchResult2.Addresses.
+            string strClientAdd = partyFirm.Addresses.
                               Where(x => x.AddressType?.TypeName == "work").
                               FirstOrDefault().Address_;
             //Client City
-            string strClientCity = qrySearchResult2.Addresses.
+            string strClientCity = partyFirm.Addresses.
                               Where(x => x.AddressType?.TypeName == "work").
                               FirstOrDefault().City;
             //Client State
-            string strClientState = qrySearchResult2.Addresses.
+            string strClientState = partyFirm.Addresses.
                               Where(x => x.AddressType?.TypeName == "work").
                               FirstOrDefault().State;
             //Client Zip
-            string strClientZip = qrySearchResult2.Addresses.
+            string strClientZip = partyFirm.Addresses.
                               Where(x => x.AddressType?.TypeName == "work").
                               FirstOrDefault().ZipCode;
             //Client Phone Number
-            string strClientPhn_no = qrySearchResult2.Contacts.FirstOrDefault()?.PhoneNumber ?? textSet.PDFD_NA;
+            string strClientPhn_no = partyFirm.Contacts.FirstOrDefault()?.PhoneNumber ?? textSet.PDFD_NA;
             //Client Tax Number 
-            string strClientTaxno = qrySearchResult2.TaxNo ?? textSet.PDFD_NA;
+            string strClientTaxno = partyFirm.TaxNo ?? textSet.PDFD_NA;
 
-            double cellwidth = 150;
+            double detailsBoxWidth = 150;
 
             double leftSectionx = _iMarginPosition;
             //set to default starting postion y
             double leftSectiony = yPosition;
-            double leftSectionWidth = page.Width - (_iMarginPosition * 2) - cellwidth;
+            double leftSectionWidth = page.Width - (_iMarginPosition * 2) - detailsBoxWidth;
             //leftSectionHeightTotal for the total height of the left section
             double leftSectionHeightTotal = 0;
             //leftSectionPadding for the useable cell height inside the left section
@@ -190,10 +190,10 @@ namespace Migrations
 leftSectionHeightTotal + leftSectionPadding);
 
             // The invoice-number box starts 20 points to the right of the client box's right edge
-            // and is 20 points narrower than cellwidth, 130 wide.
-            double rightSectionx = _iMarginPosition + page.Width - (_iMarginPosition * 2) - cellwidth + 20;
+            // and is 20 points narrower than detailsBoxWidth, 130 wide.
+            double rightSectionx = _iMarginPosition + page.Width - (_iMarginPosition * 2) - detailsBoxWidth + 20;
             double rightSectiony = leftSectiony;
-            double rightSectionWidth = cellwidth - 20;
+            double rightSectionWidth = detailsBoxWidth - 20;
             double rightSectionHeightTotal = 0;
             double rightSectionPadding = 7;
 
@@ -232,20 +232,20 @@ rightSectionHeightTotal + rightSectionPadding);
             double fullWidth = page.Width - (_iMarginPosition * 2);
             var halfWidth = fullWidth * 0.5;
             // Six column shares of the right half are scaled by 1.3 for the line-total column. For
-            // a 595-point page: fullWidth 535, halfWidth 267.5, sectionWidth 267.5 / 6 * 1.3 ≈
+            // a 595-point page: fullWidth 535, halfWidth 267.5, amountColWidth 267.5 / 6 * 1.3 ≈
             // 57.96.
-            var sectionWidth = (fullWidth - halfWidth) / (4 + 2) * 1.3;
+            var amountColWidth = (fullWidth - halfWidth) / (4 + 2) * 1.3;
             // The five narrow columns split what is left: (267.5 - 57.96) / 5 ≈ 41.9 each. The
             // layout is 2 narrow, description, 3 narrow, line total, and it sums back to
             // fullWidth.
-            var othersWidth = (fullWidth - halfWidth - sectionWidth) / 5;
+            var othersWidth = (fullWidth - halfWidth - amountColWidth) / 5;
 
 
             int i = 0;
             foreach (var item in t.TDetails)
             {
-                var columnTotal = item.Quantity * item.Rate;
-                ItemTotal += columnTotal;
+                var lineAmount = item.Quantity * item.Rate;
+                ItemTotal += lineAmount;
 
                 double singleLinerHeight = 15;
                 quantityTotal = quantityTotal + item.Quantity;
@@ -270,16 +270,16 @@ rightSectionHeightTotal + rightSectionPadding);
                     DrawTableHeaders(state.Graphics, state.TextFont, _iMarginPosition, ref yPosition, page); // Redraw headers for new page
                 }
 
-                string stockName = item.Stock?.Description ?? item.Work?.Description;
+                string description = item.Stock?.Description ?? item.Work?.Description;
                 double columnCellHeight = singleLinerHeight;
 
-                if (!string.IsNullOrEmpty(stockName))
+                if (!string.IsNullOrEmpty(description))
                 {
-                    if (state.Graphics.MeasureString(stockName, fontNormal).Width > halfWidth)
+                    if (state.Graphics.MeasureString(description, fontNormal).Width > halfWidth)
                     {
                         // Long descriptions are wrapped to the description width. The row height
                         // becomes lines × 15, so three lines give a 45-point row.
-                        var splitItem = wrapperFunction(stockName, fontNormal, state.Graphics, halfWidth);
+                        var splitItem = wrapperFunction(description, fontNormal, state.Graphics, halfWidth);
                         columnCellHeight = splitItem.Count * singleLinerHeight;
 
                         var itemYPosition = yPosition;
@@ -312,7 +312,7 @@ rightSectionHeightTotal + rightSectionPadding);
                             page.Width - (_iMarginPosition * 2), columnCellHeight);  // height
                         }
 
-                        state.Graphics.DrawString(stockName, fontNormal, XBrushes.Black,
+                        state.Graphics.DrawString(description, fontNormal, XBrushes.Black,
                         new XRect(_iMarginPosition + (2 * othersWidth), yPosition, halfWidth, singleLinerHeight),
                         XStringFormats.Center);
                     }
@@ -341,8 +341,8 @@ rightSectionHeightTotal + rightSectionPadding);
                                  new XRect(_iMarginPosition + (4 * othersWidth) + halfWidth, yPosition, othersWidth, singleLinerHeight),
                                          XStringFormats.Center);
 
-                state.Graphics.DrawString(columnTotal.ToString(textSet.PDFDG_PRIC_FORMAT), fontNormal, XBrushes.Black,
-                                 new XRect(_iMarginPosition + (5 * othersWidth) + halfWidth, yPosition, sectionWidth, singleLinerHeight),
+                state.Graphics.DrawString(lineAmount.ToString(textSet.PDFDG_PRIC_FORMAT), fontNormal, XBrushes.Black,
+                                 new XRect(_iMarginPosition + (5 * othersWidth) + halfWidth, yPosition, amountColWidth, singleLinerHeight),
                                          XStringFormats.Center);
 
 
@@ -427,8 +427,8 @@ rightSectionHeightTotal + rightSectionPadding);
                 state.Graphics = XGraphics.FromPdfPage(page);
                 yPosition = _iMarginPosition; // Reset Y position for new page
             }
-            double quantityValueMedium = _iMarginPosition + 350;
-            double rowAdjustmentFinal = page.Width - _iMarginPosition - 100;
+            double summaryLabelX = _iMarginPosition + 350;
+            double summaryAmountX = page.Width - _iMarginPosition - 100;
 
             state.RowHeight = 20;
             // This gives back the 20 points subtracted by "yPosition = yPosition - 20" after the
@@ -450,14 +450,14 @@ rightSectionHeightTotal + rightSectionPadding);
             yPosition = yPosition + state.RowHeight;
             // Draw Row under the table for total amount of products (before tax and discount)
             state.Graphics.DrawString(textSet.PDFD_SUBTOTAL, fontNormal, XBrushes.Black, // Subtotal
-                    new XRect(quantityValueMedium, yPosition, 100, state.RowHeight),
+                    new XRect(summaryLabelX, yPosition, 100, state.RowHeight),
                     XStringFormats.CenterLeft);
             state.Graphics.DrawString(ItemTotal.ToString(textSet.PDFDG_PRIC_FORMAT), fontNormal, XBrushes.Black, // Subtotal
-                    new XRect(rowAdjustmentFinal, yPosition, 100, state.RowHeight),
+                    new XRect(summaryAmountX, yPosition, 100, state.RowHeight),
                     XStringFormats.CenterRight);
 
             //Adjust Discount
-            Func<string, int> downloadImageDelegate = state.CreateBankDetailDrawer(_iMarginPosition + 30, yPosition);
+            Func<string, int> drawBankDetails = state.CreateBankDetailDrawer(_iMarginPosition + 30, yPosition);
             // The discount percent is read from the first item only and applied to the whole
             // subtotal. For example, a 1000 subtotal at 10 gives 100.
             double dblDiscount = ItemTotal * (t.TDetails.FirstOrDefault()?.Discount ?? 0) / 100;
@@ -467,20 +467,20 @@ rightSectionHeightTotal + rightSectionPadding);
             {
                 yPosition = yPosition + state.RowHeight;
                 state.Graphics.DrawString(textSet.PDFD_DESCOUNT, fontNormal, XBrushes.Black, // "Dicount"
-                     new XRect(quantityValueMedium, yPosition, 100, state.RowHeight),
+                     new XRect(summaryLabelX, yPosition, 100, state.RowHeight),
                           XStringFormats.CenterLeft);
                 state.Graphics.DrawString(dblDiscount.ToString(textSet.PDFDG_PRIC_FORMAT), fontNormal, XBrushes.Black,
-                     new XRect(rowAdjustmentFinal, yPosition, 100, state.RowHeight),
+                     new XRect(summaryAmountX, yPosition, 100, state.RowHeight),
                           XStringFormats.CenterRight);
             }
             var preTaxAmount = ItemTotal - dblDiscount;
 
             yPosition = yPosition + state.RowHeight;
             state.Graphics.DrawString(textSet.PDFD_PRETAX, fontNormal, XBrushes.Black, // "Pretax amount"
-                 new XRect(quantityValueMedium, yPosition, 100, state.RowHeight),
+                 new XRect(summaryLabelX, yPosition, 100, state.RowHeight),
                       XStringFormats.CenterLeft);
             state.Graphics.DrawString(preTaxAmount.ToString(textSet.PDFDG_PRIC_FORMAT), fontNormal, XBrushes.Black,
-                 new XRect(rowAdjustmentFinal, yPosition, 100, state.RowHeight),
+                 new XRect(summaryAmountX, yPosition, 100, state.RowHeight),
                       XStringFormats.CenterRight);
 
             // Add additional charges if required
@@ -488,10 +488,10 @@ rightSectionHeightTotal + rightSectionPadding);
             {
                 yPosition = yPosition + state.RowHeight;
                 state.Graphics.DrawString(textSet.PDFD_DEDUCTION, fontNormal, XBrushes.Black,     // "Deduction"
-                     new XRect(quantityValueMedium, yPosition, 100, state.RowHeight),
+                     new XRect(summaryLabelX, yPosition, 100, state.RowHeight),
                           XStringFormats.CenterLeft);
                 state.Graphics.DrawString(t.Deduction.ToString(textSet.PDFDG_PRIC_FORMAT), fontNormal, XBrushes.Black,
-                     new XRect(rowAdjustmentFinal, yPosition, 100, state.RowHeight),
+                     new XRect(summaryAmountX, yPosition, 100, state.RowHeight),
                           XStringFormats.CenterRight);
             }
 
@@ -507,89 +507,89 @@ rightSectionHeightTotal + rightSectionPadding);
             {
                 yPosition = yPosition + state.RowHeight;
                 state.Graphics.DrawString(textSet.PDFD_CGST, fontNormal, XBrushes.Black, // "CGST"
-                     new XRect(quantityValueMedium, yPosition, 100, state.RowHeight), // displays CGST text
+                     new XRect(summaryLabelX, yPosition, 100, state.RowHeight), // displays CGST text
                           XStringFormats.CenterLeft);
                 state.Graphics.DrawString(cgstValue.ToString(textSet.PDFDG_PRIC_FORMAT), fontNormal, XBrushes.Black,
-                     new XRect(rowAdjustmentFinal, yPosition, 100, state.RowHeight), // displays CGST value
+                     new XRect(summaryAmountX, yPosition, 100, state.RowHeight), // displays CGST value
                           XStringFormats.CenterRight);
             }
 
-            double cgstPackage = t.Packaging;
+            double packaging = t.Packaging;
 
-            if (cgstPackage > 0)
+            if (packaging > 0)
             {
                 yPosition = yPosition + state.RowHeight;
                 state.Graphics.DrawString(textSet.PDFD_PACKING, fontNormal, XBrushes.Black,
-                     new XRect(quantityValueMedium, yPosition, 100, state.RowHeight), // displays Packaging text
+                     new XRect(summaryLabelX, yPosition, 100, state.RowHeight), // displays Packaging text
                           XStringFormats.CenterLeft);
-                state.Graphics.DrawString(cgstPackage.ToString(textSet.PDFDG_PRIC_FORMAT), fontNormal, XBrushes.Black,
-                     new XRect(rowAdjustmentFinal, yPosition, 100, state.RowHeight), // packaging value
+                state.Graphics.DrawString(packaging.ToString(textSet.PDFDG_PRIC_FORMAT), fontNormal, XBrushes.Black,
+                     new XRect(summaryAmountX, yPosition, 100, state.RowHeight), // packaging value
                           XStringFormats.CenterRight);
             }
 
-            double cgstTransport = t.Transport;
+            double transport = t.Transport;
 
-            if (cgstTransport > 0)
+            if (transport > 0)
             {
                 yPosition = yPosition + state.RowHeight;
                 state.Graphics.DrawString(textSet.PDFD_TRANSPORT, fontNormal, XBrushes.Black, // transport text
-                     new XRect(quantityValueMedium, yPosition, 100, state.RowHeight), XStringFormats.CenterLeft);
-                state.Graphics.DrawString(cgstTransport.ToString(textSet.PDFDG_PRIC_FORMAT), fontNormal, XBrushes.Black, // transport value
-                     new XRect(rowAdjustmentFinal, yPosition, 100, state.RowHeight),
+                     new XRect(summaryLabelX, yPosition, 100, state.RowHeight), XStringFormats.CenterLeft);
+                state.Graphics.DrawString(transport.ToString(textSet.PDFDG_PRIC_FORMAT), fontNormal, XBrushes.Black, // transport value
+                     new XRect(summaryAmountX, yPosition, 100, state.RowHeight),
                           XStringFormats.CenterRight);
             }
             // Packaging and transport are added after tax, so they are not taxed. For example, 850
             // + 42.5 + 20 + 30 = 942.5.
-            var netTotal = grossAmount + cgstValue + cgstTransport + cgstPackage;
+            var netTotal = grossAmount + cgstValue + transport + packaging;
 
             yPosition = yPosition + state.RowHeight;
             state.Graphics.DrawString(textSet.PDFD_NETTOTAL, state.TextFont, XBrushes.Black, // displays "Net Total amount"
-                 new XRect(quantityValueMedium, yPosition, 100, state.RowHeight),
+                 new XRect(summaryLabelX, yPosition, 100, state.RowHeight),
                       XStringFormats.CenterLeft);
             state.Graphics.DrawString(netTotal.ToString(textSet.PDFDG_PRIC_FORMAT), state.TextFont, XBrushes.Black,
-                 new XRect(rowAdjustmentFinal, yPosition, 100, state.RowHeight), //displays net total value
+                 new XRect(summaryAmountX, yPosition, 100, state.RowHeight), //displays net total value
                       XStringFormats.CenterRight);
 
             yPosition = yPosition + 20;
 
             // Box outlining the words portion 
-            double quantityValueStart = _iMarginPosition;
-            double rowValue = yPosition;
+            double boxX = _iMarginPosition;
+            double boxY = yPosition;
             // The caption box is 35 points plus the padding on both sides, 49 in all. The words
-            // box ("rowWidth = fullWidth - rowWidth" below) takes the rest of fullWidth, for
+            // box ("boxWidth = fullWidth - boxWidth" below) takes the rest of fullWidth, for
             // example 535 - 49 = 486.
-            double rowWidth = 35 + (2 * leftSectionPadding);
-            double finalRowWidthTotal = 0;
+            double boxWidth = 35 + (2 * leftSectionPadding);
+            double boxHeight = 0;
 
             state.Graphics.DrawString(textSet.PDFD_RP, fontNormal, XBrushes.Black, // displays "rupees in words"
-                new XRect(quantityValueStart + leftSectionPadding, rowValue, rowWidth - (2 * leftSectionPadding), 20),
+                new XRect(boxX + leftSectionPadding, boxY, boxWidth - (2 * leftSectionPadding), 20),
                     XStringFormats.Center);
 
-            finalRowWidthTotal = finalRowWidthTotal + 20;
+            boxHeight = boxHeight + 20;
 
-            state.Graphics.DrawRectangle(state.Pen, quantityValueStart, rowValue, rowWidth, finalRowWidthTotal);
+            state.Graphics.DrawRectangle(state.Pen, boxX, boxY, boxWidth, boxHeight);
 
             // Box for the words portion 
-            quantityValueStart = _iMarginPosition + rowWidth;
-            rowValue = yPosition;
-            rowWidth = fullWidth - rowWidth;
-            finalRowWidthTotal = 0;
+            boxX = _iMarginPosition + boxWidth;
+            boxY = yPosition;
+            boxWidth = fullWidth - boxWidth;
+            boxHeight = 0;
 
             // The amount is converted to decimal for the words conversion, so it takes the
             // double's rounded value.
             state.Graphics.DrawString(AmountToWords.ToWords((decimal)netTotal), fontNormal, XBrushes.Black,
-                   new XRect(quantityValueStart + leftSectionPadding, rowValue, rowWidth - (2 * leftSectionPadding), 20), // displays words of net total
+                   new XRect(boxX + leftSectionPadding, boxY, boxWidth - (2 * leftSectionPadding), 20), // displays words of net total
                         XStringFormats.Center);
 
-            finalRowWidthTotal = finalRowWidthTotal + 20;
+            boxHeight = boxHeight + 20;
 
-            state.Graphics.DrawRectangle(state.Pen, quantityValueStart, rowValue, rowWidth, finalRowWidthTotal);
+            state.Graphics.DrawRectangle(state.Pen, boxX, boxY, boxWidth, boxHeight);
 
             // Footer of the main invoice part
             state.CreateSummaryDrawer((int)(_iMarginPosition + (2 * othersWidth) + halfWidth), yPosition + 30).Invoke();
             // This draws the bank details for the own firm shown in the header, at the
             // position captured by the state.CreateBankDetailDrawer call after the subtotal row.
-            downloadImageDelegate(qrySearchResult1.FirmId);
+            drawBankDetails(ownFirm.FirmId);
 
             //Draw client page footer
             DrawPageFooter(state.Graphics, page, footerText, cellHeight, _iMarginPosition);
