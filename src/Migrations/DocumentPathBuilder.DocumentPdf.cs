@@ -20,7 +20,7 @@ namespace Migrations
         /// the item table, totals and tax summary. When shouldOpenPdf is true the saved file is
         /// also handed to Process.Start.
         /// </summary>
-        private string DrawPageFooter(Transactions transaction, bool shouldOpenPdf)
+        private string RenderTransactionPdf(Transactions transaction, bool shouldOpenPdf)
         {
             // Create a document
             var document = new PdfDocument();

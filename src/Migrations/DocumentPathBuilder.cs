@@ -50,7 +50,7 @@ namespace Migrations
                 .First(t => t.TransactionsId == transactionId);
         }
 
-        public string GetDocumentPath(Transactions transaction) => DrawPageFooter(transaction, false);
-        public void CreateDocumentPath(Transactions transaction) => DrawPageFooter(transaction, true);
+        public string GetDocumentPath(Transactions transaction) => RenderTransactionPdf(transaction, false);
+        public void CreateDocumentPath(Transactions transaction) => RenderTransactionPdf(transaction, true);
     }
 }
