@@ -261,8 +261,7 @@ rightSectionHeightTotal + rightSectionPadding);
 
                     // Create a new page if the Y position is nearing the bottom margin
                     page = pdfDocument.AddPage();
-                    // Only state.Graphics moves to the new page. The gfxh aliases still point at
-                    // the first page, and they are used only above the table.
+                    // Drawing moves to the new page through state.Graphics.
                     state.Graphics = XGraphics.FromPdfPage(page);
                     yPosition = _iMarginPosition; // Reset Y position for new page
                     // The headers are redrawn so every continuation page starts with column
