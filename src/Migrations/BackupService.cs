@@ -66,18 +66,16 @@ namespace Migrations
                 setting.GoogleDriveFolderId = folderId;
             }
 
-            // Pages still in the -wal file are written into the database file first, so the
-            // uploaded file holds all committed data.
-            using (var checkpoint = new AppDbContext())
-                await checkpoint.Database.ExecuteSqlRawAsync("PRAGMA wal_checkpoint(TRUNCATE)");
             try
             {
                 Directory.CreateDirectory(tempDir);
-                var sourceCs = new Microsoft.Data.Sqlite.SqliteConnectionStringBuilder { DataSource = liveDb, Pooling = false, Password = DatabaseMigrator.ComputeKeyHash() };
-                var destCs = new Microsoft.Data.Sqlite.SqliteConnectionStringBuilder { DataSource = localDb, Pooling = false, Password = DatabaseMigrator.ComputeKeyHash() };
-                using (var source = new Microsoft.Data.Sqlite.SqliteConnection(sourceCs.ToString()))
-                using (var dest = new Microsoft.Data.Sqlite.SqliteConnection(destCs.ToString()))
+                // SQLite's backup copies a consistent snapshot, pages still in the -wal file
+                // included, into a copy opened with the live database's key.
+                using (var context = new AppDbContext())
                 {
+                    var source = (Microsoft.Data.Sqlite.SqliteConnection)context.Database.GetDbConnection();
+                    var destCs = new Microsoft.Data.Sqlite.SqliteConnectionStringBuilder(source.ConnectionString) { DataSource = localDb, Pooling = false };
+                    using var dest = new Microsoft.Data.Sqlite.SqliteConnection(destCs.ToString());
                     source.Open();
                     dest.Open();
                     source.BackupDatabase(dest);
