@@ -65,8 +65,9 @@ namespace Migrations
                 Ledgar.Transaction = ledgerRows.Select(Statement.BuildLedgerTransaction).ToList();
                 Ledgar.Balance = Statement.RunningBalance;
 
-                // The newest-first reordering happens only after balances are fixed.
-                Ledgar.Transaction = Ledgar.Transaction.OrderByDescending(DelegateCache.SelectorMembers.GetTransactionNumber).ToList();
+                // Reversed for newest-first display only after balances are fixed, so rows that
+                // share a number come last-built first too and the first row holds Ledgar.Balance.
+                Ledgar.Transaction.Reverse();
 
                 return Ledgar;
             }

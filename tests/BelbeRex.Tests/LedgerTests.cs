@@ -64,6 +64,13 @@ public class LedgerTests
         Assert.Equal((Level.Debitor, -136d), (row.PartyType, row.Balance));
         Assert.DoesNotContain(list, x => x.EntityId == supplier);
         Assert.Equal(row.EntityName, BillGridBuilders.GetFirm(customer, Level.Debitor).FirmName);
+
+        // A bill paid on itself gives two rows under one number; the list still opens with the
+        // closing balance, which the printed ledger's totals row takes from its first row.
+        var paidOnTheBill = Party(TransactionEntityType.Debitor);
+        Save("SellBill", paidOnTheBill, true, Item(), 1, payment: 100);
+        var paid = BillGridBuilders.GetLedger(paidOnTheBill, Level.Debitor);
+        Assert.Equal(paid.Balance, paid.Transaction.First().Amount, 2);
     }
 
     [Fact]
