@@ -247,14 +247,15 @@ namespace Migrations
 
 
         /// <summary>
-        /// Only constructs a context, which does not by itself open a connection; the model
-        /// argument is unused.
+        /// Opens the database with its key, so a file that cannot be opened or that the key does not
+        /// open is reported; the model argument is unused.
         /// </summary>
         public static string CheckDatabaseConnection(object model)
         {
             try
             {
                 using var _dbcontext = new AppDbContext();
+                _dbcontext.Database.OpenConnection();
                 return ("Success");
             }
             catch (Exception ex)

@@ -49,6 +49,16 @@ public class DatabaseTests
         // EF selects every column the two view entities map.
         context.Ledgers.ToList();
         context.StockLedgers.ToList();
+
+        // The connection check opens the file: it passes here, and fails where the key opens none.
+        Assert.Equal("Success", DbOperations.CheckDatabaseConnection(null));
+        var dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+        var other = Path.Combine(dataHome, "other");
+        Directory.CreateDirectory(Path.Combine(other, "BMS-Win2"));
+        File.WriteAllText(Path.Combine(other, "BMS-Win2", "BMS-Win2.db"), "not a database");
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", other);
+        try { Assert.StartsWith("Save failed", DbOperations.CheckDatabaseConnection(null)); }
+        finally { Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome); }
     }
 
     [Fact]
