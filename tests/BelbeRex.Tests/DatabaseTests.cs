@@ -53,11 +53,12 @@ public class DatabaseTests
         // The connection check opens the file: it passes here, and fails where the key opens none.
         Assert.Equal("Success", DbOperations.CheckDatabaseConnection(null));
         var dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-        var other = Path.Combine(dataHome, "other");
-        Directory.CreateDirectory(Path.Combine(other, "BMS-Win2"));
-        File.WriteAllText(Path.Combine(other, "BMS-Win2", "BMS-Win2.db"), "not a database");
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", other);
-        try { Assert.StartsWith("Save failed", DbOperations.CheckDatabaseConnection(null)); }
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(dataHome, "other"));
+        try
+        {
+            File.WriteAllText(BackupPaths.GetBackupFilePath(), "not a database");
+            Assert.StartsWith("Save failed", DbOperations.CheckDatabaseConnection(null));
+        }
         finally { Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome); }
     }
 
